@@ -1,0 +1,741 @@
+internal partial class Module1
+{
+    internal static unsafe void cgo(openxmlapi.XMLImage* t)
+    {
+        ckj((std.cw*)t);
+    }
+    internal static unsafe int cgq(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeProperties sProps, System.Boolean isPicture, System.Boolean isConnShape)
+    {
+        if (sProps == null)
+        {
+            return 9;
+        }
+        if (!isPicture && !isConnShape)
+        {
+            cfm(painter, sProps);
+        }
+        else
+        {
+            ces(painter, (openxmlapi.FillRef)0);
+        }
+        cfw(painter, sProps, isPicture);
+        if (cgk(painter, sProps) != 0)
+        {
+            return 0;
+        }
+        if (cgh(sProps) && !isPicture)
+        {
+            cgm(painter, sProps, false, isConnShape);
+        }
+        return 0;
+    }
+    internal static global::System.String cgs(global::System.String src)
+    {
+        global::System.String result = null;
+        if (src.StartsWith("ja-"))
+        {
+            result = "Jpan";
+        }
+        else if (src.StartsWith("ko-"))
+        {
+            result = "Hang";
+        }
+        else if (src == "zh-CN")
+        {
+            result = "Hans";
+        }
+        else if (src == "zh-TW")
+        {
+            result = "Hant";
+        }
+        else if (src.StartsWith("ar-"))
+        {
+            result = "Arab";
+        }
+        else if (src.StartsWith("th-"))
+        {
+            result = "Thai";
+        }
+        return result;
+    }
+    internal static global::System.Boolean cgt(global::System.String lang, ref global::System.String themeFont)
+    {
+        if (openxmlapi.XMLPptRef.GetTheme() is global::DocumentFormat.OpenXml.Drawing.Theme themePart)
+        {
+            if (themePart.ThemeElements == null)
+            {
+                return false;
+            }
+            if (themePart.ThemeElements.FontScheme == null)
+            {
+                return false;
+            }
+            global::DocumentFormat.OpenXml.Drawing.FontScheme fontScheme = themePart.ThemeElements.FontScheme;
+            cry(fontScheme.MinorFont, lang, ref themeFont);
+            return themeFont != "";
+        }
+        return false;
+    }
+    internal static global::System.String cgu(global::System.String fontName, global::System.String lang)
+    {
+        global::System.String result = "Calibri";
+        if (openxmlapi.XMLPptRef.GetTheme() is global::DocumentFormat.OpenXml.Drawing.Theme themePart)
+        {
+            if (themePart.ThemeElements == null)
+            {
+                return result;
+            }
+            if (themePart.ThemeElements.FontScheme == null)
+            {
+                return result;
+            }
+            global::DocumentFormat.OpenXml.Drawing.FontScheme fontScheme = themePart.ThemeElements.FontScheme;
+            global::DocumentFormat.OpenXml.Drawing.MajorFont majorFont = fontScheme.MajorFont;
+            global::DocumentFormat.OpenXml.Drawing.MinorFont minorFont = fontScheme.MinorFont;
+            if (fontName.StartsWith("+mj"))
+            {
+                result = crz(majorFont, fontName, lang);
+            }
+            else if (fontName.StartsWith("+mn"))
+            {
+                result = csa(minorFont, fontName, lang);
+            }
+        }
+        return result;
+    }
+    internal static global::System.Boolean cgw(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defrunProps)
+    {
+        if (para == null)
+        {
+            return false;
+        }
+        if (para.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.ParagraphProperties>() is global::DocumentFormat.OpenXml.Drawing.ParagraphProperties paras)
+        {
+            return (defrunProps = paras.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>()) != null;
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean cgx(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
+    {
+        if (para == null)
+        {
+            return false;
+        }
+        if (para.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.ParagraphProperties>() is global::DocumentFormat.OpenXml.Drawing.ParagraphProperties paras)
+        {
+            if (paras.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>() is global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defProps)
+            {
+                csb(defProps, xmlrun);
+                return true;
+            }
+        }
+        return false;
+    }
+    internal static global::System.Boolean cgy(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultParagraphProperties defparaProps)
+    {
+        global::DocumentFormat.OpenXml.Drawing.ListStyle lstStyle;
+        if ((lstStyle = para.PreviousSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+        {
+            if ((lstStyle = para.NextSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+            {
+                return false;
+            }
+        }
+        return (defparaProps = lstStyle.DefaultParagraphProperties) != null;
+    }
+    internal static unsafe global::System.Boolean cgz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
+    {
+        if (para == null)
+        {
+            return false;
+        }
+        global::DocumentFormat.OpenXml.Drawing.ListStyle lstStyle;
+        if ((lstStyle = para.PreviousSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+        {
+            if ((lstStyle = para.NextSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+            {
+                return false;
+            }
+        }
+        global::DocumentFormat.OpenXml.Drawing.DefaultParagraphProperties paraProps = lstStyle.DefaultParagraphProperties;
+        if (paraProps == null)
+        {
+            return false;
+        }
+        global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defProps = paraProps.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>();
+        if (defProps == null)
+        {
+            return false;
+        }
+        csb(defProps, xmlrun);
+        return true;
+    }
+    internal static global::System.Boolean cha(ref global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle)
+    {
+        if (openxmlapi.XMLPptRef.GetPresentationPart() is global::DocumentFormat.OpenXml.Packaging.PresentationPart pptPart)
+        {
+            if (pptPart.Presentation == null)
+            {
+                return false;
+            }
+            return (tStyle = pptPart.Presentation.DefaultTextStyle) != null;
+        }
+        return false;
+    }
+    internal static global::System.Boolean chb(ref global::DocumentFormat.OpenXml.Presentation.TextStyles tStyles)
+    {
+        global::DocumentFormat.OpenXml.Packaging.SlideMasterPart masterPart = null;
+        if (cek(ref masterPart))
+        {
+            if (masterPart == null)
+            {
+                return false;
+            }
+            if (masterPart.SlideMaster == null)
+            {
+                return false;
+            }
+            return (tStyles = masterPart.SlideMaster.TextStyles) != null;
+        }
+        return false;
+    }
+    internal static global::System.Boolean chc(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        global::DocumentFormat.OpenXml.Presentation.TextStyles tStyles = null;
+        if (chb(ref tStyles))
+        {
+            if (tStyles == null)
+            {
+                return false;
+            }
+            if (tStyles.TitleStyle != null && tStyles.BodyStyle != null && tStyles.OtherStyle != null)
+            {
+                switch (placeHolderType)
+                {
+                    case global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Title:
+                    case global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.CenteredTitle:
+                    case global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.SubTitle:
+                        l1paraProps = tStyles.TitleStyle.Level1ParagraphProperties;
+                        break;
+                    case global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Body:
+                        l1paraProps = tStyles.BodyStyle.Level1ParagraphProperties;
+                        break;
+                    default:
+                        l1paraProps = tStyles.OtherStyle.Level1ParagraphProperties;
+                        break;
+                }
+                return l1paraProps != null;
+            }
+        }
+        return false;
+    }
+    internal static global::System.Boolean chc(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps)
+    {
+        global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle = null;
+        if (cha(ref tStyle))
+        {
+            if (tStyle == null)
+            {
+                return false;
+            }
+            return (l1paraProps = tStyle.Level1ParagraphProperties) != null;
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean chd(openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps = null;
+        if (chc(ref l1paraProps, placeHolderType))
+        {
+            if (l1paraProps == null)
+            {
+                return false;
+            }
+            if (l1paraProps.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>() is global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defrunProps)
+            {
+                csb(defrunProps, xmlrun);
+                return true;
+            }
+        }
+        return false;
+    }
+    internal static unsafe void che(global::DocumentFormat.OpenXml.Drawing.Run run, openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        if (run != null)
+        {
+            global::DocumentFormat.OpenXml.Drawing.Paragraph para = run.Parent as global::DocumentFormat.OpenXml.Drawing.Paragraph;
+            chd(xmlrun, placeHolderType);
+            cgz(para, xmlrun);
+            cgx(para, xmlrun);
+        }
+    }
+    internal static unsafe global::System.Boolean chf(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    {
+        if (run == null)
+        {
+            return false;
+        }
+        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties)
+        {
+            return csc(painter, runProperties, (openxmlapi.FillRef)3);
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean chh(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    {
+        if (run == null)
+        {
+            return false;
+        }
+        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && csc(painter, runProperties, (openxmlapi.FillRef)3))
+        {
+            return true;
+        }
+        return chg(painter, run);
+    }
+    internal static unsafe global::System.Boolean chi(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    {
+        if (run == null)
+        {
+            return false;
+        }
+        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && runProperties.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
+        {
+            return crw(painter, outline, (openxmlapi.FillRef)4);
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean chj(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    {
+        if (run == null)
+        {
+            return false;
+        }
+        return chi(painter, run);
+    }
+    internal static unsafe void chk(global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps, openxmlapi.XMLTextRun* xmlrun)
+    {
+        if (placeHolderRunProps != null)
+        {
+            csb(placeHolderRunProps, xmlrun);
+        }
+    }
+    internal static unsafe global::System.Boolean chl(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
+    {
+        if (placeHolderRunProps == null)
+        {
+            return false;
+        }
+        return csd(painter, placeHolderRunProps, (openxmlapi.FillRef)3);
+    }
+    internal static unsafe global::System.Boolean chm(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
+    {
+        if (placeHolderRunProps == null)
+        {
+            return false;
+        }
+        if (placeHolderRunProps.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
+        {
+            return crw(painter, outline, (openxmlapi.FillRef)4);
+        }
+        return false;
+    }
+    internal static unsafe void cho(global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues textalign, openxmlapi.ParaAlign* align)
+    {
+        switch (textalign)
+        {
+            case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Left:
+                align[0] = (openxmlapi.ParaAlign)0;
+                return;
+            case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Center:
+                align[0] = (openxmlapi.ParaAlign)3;
+                return;
+            case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Right:
+                align[0] = (openxmlapi.ParaAlign)1;
+                return;
+            case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Justified:
+                align[0] = (openxmlapi.ParaAlign)2;
+                return;
+            default:
+                align[0] = global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.JustifiedLow == textalign ? (openxmlapi.ParaAlign)2 : (openxmlapi.ParaAlign)0;
+                return;
+        }
+    }
+    internal static unsafe void chp(global::System.Int32 tabSize, global::System.Double* paratabSize)
+    {
+        paratabSize[0] = bza(tabSize);
+    }
+    internal static unsafe void chq(global::System.Int32 indent, global::System.Double* paraindent)
+    {
+        paraindent[0] = bza(indent);
+    }
+    internal static unsafe void chr(global::System.Int32 lMargin, global::System.Double* paramargLeft)
+    {
+        paramargLeft[0] = bza(lMargin);
+    }
+    internal static unsafe void chs(global::System.Int32 rMargin, global::System.Double* paramargRight)
+    {
+        paramargRight[0] = bza(rMargin);
+    }
+    internal static global::System.Double cht(global::System.Double baseValue, global::System.Double percent)
+    {
+        return baseValue * percent;
+    }
+    internal static unsafe global::System.Boolean chv(global::DocumentFormat.OpenXml.Drawing.SpacingPercent sPercent, global::System.Double* spacing, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        if (sPercent == null)
+        {
+            return false;
+        }
+        global::System.Double fontSize = chu(placeHolderType);
+        spacing[0] = (sPercent.Val.Value / 100.0) * fontSize;
+        return true;
+    }
+    internal static unsafe global::System.Boolean chw(global::DocumentFormat.OpenXml.Drawing.SpacingPoints sPoints, global::System.Double* spacing)
+    {
+        if (sPoints == null)
+        {
+            return false;
+        }
+        spacing[0] = sPoints.Val.Value / 100.0;
+        return true;
+    }
+    internal static unsafe global::System.Boolean chx(openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1ParaProps = null;
+        if (chc(ref l1ParaProps, placeHolderType))
+        {
+            if (l1ParaProps == null)
+            {
+                return false;
+            }
+            return csf(l1ParaProps, xmlpara, placeHolderType);
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean chx(openxmlapi.XMLTextParagraph* xmlpara)
+    {
+        global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle = null;
+        if (cha(ref tStyle) && tStyle != null && tStyle.Level1ParagraphProperties is global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1ParaProps)
+        {
+            return csf(l1ParaProps, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
+        }
+        return false;
+    }
+    internal static unsafe global::System.Boolean chy(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
+    {
+        if (para == null)
+        {
+            return false;
+        }
+        global::DocumentFormat.OpenXml.Drawing.ListStyle lstStyle;
+        if ((lstStyle = para.PreviousSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+        {
+            if ((lstStyle = para.NextSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
+            {
+                return false;
+            }
+        }
+        global::DocumentFormat.OpenXml.Drawing.DefaultParagraphProperties paramProperties = lstStyle.DefaultParagraphProperties;
+        if (paramProperties == null)
+        {
+            return false;
+        }
+        return csg(paramProperties, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
+    }
+    internal static unsafe global::System.Boolean chz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    {
+        global::System.Boolean result;
+        global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps = null;
+        if (para == null)
+        {
+            return false;
+        }
+        if (chc(ref l1paraProps, placeHolderType))
+        {
+            if (l1paraProps == null)
+            {
+                result = false;
+            }
+            else
+            {
+                result = csf(l1paraProps, xmlpara, placeHolderType);
+            }
+        }
+        else
+        {
+            result = false;
+        }
+        return chy(para, xmlpara) | result;
+    }
+    internal static unsafe global::System.Boolean chz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
+    {
+        if (para == null)
+        {
+            return false;
+        }
+        global::System.Boolean result = chx(xmlpara);
+        return chy(para, xmlpara) | result;
+    }
+    internal static unsafe global::System.Boolean cii(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.GroupShapeProperties grpProps, openxmlapi.XMLShapeAttrib* grpattrib)
+    {
+        if (grpProps == null)
+        {
+            return false;
+        }
+        csj(painter, grpProps, (openxmlapi.FillRef)5);
+        if (grpProps.TransformGroup == null)
+        {
+            return false;
+        }
+        cih(grpProps.TransformGroup, grpattrib);
+        return true;
+    }
+    internal static unsafe global::System.Int32 cil(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.OpenXmlElement shapeContainer, global::System.Boolean isMaster)
+    {
+        System.Int32 result = 0;
+        if (shapeContainer == null)
+        {
+            return 8;
+        }
+        foreach (global::DocumentFormat.OpenXml.OpenXmlElement elem in shapeContainer.Elements())
+        {
+            result |= cik(painter, elem, isMaster);
+        }
+        return result;
+    }
+    internal static unsafe global::System.Int32 cim(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeTree sTree, global::System.Boolean isMaster)
+    {
+        if (sTree == null)
+        {
+            return 7;
+        }
+        return cil(painter, sTree, isMaster);
+    }
+    internal static unsafe global::System.Boolean ciq(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.BackgroundProperties bGroundProps)
+    {
+        if (bGroundProps == null)
+        {
+            return false;
+        }
+        return csm(painter, bGroundProps, (openxmlapi.FillRef)2);
+    }
+    internal static unsafe void* ciu(PresetInterpreter* t, System.UInt32 A_0)
+    {
+        dpc(t);
+        if ((A_0 & 1u) != 0u)
+        {
+            delete(t);
+        }
+        return t;
+    }
+    internal static unsafe void ciy(std.bu* t)
+    {
+        ckc(t, true, 0ul);
+    }
+    internal static unsafe void cjc(std.cw* t)
+    {
+        ckj(t);
+    }
+    internal static unsafe void cje(std.dd* t)
+    {
+        cks(t);
+    }
+    internal static unsafe std.hr* cjf(std.dd* t, std.hr* x)
+    {
+        *(ulong*)x = *(ulong*)t;
+        return x;
+    }
+    internal static unsafe openxmlapi.XMLPoint* cjj(std.dd* t, System.UInt64 _Pos)
+    {
+        return (openxmlapi.XMLPoint*)(*(byte**)t + _Pos * 16ul);
+    }
+    internal static unsafe void cjr(std.ia* t)
+    {
+        clk(t);
+    }
+    internal static unsafe openxmlapi.XMLPath* cjt(std.ia* t, System.UInt64 _Pos)
+    {
+        return (openxmlapi.XMLPath*)(*(byte**)t + _Pos * 72ul);
+    }
+    internal static unsafe void cjw(std.ib* t)
+    {
+        bwi((std.bj*)t, true, 0ul);
+    }
+    internal static unsafe void cjx(std.ic* t)
+    {
+        delete(*(void**)t);
+    }
+    internal static unsafe void cjy(std.ie* t)
+    {
+        delete(*(void**)t);
+    }
+    internal static unsafe std.dp* bxi(std.dp* t)
+    {
+        return t;
+    }
+    internal static unsafe std.dr* cke(std.dq* t, std.dr* x)
+    {
+        return x;
+    }
+    internal static unsafe std.dr* ckf(std.dr* t, std.dr* x)
+    {
+        return x;
+    }
+    internal static unsafe void ckk(std.cw* t, System.Byte* A_0, System.Byte* A_1)
+    {
+    }
+    internal static unsafe std.dv* ckl(std.dv* t)
+    {
+        return t;
+    }
+    internal static unsafe std.ef* ckn(std.dw* t, std.ef* x)
+    {
+        return x;
+    }
+    internal static unsafe std.hs* cjf(std.dd* t, std.hs* x)
+    {
+        *(ulong*)x = *(ulong*)t;
+        return x;
+    }
+    internal static unsafe void ckp(std.dd* t, openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last)
+    {
+    }
+    internal static unsafe void ckt(std.dd* t, openxmlapi.XMLPoint* A_0, openxmlapi.XMLPoint* A_1)
+    {
+    }
+    internal static unsafe std.eb* cku(std.eb* t)
+    {
+        return t;
+    }
+    internal static unsafe std.ej* ckw(std.ec* t, std.ej* x)
+    {
+        return x;
+    }
+    internal static unsafe std.ej* ckx(std.ej* t, std.ej* x)
+    {
+        return x;
+    }
+    internal static unsafe std.hr* cky(std.hr* t, openxmlapi.XMLPoint* _Parg, std._Container_base0* _Pvector)
+    {
+        *(openxmlapi.XMLPoint**)t = _Parg;
+        return t;
+    }
+    internal static unsafe openxmlapi.XMLPoint* ckz(std.hr* t)
+    {
+        return *(openxmlapi.XMLPoint**)t;
+    }
+    internal static unsafe std.ii* clc(std.hz* t, std.ii* x)
+    {
+        *(ulong*)x = *(ulong*)t;
+        return x;
+    }
+    internal static unsafe std.ii* cld(std.hz* t, std.ii* x, std.bj* _Keyval)
+    {
+        *(void**)x = cnb(t, _Keyval);
+        return x;
+    }
+    internal static unsafe global::System.Boolean clg(std.ig* t, std.bj* _Left, std.bj* _Right)
+    {
+        return cte(_Left, _Right);
+    }
+    internal static unsafe std.ig* clh(std.ic* t, std.ig* x)
+    {
+        return x;
+    }
+    internal static unsafe std.ih* cli(std.ih* t)
+    {
+        return t;
+    }
+    internal static unsafe void clj(std.ik* t)
+    {
+        delete(*(void**)t);
+    }
+    internal static unsafe std.il* cll(std.il* t)
+    {
+        return t;
+    }
+    internal static unsafe void clp(std.hy* t, openxmlapi.XMLGradientStop* A_0, openxmlapi.XMLGradientStop* A_1)
+    {
+    }
+    internal static unsafe std.ip* clq(std.io* t, std.ip* x)
+    {
+        return x;
+    }
+    internal static unsafe std.it* clr(std.ii* t)
+    {
+        return (std.it*)(*(byte**)t + 32);
+    }
+    internal static unsafe global::System.Boolean cls(std.hu* t, std.hu* _Right)
+    {
+        return *(ulong*)t == *(ulong*)_Right;
+    }
+    internal static unsafe std.ij* clt(std.iu* t)
+    {
+        return *(std.ij**)t;
+    }
+    internal static unsafe std.dr* cly(std.dr* t)
+    {
+        return t;
+    }
+    internal static unsafe std.dr* cly(std.dr* t, std.dp* _Right)
+    {
+        return t;
+    }
+    internal static unsafe void clz(std.dr* t, char* _Ptr, System.UInt64 _Count)
+    {
+        delete(_Ptr);
+    }
+    internal static unsafe std.dp* cma(std.dp* t, std.dp* _Al)
+    {
+        return t;
+    }
+    internal static unsafe System.UInt64 cme(std.cw* t)
+    {
+        return 18446744073709551615ul;
+    }
+    internal static unsafe void cmf(std.cw* t, System.Byte* _First, System.Byte* _Last)
+    {
+    }
+    internal static unsafe std.ef* cmj(std.ef* t)
+    {
+        return t;
+    }
+    internal static unsafe void cmk(std.ef* t, System.Byte* _Ptr, System.UInt64 _Count)
+    {
+        delete(_Ptr);
+    }
+    internal static unsafe System.UInt64 cmn(std.dd* t)
+    {
+        return 1152921504606846975ul;
+    }
+    internal static unsafe std.ej* cmr(std.ej* t)
+    {
+        return t;
+    }
+    internal static unsafe std.ej* cmr(std.ej* t, std.eb* _Right)
+    {
+        return t;
+    }
+    internal static unsafe openxmlapi.XMLPoint* cms(std.ej* t, System.UInt64 _Count)
+    {
+        void* result = null;
+        if (_Count != 0ul)
+        {
+            if (1152921504606846975ul < _Count || (result = @new(_Count * 16ul)) == null)
+            {
+                dox();
+                return null;
+            }
+        }
+        return (openxmlapi.XMLPoint*)result;
+    }
+    internal static unsafe void cmt(std.ej* t, openxmlapi.XMLPoint* _Ptr, System.UInt64 _Count)
+    {
+        delete(_Ptr);
+    }
+    internal static unsafe std.eb* cmu(std.eb* t, std.eb* _Al)
+    {
+        return t;
+    }
+}
