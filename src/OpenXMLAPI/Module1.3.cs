@@ -4,6 +4,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using ColorSchemeIndexValues = DocumentFormat.OpenXml.Wordprocessing.ColorSchemeIndexValues;
 
 internal partial class Module1
 {

@@ -6,6 +6,7 @@ using DocumentFormat.OpenXml.Presentation;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml;
 using openxmlapi;
+using HslColor = DocumentFormat.OpenXml.Drawing.HslColor;
 
 
 internal partial class Module1
