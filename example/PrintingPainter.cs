@@ -28,7 +28,7 @@ internal static unsafe class PrintingPainter
 
     private static string N(double value)
     {
-        return value.ToString("0.##", CultureInfo.InvariantCulture);
+        return (System.Math.Round(value, 2) + 0.0).ToString("0.##", CultureInfo.InvariantCulture);
     }
 
     private static string C(XMLRGBAColor color)

@@ -791,7 +791,7 @@ internal partial class Module1
         DocumentFormat.OpenXml.Drawing.Theme theme = openxmlapi.XMLWordRef.GetTheme();
         lang = openxmlapi.XMLWordRef.GetMainDocumentPart().Document.MainDocumentPart.StyleDefinitionsPart.Styles.DocDefaults.RunPropertiesDefault.RunPropertiesBaseStyle.Languages;
 
-        string eaLang = lang.EastAsia.Value;
+        string eaLang = lang?.EastAsia?.Value;
 
         if (theme == null)
         {
