@@ -43,7 +43,7 @@ internal static unsafe class TestDocuments
         "</a:fmtScheme></a:themeElements></a:theme>";
 
     public const string ColorMap = "bg1=\"lt1\" tx1=\"dk1\" bg2=\"lt2\" tx2=\"dk2\" accent1=\"accent1\" accent2=\"accent2\" accent3=\"accent3\" " +
-        "accent4=\"accent4\" accent5=\"accent5\" accent6=\"accent6\" hyperlink=\"hlink\" followedHyperlink=\"folHlink\"";
+        "accent4=\"accent4\" accent5=\"accent5\" accent6=\"accent6\" hlink=\"hlink\" folHlink=\"folHlink\"";
 
     public static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==");
 
@@ -90,7 +90,7 @@ internal static unsafe class TestDocuments
 
     /// <summary>A .pptx of 720 x 540 pt: a master (shape tree, bg, text styles), one layout, the given slides; an image as rIdImg on each.</summary>
     public static string Presentation(string[] slides, string masterTree = "", string masterBackground = "",
-        string layoutTree = "", string textStyles = null, string slideBackground = "", string defaultTextStyle = "")
+        string layoutTree = "", string textStyles = null, string slideBackground = "", string defaultTextStyle = "", string colorMap = ColorMap)
     {
         string path = NewPath(".pptx");
         using (PresentationDocument document = PresentationDocument.Create(path, DocumentFormat.OpenXml.PresentationDocumentType.Presentation))
@@ -105,7 +105,7 @@ internal static unsafe class TestDocuments
                 "<p:bodyStyle><a:lvl1pPr marL=\"228600\"><a:defRPr sz=\"2800\"/></a:lvl1pPr></p:bodyStyle>" +
                 "<p:otherStyle><a:lvl1pPr><a:defRPr sz=\"1800\"/></a:lvl1pPr></p:otherStyle>";
             WritePart(master, $"<p:sldMaster {Namespaces}><p:cSld>{masterBackground}<p:spTree>{Tree(masterTree)}</p:spTree></p:cSld>" +
-                $"<p:clrMap {ColorMap}/><p:sldLayoutIdLst><p:sldLayoutId id=\"2147483649\" r:id=\"rIdL\"/></p:sldLayoutIdLst>" +
+                $"<p:clrMap {colorMap}/><p:sldLayoutIdLst><p:sldLayoutId id=\"2147483649\" r:id=\"rIdL\"/></p:sldLayoutIdLst>" +
                 $"<p:txStyles>{textStyles}</p:txStyles></p:sldMaster>");
             StringBuilder slideIds = new StringBuilder();
             for (int i = 0; i < slides.Length; i++)
@@ -156,6 +156,18 @@ internal static unsafe class TestDocuments
             api->vtbl->Release(api);
             File.Delete(path);
         }
+    }
+
+    public delegate int PaintCall(XMLDrawingInterface* painter);
+
+    /// <summary>Runs one call with the printing painter; its lines.</summary>
+    public static List<string> Paint(PaintCall call)
+    {
+        StringWriter output = new StringWriter();
+        PrintingPainter.Output = output;
+        XMLDrawingInterface painter = PrintingPainter.Create();
+        call(&painter);
+        return new List<string>(output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
     }
 
     public static int Load(IOpenXMLAPI* api, string path)

@@ -388,7 +388,7 @@ internal partial class Module1
             return false;
         }
         global::System.Double fontSize = chu(placeHolderType);
-        spacing[0] = (sPercent.Val.Value / 100.0) * fontSize;
+        spacing[0] = (sPercent.Val.Value / 100000.0) * fontSize;
         return true;
     }
     internal static unsafe global::System.Boolean chw(global::DocumentFormat.OpenXml.Drawing.SpacingPoints sPoints, global::System.Double* spacing)

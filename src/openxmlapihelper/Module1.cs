@@ -179,6 +179,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
+                chv(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }
@@ -196,6 +197,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
+                chv(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }
@@ -213,6 +215,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
+                chv(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }
