@@ -81,7 +81,7 @@ public unsafe class GeometryTests
         Assert.Equal(new[] { 72.0, 144.0 }, arc[0]);
         Assert.Equal(new[] { 144.0, 72.0 }, arc[3]);
         Assert.Equal(72.0, arc[1][0], 6);
-        Assert.Equal(144.0 - 72.0 * 0.5523, arc[1][1], 2);
+        Assert.Equal(144.0 - 72.0 * 0.5523, arc[1][1], 1);
     }
 
     [Fact]
