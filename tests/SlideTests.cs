@@ -71,7 +71,9 @@ public class SlideTests
                 "<p:style><a:lnRef idx=\"3\"><a:schemeClr val=\"accent1\"/></a:lnRef><a:fillRef idx=\"1\"><a:schemeClr val=\"accent2\"/></a:fillRef>" +
                 "<a:effectRef idx=\"0\"><a:schemeClr val=\"accent1\"/></a:effectRef><a:fontRef idx=\"minor\"><a:schemeClr val=\"lt1\"/></a:fontRef></p:style>") +
             "<p:cxnSp><p:nvCxnSpPr><p:cNvPr id=\"8\" name=\"C\"/><p:cNvCxnSpPr/><p:nvPr/></p:nvCxnSpPr><p:spPr>" + Xfrm(0, 0, 914400, 0) +
-            "<a:prstGeom prst=\"line\"><a:avLst/></a:prstGeom><a:ln><a:prstDash val=\"dash\"/></a:ln></p:spPr></p:cxnSp>";
+            "<a:prstGeom prst=\"line\"><a:avLst/></a:prstGeom><a:ln><a:prstDash val=\"dash\"/></a:ln></p:spPr>" +
+            "<p:style><a:lnRef idx=\"0\"><a:schemeClr val=\"accent1\"/></a:lnRef><a:fillRef idx=\"0\"><a:schemeClr val=\"accent1\"/></a:fillRef>" +
+            "<a:effectRef idx=\"0\"><a:schemeClr val=\"accent1\"/></a:effectRef><a:fontRef idx=\"minor\"><a:schemeClr val=\"tx1\"/></a:fontRef></p:style></p:cxnSp>";
         string[] slides = { slide, Shape(2, Xfrm(0, 0, 914400, 914400) + "<a:gradFill><a:gsLst><a:gs pos=\"0\"><a:schemeClr val=\"accent4\"/></a:gs></a:gsLst></a:gradFill>" + RectGeometry) };
         return Presentation(slides, master, "<p:bg><p:bgRef idx=\"1001\"><a:schemeClr val=\"accent5\"/></p:bgRef></p:bg>", layout,
             colorMap: ColorMap.Replace("tx1=\"dk1\"", "tx1=\"accent6\""));

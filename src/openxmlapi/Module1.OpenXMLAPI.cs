@@ -1,10 +1,5 @@
 using System;
-using System.Collections.Generic;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
 using openxmlapi;
-using P = DocumentFormat.OpenXml.Presentation;
-using W = DocumentFormat.OpenXml.Wordprocessing;
 
 internal partial class Module1
 {

@@ -329,10 +329,14 @@ internal partial class Module1
     /// <summary>A style's lnRef as SetLine(eShape): its colour, and the width and style of the theme's lnStyleLst entry.</summary>
     internal static unsafe bool cfb(XMLDrawingInterface* painter, XMLFrameProperties* frameProps, A.LineReference lineRef, bool isPicture)
     {
+        if (lineRef.Index == null || lineRef.Index.Value < 1)
+        {
+            return false; // lnStyleLst is 1-based: 0 is no line
+        }
         crr(&frameProps->color, lineRef);
         A.FormatScheme formatScheme = null;
         OpenXmlElement lineStyle = null;
-        if (lineRef.Index != null && cbe(ref formatScheme) && cbf((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
+        if (cbe(ref formatScheme) && cbf((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
         {
             ApplyOutlineToFrame(frameProps, lineStyle as A.Outline, isPicture);
         }
