@@ -39,9 +39,8 @@ namespace openxmlapi
 
         public static A.Theme GetTheme()
         {
-            PresentationPart part = GetPresentationPart();
-            P.SlideMasterId masterId = part?.Presentation?.SlideMasterIdList?.GetFirstChild<P.SlideMasterId>();
-            return masterId == null ? null : (part.GetPartById(masterId.RelationshipId) as SlideMasterPart)?.ThemePart?.Theme;
+            SlideMasterPart master = null;
+            return Module1.cek(ref master) ? master.ThemePart?.Theme : null;
         }
 
         public void Dispose()
