@@ -242,29 +242,38 @@ internal partial class Module1
 
     #region WORD FAMILY
 
-    /// <summary>The Word family's colour choice: the first colour child of a slot, fill or reference element.</summary>
-    internal static unsafe bool GetXML_ThemeClr(ref XMLRGBAColor rgbColors, OpenXmlElement colorStructure)
+    /// <summary>
+    /// The first colour child of a slot, fill or reference element; only a scheme colour differs between the
+    /// PowerPoint family (the master's clrMap, cep) and the Word family (the settings' mapping, dfo).
+    /// </summary>
+    internal static unsafe bool GetColorFromColorChoice(XMLRGBAColor* rgbcolors, OpenXmlElement colorStructure, bool isPresentation)
     {
         if (colorStructure == null)
         {
             return false;
         }
-        fixed (XMLRGBAColor* rgbcolors = &rgbColors)
+        foreach (OpenXmlElement child in colorStructure.ChildElements)
         {
-            foreach (OpenXmlElement child in colorStructure.ChildElements)
+            switch (child)
             {
-                switch (child)
-                {
-                    case A.RgbColorModelHex hex: return dfp(rgbcolors, hex);
-                    case A.RgbColorModelPercentage percentage: return dfq(rgbcolors, percentage);
-                    case A.SchemeColor scheme: return dfo(rgbcolors, scheme);
-                    case A.SystemColor system: return dfi(rgbcolors, system);
-                    case A.PresetColor preset: return dfg(rgbcolors, preset);
-                    case A.HslColor hsl: return dfh(rgbcolors, hsl);
-                }
+                case A.RgbColorModelHex hex: return dfp(rgbcolors, hex);
+                case A.RgbColorModelPercentage percentage: return dfq(rgbcolors, percentage);
+                case A.SchemeColor scheme: return isPresentation ? cep(rgbcolors, scheme) : dfo(rgbcolors, scheme);
+                case A.SystemColor system: return dfi(rgbcolors, system);
+                case A.PresetColor preset: return dfg(rgbcolors, preset);
+                case A.HslColor hsl: return dfh(rgbcolors, hsl);
             }
         }
         return false;
+    }
+
+    /// <summary>The Word family's colour choice of any slot element.</summary>
+    internal static unsafe bool GetXML_ThemeClr(ref XMLRGBAColor rgbColors, OpenXmlElement colorStructure)
+    {
+        fixed (XMLRGBAColor* rgbcolors = &rgbColors)
+        {
+            return GetColorFromColorChoice(rgbcolors, colorStructure, false);
+        }
     }
 
     internal static unsafe bool GetXML_SRgbClr(ref XMLRGBAColor rgbColors, A.RgbColorModelHex colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfp(c, colorStructure); }
@@ -304,39 +313,17 @@ internal partial class Module1
 
     #region POWERPOINT FAMILY
 
-    /// <summary>The PowerPoint family's colour choice: the first colour child of a slot, fill or reference element.</summary>
-    internal static unsafe bool GetPresentationColorChoice(XMLRGBAColor* rgbcolors, OpenXmlElement colorStructure)
-    {
-        if (colorStructure == null)
-        {
-            return false;
-        }
-        foreach (OpenXmlElement child in colorStructure.ChildElements)
-        {
-            switch (child)
-            {
-                case A.RgbColorModelHex hex: return ceq(rgbcolors, hex);
-                case A.RgbColorModelPercentage percentage: return cer(rgbcolors, percentage);
-                case A.SchemeColor scheme: return cep(rgbcolors, scheme);
-                case A.SystemColor system: return cen(rgbcolors, system);
-                case A.PresetColor preset: return ceh(rgbcolors, preset);
-                case A.HslColor hsl: return cej(rgbcolors, hsl);
-            }
-        }
-        return false;
-    }
-
-    internal static unsafe bool cuu(XMLRGBAColor* theColor, A.Light1Color slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool cuv(XMLRGBAColor* theColor, A.Light2Color slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool cuw(XMLRGBAColor* theColor, A.Dark1Color slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool cux(XMLRGBAColor* theColor, A.Dark2Color slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool cuy(XMLRGBAColor* theColor, A.Hyperlink slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool cuz(XMLRGBAColor* theColor, A.FollowedHyperlinkColor slot) { return GetPresentationColorChoice(theColor, slot); }
-    internal static unsafe bool crn(XMLRGBAColor* rgbcolors, A.ForegroundColor colorStructure) { return GetPresentationColorChoice(rgbcolors, colorStructure); }
-    internal static unsafe bool cro(XMLRGBAColor* rgbcolors, A.BackgroundColor colorStructure) { return GetPresentationColorChoice(rgbcolors, colorStructure); }
-    internal static unsafe bool crp(XMLRGBAColor* rgbcolors, A.GradientStop colorStructure) { return GetPresentationColorChoice(rgbcolors, colorStructure); }
-    internal static unsafe bool crq(XMLRGBAColor* rgbcolors, A.SolidFill colorStructure) { return GetPresentationColorChoice(rgbcolors, colorStructure); }
-    internal static unsafe bool crr(XMLRGBAColor* rgbcolors, A.LineReference colorStructure) { return GetPresentationColorChoice(rgbcolors, colorStructure); }
+    internal static unsafe bool cuu(XMLRGBAColor* theColor, A.Light1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool cuv(XMLRGBAColor* theColor, A.Light2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool cuw(XMLRGBAColor* theColor, A.Dark1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool cux(XMLRGBAColor* theColor, A.Dark2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool cuy(XMLRGBAColor* theColor, A.Hyperlink slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool cuz(XMLRGBAColor* theColor, A.FollowedHyperlinkColor slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool crn(XMLRGBAColor* rgbcolors, A.ForegroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool cro(XMLRGBAColor* rgbcolors, A.BackgroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool crp(XMLRGBAColor* rgbcolors, A.GradientStop colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool crq(XMLRGBAColor* rgbcolors, A.SolidFill colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool crr(XMLRGBAColor* rgbcolors, A.LineReference colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
 
     #endregion
 }
