@@ -35,12 +35,12 @@ public unsafe class ColourTests
         }
     }
 
-    private static void WithWord(string settings, Action check)
+    /// <summary>Runs the check while the document is the current one (XMLWordRef or XMLPptRef), then deletes it.</summary>
+    private static void WithDocument(string path, Func<string, IDisposable> open, Action check)
     {
-        string path = TestDocuments.Word("<w:p/>", settings: settings);
         try
         {
-            using (new XMLWordRef(path))
+            using (open(path))
             {
                 check();
             }
@@ -51,21 +51,9 @@ public unsafe class ColourTests
         }
     }
 
-    private static void WithPresentation(string colorMap, Action check)
-    {
-        string path = TestDocuments.Presentation(new[] { "" }, colorMap: colorMap);
-        try
-        {
-            using (new XMLPptRef(path))
-            {
-                check();
-            }
-        }
-        finally
-        {
-            File.Delete(path);
-        }
-    }
+    private static void WithWord(string settings, Action check) => WithDocument(TestDocuments.Word("<w:p/>", settings: settings), path => new XMLWordRef(path), check);
+
+    private static void WithPresentation(string colorMap, Action check) => WithDocument(TestDocuments.Presentation(new[] { "" }, colorMap: colorMap), path => new XMLPptRef(path), check);
 
     [Fact]
     public void BaseColoursResolveInBothFamilies()
