@@ -24,7 +24,7 @@ public unsafe class GeometryTests
 
     private static string Preset(string preset, string avLst = "") => $"{Xfrm}<a:prstGeom prst=\"{preset}\"><a:avLst>{avLst}</a:avLst></a:prstGeom>";
 
-    private static string Custom(string path) => $"{Xfrm}<a:custGeom><a:pathLst><a:path w=\"1828800\" h=\"914400\">{path}</a:path></a:pathLst></a:custGeom>";
+    private static string Custom(string path, string size = "") => $"{Xfrm}<a:custGeom><a:pathLst><a:path {size}>{path}</a:path></a:pathLst></a:custGeom>";
 
     [Fact]
     public void PresetGeometryIsEvaluatedForTheShapesSizeAndAdjustValues()
@@ -82,6 +82,16 @@ public unsafe class GeometryTests
         Assert.Equal(new[] { 144.0, 72.0 }, arc[3]);
         Assert.Equal(72.0, arc[1][0], 6);
         Assert.Equal(144.0 - 72.0 * 0.5523, arc[1][1], 1);
+
+        // a path of 100 x 100 units stretched over the 144 x 72 pt box: x by 1.44 pt, y by 0.72 pt, arc radii too
+        List<double[]> stretched = Points(Paths(Custom("<a:moveTo><a:pt x=\"0\" y=\"100\"/></a:moveTo><a:lnTo><a:pt x=\"25\" y=\"0\"/></a:lnTo>" +
+            "<a:cubicBezTo><a:pt x=\"50\" y=\"0\"/><a:pt x=\"75\" y=\"100\"/><a:pt x=\"100\" y=\"50\"/></a:cubicBezTo>" +
+            "<a:arcTo wR=\"50\" hR=\"50\" stAng=\"0\" swAng=\"5400000\"/><a:close/>", "w=\"100\" h=\"100\"")).Single());
+        Assert.Equal(new[] { 72.0, 144.0 }, stretched[0]);
+        Assert.Equal(new[] { 108.0, 72.0 }, stretched[3]);
+        Assert.Equal(new[] { 216.0, 108.0 }, stretched[6]);
+        Assert.Equal(144.0, stretched.Last()[0], 6);
+        Assert.Equal(144.0, stretched.Last()[1], 6);
     }
 
     [Fact]

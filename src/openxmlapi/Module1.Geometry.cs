@@ -210,7 +210,7 @@ internal partial class Module1
     internal static unsafe int ded(XMLDrawingInterface* painter, A.Path path, A.Transform2D trans2D, A.Point lastPoint)
     {
         XMLPath xmlPath;
-        int hr = BuildPathFromElement(&xmlPath, path, trans2D.Offset, lastPoint);
+        int hr = BuildPathFromElement(&xmlPath, ScaleCustomPathToShapeBox(path, trans2D.Extents), trans2D.Offset, lastPoint);
         if (hr == 0)
         {
             painter->DrawPath(painter, &xmlPath);

@@ -67,8 +67,8 @@ internal partial class Module1
         A.Offset pathOffset = new A.Offset { X = (long)offset.x, Y = (long)offset.y };
         foreach (XElement path in GetPresetChildren(shape, "pathLst"))
         {
-            double scaleX = path.Attribute("w") != null && (double)path.Attribute("w") > 0 ? width / (double)path.Attribute("w") : 1.0;
-            double scaleY = path.Attribute("h") != null && (double)path.Attribute("h") > 0 ? height / (double)path.Attribute("h") : 1.0;
+            double scaleX = GetPathUnitScale(width, (double?)path.Attribute("w"));
+            double scaleY = GetPathUnitScale(height, (double?)path.Attribute("h"));
             A.Path subPath = null;
             foreach (XElement segment in path.Elements())
             {
@@ -132,6 +132,33 @@ internal partial class Module1
                 };
             default: return new A.CloseShapePath();
         }
+    }
+
+    /// <summary>ECMA-376 20.1.9.15: a path's own w (or h) units are stretched over the shape's box; absent or 0, they are EMU.</summary>
+    private static double GetPathUnitScale(double boxSize, double? pathSize)
+    {
+        return pathSize != null && pathSize.Value > 0 ? boxSize / pathSize.Value : 1.0;
+    }
+
+    /// <summary>A custom geometry path with its points and arc radii taken from its own w x h units to the shape's box in EMU.</summary>
+    internal static A.Path ScaleCustomPathToShapeBox(A.Path path, A.Extents extents)
+    {
+        if (extents == null)
+        {
+            return path;
+        }
+        double scaleX = GetPathUnitScale(extents.Cx.Value, path.Width?.Value);
+        double scaleY = GetPathUnitScale(extents.Cy.Value, path.Height?.Value);
+        if (scaleX == 1.0 && scaleY == 1.0)
+        {
+            return path;
+        }
+        A.Path scaled = (A.Path)path.CloneNode(false);
+        foreach (XElement segment in XElement.Parse(path.OuterXml).Elements())
+        {
+            scaled.AppendChild(CreatePresetSegment(segment, new Dictionary<string, double>(), scaleX, scaleY));
+        }
+        return scaled;
     }
 
     private static string FormatPathCoordinate(double value)
