@@ -7,9 +7,9 @@ public class SlideTests
     internal const string TitlePlaceholder = "<p:ph type=\"title\"/>";
     internal const string RectGeometry = "<a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom>";
 
-    internal static string Picture(int id) =>
+    internal static string Picture(int id, long x = 0) =>
         $"<p:pic><p:nvPicPr><p:cNvPr id=\"{id}\" name=\"P\"/><p:cNvPicPr/><p:nvPr/></p:nvPicPr><p:blipFill><a:blip r:embed=\"rIdImg\"/><a:stretch><a:fillRect/></a:stretch></p:blipFill>" +
-        $"<p:spPr>{Xfrm(0, 0, 952500, 952500)}{RectGeometry}</p:spPr></p:pic>";
+        $"<p:spPr>{Xfrm(x, 0, 952500, 952500)}{RectGeometry}</p:spPr></p:pic>";
 
     private static readonly string MasterTitle = Shape(2, Xfrm(457200, 274638, 8229600, 1143000) + RectGeometry, TitlePlaceholder, "<a:p><a:r><a:t>Master title</a:t></a:r></a:p>");
 
@@ -17,8 +17,9 @@ public class SlideTests
     public void DrawsBackgroundMasterShapesTitleRectanglePictureAndGroupInOrder()
     {
         string master = MasterTitle +
-            Shape(3, Xfrm(0, 6400800, 9144000, 0) + "<a:prstGeom prst=\"line\"><a:avLst/></a:prstGeom><a:ln w=\"25400\"><a:solidFill><a:schemeClr val=\"tx1\"/></a:solidFill></a:ln>");
-        string layout = Shape(2, Xfrm(914400, 914400, 7315200, 914400), TitlePlaceholder);
+            Shape(3, Xfrm(0, 6400800, 9144000, 0) + "<a:prstGeom prst=\"line\"><a:avLst/></a:prstGeom><a:ln w=\"25400\"><a:solidFill><a:schemeClr val=\"tx1\"/></a:solidFill></a:ln>") +
+            Picture(8, 8382000);
+        string layout = Shape(2, Xfrm(914400, 914400, 7315200, 914400), TitlePlaceholder) + Picture(9, 127000);
         string slide = Shape(2, "", TitlePlaceholder, "<a:p><a:r><a:rPr lang=\"en-US\"/><a:t>Hello</a:t></a:r></a:p>") +
             Shape(4, Xfrm(914400, 2743200, 1828800, 914400) + RectGeometry + "<a:solidFill><a:srgbClr val=\"00FF00\"/></a:solidFill>") +
             Picture(5) +
@@ -32,6 +33,12 @@ public class SlideTests
             "SetLine eShape 0,0,0,255 w=2 BUTT MITER eSolid offset=0",
             "DrawPath Line closed=0 fill=0 stroke=1 join=0 0,504 720,504",
             "EndShape",
+            "DrawImage 71 bytes 75x75 x=660 y=0 w=75 h=75 rot=0 flip=00",
+            "SetFill eShape none",
+            "DrawPath Line closed=1 fill=1 stroke=1 join=0 660,0 735,0 735,75 660,75",
+            "DrawImage 73 bytes 75x75 x=10 y=0 w=75 h=75 rot=0 flip=00",
+            "SetFill eShape none",
+            "DrawPath Line closed=1 fill=1 stroke=1 join=0 10,0 85,0 85,75 10,75",
             "BeginShape x=72 y=72 w=576 h=72 rot=0 flip=00",
             "DrawPath Line closed=1 fill=1 stroke=1 join=0 72,72 648,72 648,144 72,144",
             "BeginTextBody insets=7.2,3.6,7.2,3.6",

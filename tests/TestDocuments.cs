@@ -46,6 +46,16 @@ internal static unsafe class TestDocuments
         "accent4=\"accent4\" accent5=\"accent5\" accent6=\"accent6\" hlink=\"hlink\" folHlink=\"folHlink\"";
 
     public static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==");
+    public static readonly byte[] MasterPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAACCAIAAAAW4yFwAAAADklEQVR42mP4z8DAAMQACf4B/56KYE4AAAAASUVORK5CYII=");
+    public static readonly byte[] LayoutPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR42mP4z8AARAwQCgAf7gP9Y167WwAAAABJRU5ErkJggg==");
+
+    private static void FeedPng(ImagePart part, byte[] png)
+    {
+        using (MemoryStream stream = new MemoryStream(png))
+        {
+            part.FeedData(stream);
+        }
+    }
 
     public static void WritePart(OpenXmlPart part, string xml)
     {
@@ -75,10 +85,7 @@ internal static unsafe class TestDocuments
                 WritePart(main.AddNewPart<DocumentSettingsPart>(), $"<w:settings {Namespaces}>{settings}</w:settings>");
             }
             WritePart(main.AddNewPart<ThemePart>(), theme ?? Theme());
-            using (MemoryStream png = new MemoryStream(Png))
-            {
-                main.AddImagePart(ImagePartType.Png, "rIdImg").FeedData(png);
-            }
+            FeedPng(main.AddImagePart(ImagePartType.Png, "rIdImg"), Png);
         }
         return path;
     }
@@ -88,7 +95,7 @@ internal static unsafe class TestDocuments
 
     public const string LetterSection = "<w:sectPr><w:pgSz w:w=\"12240\" w:h=\"15840\"/><w:pgMar w:top=\"1440\" w:right=\"1440\" w:bottom=\"1440\" w:left=\"1440\"/></w:sectPr>";
 
-    /// <summary>A .pptx of 720 x 540 pt: a master (shape tree, bg, text styles), one layout, the given slides; an image as rIdImg on each.</summary>
+    /// <summary>A .pptx of 720 x 540 pt: a master (shape tree, bg, text styles), one layout, the given slides; an image of its own as rIdImg on each.</summary>
     public static string Presentation(string[] slides, string masterTree = "", string masterBackground = "",
         string layoutTree = "", string textStyles = null, string slideBackground = "", string defaultTextStyle = "", string colorMap = ColorMap)
     {
@@ -100,6 +107,8 @@ internal static unsafe class TestDocuments
             WritePart(master.AddNewPart<ThemePart>("rIdT"), Theme());
             SlideLayoutPart layout = master.AddNewPart<SlideLayoutPart>("rIdL");
             layout.AddPart(master, "rIdM");
+            FeedPng(master.AddImagePart(ImagePartType.Png, "rIdImg"), MasterPng);
+            FeedPng(layout.AddImagePart(ImagePartType.Png, "rIdImg"), LayoutPng);
             WritePart(layout, $"<p:sldLayout {Namespaces}><p:cSld><p:spTree>{Tree(layoutTree)}</p:spTree></p:cSld></p:sldLayout>");
             textStyles = textStyles ?? "<p:titleStyle><a:lvl1pPr><a:defRPr sz=\"4400\"/></a:lvl1pPr></p:titleStyle>" +
                 "<p:bodyStyle><a:lvl1pPr marL=\"228600\"><a:defRPr sz=\"2800\"/></a:lvl1pPr></p:bodyStyle>" +
@@ -112,10 +121,7 @@ internal static unsafe class TestDocuments
             {
                 SlidePart slide = presentation.AddNewPart<SlidePart>("rIdS" + i);
                 slide.AddPart(layout, "rIdL");
-                using (MemoryStream png = new MemoryStream(Png))
-                {
-                    slide.AddImagePart(ImagePartType.Png, "rIdImg").FeedData(png);
-                }
+                FeedPng(slide.AddImagePart(ImagePartType.Png, "rIdImg"), Png);
                 WritePart(slide, $"<p:sld {Namespaces}><p:cSld>{(i == 0 ? slideBackground : "")}<p:spTree>{Tree(slides[i])}</p:spTree></p:cSld></p:sld>");
                 slideIds.Append($"<p:sldId id=\"{256 + i}\" r:id=\"rIdS{i}\"/>");
             }

@@ -28,8 +28,9 @@ internal partial class Module1
         }
         else
         {
+            SlidePart slidePart = (presentationPart.GetPartById((string)(currentSlideId.RelationshipId))) as SlidePart;
             imagePart2 = 
-            ((presentationPart.GetPartById((string)(currentSlideId.RelationshipId))) as SlidePart).GetPartById(blipEmbed) as ImagePart;
+            (isDrawingLayoutTree ? (OpenXmlPart)slidePart.SlideLayoutPart : slidePart).GetPartById(blipEmbed) as ImagePart;
             imagePart = imagePart2;
             return !(imagePart2 == null);
         }

@@ -25,14 +25,22 @@ internal partial class Module1
         int hr = 0;
         if (masterData != null)
         {
+            // cey reads the master's part when no slide is current
+            presentation.SelectSlide(-1);
             hr |= cim(painter, masterData.ShapeTree, true);
+            presentation.SelectSlide(index);
         }
         if (layoutData != null)
         {
+            isDrawingLayoutTree = true;
             hr |= cim(painter, layoutData.ShapeTree, true);
         }
+        isDrawingLayoutTree = false;
         return hr | cim(painter, slideData?.ShapeTree, false);
     }
+
+    /// <summary>True while DrawSlide draws the layout's tree: cey reads the layout's part then.</summary>
+    private static bool isDrawingLayoutTree;
 
     /// <summary>p:bg as SetFill(eBackground): its bgPr fill, or its bgRef colour.</summary>
     internal static unsafe bool DrawSlideBackground(XMLDrawingInterface* painter, P.Background background)
