@@ -391,7 +391,7 @@ internal partial class Module1
     internal static unsafe int dim(XMLDrawingInterface* painter, SdtBlock block, [MarshalAs(UnmanagedType.U1)] bool doesUseMargins, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         int retVal = 0;
-        if (block == null)
+        if (block == null || block.SdtContentBlock == null)
             return 0;
 
         foreach (var subElem in block.SdtContentBlock.Elements())

@@ -70,12 +70,15 @@ public unsafe class ColourTests
             Assert.Equal("66CDAAFF", family("<a:prstClr val=\"medAquamarine\"/>"));
             Assert.Equal("0000FFFF", family("<a:prstClr val=\"blue\"/>"));
             Assert.Equal("123456FF", family("<a:sysClr val=\"windowText\" lastClr=\"123456\"/>"));
+            Assert.Null(family("<a:sysClr val=\"windowText\"/>"));
         }
         foreach (A.PresetColorValues preset in Enum.GetValues(typeof(A.PresetColorValues)))
         {
             XMLRGBAColor rgb = default(XMLRGBAColor);
             Assert.True(Module1.dff(&rgb, preset), preset.ToString());
         }
+        XMLRGBAColor system = default(XMLRGBAColor);
+        Assert.False(Module1.cen(&system, new A.SystemColor { Val = A.SystemColorValues.WindowText }));
         XMLRGBAColor byRef = default(XMLRGBAColor);
         Assert.True(Module1.GetXML_Color(ref byRef, Fill("<a:hslClr hue=\"0\" sat=\"100000\" lum=\"50000\"><a:alpha val=\"50000\"/></a:hslClr>")));
         Assert.Equal("FF000080", Hex(byRef));

@@ -39,7 +39,7 @@ public class WordPageTests
             "<w:p>" + Anchor(WordShape(Rect + "<a:solidFill><a:schemeClr val=\"accent1\"/></a:solidFill>"), true) +
             "<w:r><w:rPr><w:i/><w:highlight w:val=\"yellow\"/></w:rPr><w:t>Body text</w:t></w:r></w:p>" +
             "<w:p>" + Picture + "</w:p>" +
-            "<w:p>" + Anchor(WordShape(Rect, "<wps:txbx><w:txbxContent><w:p><w:r><w:t>Inside</w:t></w:r></w:p></w:txbxContent></wps:txbx>"), false, 3657600) + "</w:p>";
+            "<w:p>" + Anchor(WordShape(Rect, "<wps:txbx><w:txbxContent><w:sdt><w:sdtPr/></w:sdt><w:p><w:r><w:t>Inside</w:t></w:r></w:p></w:txbxContent></wps:txbx>"), false, 3657600) + "</w:p>";
         Assert.Equal(new[]
         {
             "BeginGroup x=72 y=144 w=144 h=72 rot=0 flip=00 child=0,0,144,72",
@@ -83,7 +83,7 @@ public class WordPageTests
         string styles = Styles.Replace("<w:lang w:val=\"en-US\"/>", "<w:lang w:val=\"en-US\" w:eastAsia=\"ja-JP\"/>") +
             "<w:style w:type=\"paragraph\" w:styleId=\"Parent\"><w:rPr><w:rFonts w:asciiTheme=\"majorHAnsi\"/><w:i/><w:sz w:val=\"24\"/></w:rPr></w:style>" +
             "<w:style w:type=\"paragraph\" w:styleId=\"Child\"><w:basedOn w:val=\"Parent\"/><w:rPr><w:b/></w:rPr></w:style>";
-        string body = "<w:sdt><w:sdtContent><w:p><w:pPr><w:pStyle w:val=\"Child\"/></w:pPr>" +
+        string body = "<w:sdt><w:sdtPr/></w:sdt><w:sdt><w:sdtContent><w:p><w:pPr><w:pStyle w:val=\"Child\"/></w:pPr>" +
             "<w:r><w:rPr><w:sz w:val=\"28\"/><w:u w:val=\"single\"/><w:strike/><w:i w:val=\"0\"/></w:rPr><w:t>direct</w:t></w:r>" +
             "<w:sdt><w:sdtContent><w:r><w:rPr><w:color w:val=\"auto\"/></w:rPr><w:t>styled</w:t></w:r></w:sdtContent></w:sdt>" +
             "<w:r><w:rPr><w:color w:themeColor=\"accent2\"/><w:highlight w:val=\"darkBlue\"/></w:rPr><w:t>themed</w:t></w:r></w:p></w:sdtContent></w:sdt>";
@@ -104,6 +104,7 @@ public class WordPageTests
             Assert.Equal("Yu Mincho", font);
         }
         System.IO.File.Delete(path);
+        Assert.Contains("DrawText \"theme only\" font=Calibri Light size=10", DrawWord("<w:p><w:r><w:rPr><w:rFonts w:asciiTheme=\"majorHAnsi\"/></w:rPr><w:t>theme only</w:t></w:r></w:p>", null));
     }
 
     [Fact]

@@ -295,7 +295,10 @@ internal partial class Module1
             if (miter != null)
             {
                 *(int*)(join) = (int)openxmlapi.JoinType.MITER;
-                *(miterLimit) = miter.Limit.Value;
+                if (miter.Limit != null)
+                {
+                    *(miterLimit) = miter.Limit.Value;
+                }
             }
             else if (bevel != null)
             {
@@ -789,7 +792,7 @@ internal partial class Module1
         DocumentFormat.OpenXml.Wordprocessing.Languages lang;
 
         DocumentFormat.OpenXml.Drawing.Theme theme = openxmlapi.XMLWordRef.GetTheme();
-        lang = openxmlapi.XMLWordRef.GetMainDocumentPart().Document.MainDocumentPart.StyleDefinitionsPart.Styles.DocDefaults.RunPropertiesDefault.RunPropertiesBaseStyle.Languages;
+        lang = openxmlapi.XMLWordRef.GetMainDocumentPart().Document.MainDocumentPart.StyleDefinitionsPart?.Styles?.DocDefaults?.RunPropertiesDefault?.RunPropertiesBaseStyle?.Languages;
 
         string eaLang = lang?.EastAsia?.Value;
 

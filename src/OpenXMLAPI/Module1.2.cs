@@ -644,7 +644,7 @@ internal unsafe partial class Module1
             return false;
         }
 
-        string hex = sColor.LastColor.Value;
+        string hex = sColor.LastColor?.Value;
         if (hex == null)
         {
             return false;

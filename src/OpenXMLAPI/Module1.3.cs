@@ -207,7 +207,7 @@ internal partial class Module1
 		else
 		{
 			StringValue lastColor = sColor.LastColor;
-			string value = lastColor.Value;
+			string value = lastColor?.Value;
 			if (value == null)
 			{
 				result = false;

@@ -449,7 +449,7 @@ partial class Module1
 
     unsafe static internal bool dbz(SdtBlock block)
     {
-        if (block == null)
+        if (block == null || block.SdtContentBlock == null)
         {
             return false;
         }
