@@ -1,7 +1,7 @@
 // Stand-in for the layouts of MSVC's C++ standard library (std::vector, std::string, std::wstring,
 // std::map and their helpers) that the C++/CLI module was compiled against. C# cannot have the real
 // headers: each struct here only reproduces the memory layout that Module1's functions index into.
-// The functions that grow, free and search these live in Module1 (src/openxmlapi/StdContainers.cs).
+// The functions that grow, free and search these live in Module1 (src/Module1.StdContainers.cs).
 global using XMLPathPoints = std.dd;
 global using ViewPoints = std.dd;
 global using XMLHashMap = std.hx;
