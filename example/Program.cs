@@ -12,7 +12,7 @@ internal static unsafe class Program
             return 2;
         }
         int index = args.Length > 1 ? int.Parse(args[1]) : 0;
-        IOpenXMLAPI* api = Module1.byk();
+        IOpenXMLAPI* api = Module1.CreateOpenXMLAPI();
         int status;
         fixed (char* path = args[0])
         {

@@ -27,7 +27,7 @@ using BackgroundColor = DocumentFormat.OpenXml.Drawing.BackgroundColor;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhs(Highlight highlight, XMLRGBAColor* color)
+    internal static unsafe bool GetHighlightColor(Highlight highlight, XMLRGBAColor* color)
     {
         if (highlight == null)
             return false;
@@ -87,17 +87,17 @@ internal partial class Module1
             default:
                 return false;
         }
-        return dbh(color, retVal);
+        return GetHexColor(color, retVal);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dht(XMLTextRun* xmlrun)
+    internal static unsafe bool ApplyDocDefaultRunProperties(XMLTextRun* xmlrun)
     {
         DocDefaults docDefaultStyle = null;
         RunPropertiesDefault runDefaultProps;
         RunPropertiesBaseStyle runBaseStyle;
 
         // Get the Paragraph and Run Properties
-        if (!dbj(ref docDefaultStyle))
+        if (!GetDocDefaults(ref docDefaultStyle))
             return false;
 
         runDefaultProps = docDefaultStyle.RunPropertiesDefault;
@@ -108,11 +108,11 @@ internal partial class Module1
             return false;
 
         // Set Attributes for the Default Style
-        dkt(runBaseStyle, xmlrun);
+        ApplyWordRunProperties(runBaseStyle, xmlrun);
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhu(BasedOn basedOnStyle, XMLTextRun* xmlrun)
+    internal static unsafe bool ApplyBasedOnRunProperties(BasedOn basedOnStyle, XMLTextRun* xmlrun)
     {
         Style basedOn = null;
         BasedOn tmpBasedOnStyle;
@@ -121,24 +121,24 @@ internal partial class Module1
         if (basedOnStyle == null)
             return false;
 
-        if (!dbn(basedOnStyle, ref basedOn))
+        if (!FindStyle(basedOnStyle, ref basedOn))
             return false;
 
         // Look to see if there is further a BasedOn to interpert
         tmpBasedOnStyle = basedOn.BasedOn;
         if (tmpBasedOnStyle != null)
-            dhu(tmpBasedOnStyle, xmlrun);
+            ApplyBasedOnRunProperties(tmpBasedOnStyle, xmlrun);
 
         // Set Attributes for the Based On
         basedOnRunProps = basedOn.StyleRunProperties;
         if (basedOnRunProps == null)
             return false;
 
-        dku(basedOnRunProps, xmlrun);
+        ApplyWordRunProperties(basedOnRunProps, xmlrun);
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhv(ParagraphStyleId paraStyleID, XMLTextRun* xmlrun)
+    internal static unsafe bool ApplyParagraphStyleRunProperties(ParagraphStyleId paraStyleID, XMLTextRun* xmlrun)
     {
         Style paraStyle = null;
         BasedOn basedOnStyle;
@@ -147,23 +147,23 @@ internal partial class Module1
         if (paraStyleID == null)
             return false;
 
-        if (!dbm(paraStyleID, ref paraStyle))
+        if (!FindStyle(paraStyleID, ref paraStyle))
             return false;
 
         // Look to see if there is a Based On Style to Interpert First
         basedOnStyle = paraStyle.BasedOn;
         if (basedOnStyle != null)
-            dhu(basedOnStyle, xmlrun);
+            ApplyBasedOnRunProperties(basedOnStyle, xmlrun);
 
         runStyle = paraStyle.StyleRunProperties;
         if (runStyle == null)
             return false;
 
-        dku(runStyle, xmlrun);
+        ApplyWordRunProperties(runStyle, xmlrun);
 
         return true;
     }
-    internal static unsafe int dhx(XMLDrawingInterface* painter, OpenXmlElement sdtElement, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawSdtElement(XMLDrawingInterface* painter, OpenXmlElement sdtElement, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         string nodeName;
 
@@ -176,19 +176,19 @@ internal partial class Module1
         if (nodeName == "r")
         {
             var runElement = sdtElement as Run;
-            return dhw(painter, runElement, paraStyleID, doesParaContainText, doesBodyContainText);
+            return DrawRun(painter, runElement, paraStyleID, doesParaContainText, doesBodyContainText);
         }
         else if (nodeName == "sdt")
         {
             var sdtRun = sdtElement as SdtRun;
-            return dhy(painter, sdtRun, paraStyleID, doesParaContainText, doesBodyContainText);
+            return DrawSdtRun(painter, sdtRun, paraStyleID, doesParaContainText, doesBodyContainText);
         }
 
         // Other element ignored at this point
         return 0;
     }
 
-    internal static unsafe int dhy(XMLDrawingInterface* painter, SdtRun sdtrun, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawSdtRun(XMLDrawingInterface* painter, SdtRun sdtrun, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         int errorCode = 0;
         if (sdtrun == null)
@@ -199,21 +199,21 @@ internal partial class Module1
 
         foreach (var subEle in sdtContentRun.Elements())
         {
-            errorCode = errorCode | dhx(painter, subEle, paraStyleID, doesParaContainText, doesBodyContainText);
+            errorCode = errorCode | DrawSdtElement(painter, subEle, paraStyleID, doesParaContainText, doesBodyContainText);
         }
 
         return errorCode;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dic(XMLTextParagraph* xmlpara, double fontSize)
+    internal static unsafe bool ApplyDocDefaultParagraphProperties(XMLTextParagraph* xmlpara, double fontSize)
     {
         DocDefaults docDefaultStyle = null;
         ParagraphPropertiesDefault paraDefaultProps;
         ParagraphPropertiesBaseStyle paraBaseStyle;
 
         // Get the Paragraph and Run Properties
-        if (!dbj(ref docDefaultStyle))
+        if (!GetDocDefaults(ref docDefaultStyle))
             return false;
 
         paraDefaultProps = docDefaultStyle.ParagraphPropertiesDefault;
@@ -224,11 +224,11 @@ internal partial class Module1
             return false;
 
         // Set Attributes for the Default Style
-        dkx(paraBaseStyle, xmlpara, fontSize);
+        ApplyParagraphProperties(paraBaseStyle, xmlpara, fontSize);
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool die(ParagraphProperties paraProps, double* fontSize)
+    internal static unsafe bool GetParagraphMarkFontSize(ParagraphProperties paraProps, double* fontSize)
     {
         FontSize fontSizeProperty;
         ParagraphMarkRunProperties markerProps;
@@ -250,14 +250,14 @@ internal partial class Module1
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dif(double* fontSize)
+    internal static unsafe bool GetDocDefaultFontSize(double* fontSize)
     {
         DocDefaults docDefaultStyle = null;
         RunPropertiesDefault runDefaultProps;
         RunPropertiesBaseStyle runBaseStyle;
 
         // Get the Paragraph and Run Properties
-        if (!dbj(ref docDefaultStyle))
+        if (!GetDocDefaults(ref docDefaultStyle))
             return false;
 
         runDefaultProps = docDefaultStyle.RunPropertiesDefault;
@@ -275,7 +275,7 @@ internal partial class Module1
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dig(StyleRunProperties runProps, double* fontSize)
+    internal static unsafe bool GetStyleFontSize(StyleRunProperties runProps, double* fontSize)
     {
         FontSize fontSizeProperty;
 
@@ -294,7 +294,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dii(ParagraphStyleId paraStyleID, XMLTextParagraph* xmlpara, double* fontSize)
+    internal static unsafe bool ApplyParagraphStyle(ParagraphStyleId paraStyleID, XMLTextParagraph* xmlpara, double* fontSize)
     {
         Style paraStyle = null;
         StyleRunProperties runStyle;
@@ -305,26 +305,26 @@ internal partial class Module1
             return false;
 
         // Get the Style
-        if (!dbm(paraStyleID, ref paraStyle))
+        if (!FindStyle(paraStyleID, ref paraStyle))
             return false;
 
         runStyle = paraStyle.StyleRunProperties;
         if (runStyle != null)
-            dig(runStyle, fontSize);
+            GetStyleFontSize(runStyle, fontSize);
 
         basedOnStyle = paraStyle.BasedOn;
         if (basedOnStyle != null)
-            dih(basedOnStyle, xmlpara, *((double*)fontSize));
+            ApplyBasedOnParagraphProperties(basedOnStyle, xmlpara, *((double*)fontSize));
 
         paraStyleProps = paraStyle.StyleParagraphProperties;
         if (paraStyleProps == null)
             return false;
 
-        dky(paraStyleProps, xmlpara, *((double*)fontSize));
+        ApplyParagraphProperties(paraStyleProps, xmlpara, *((double*)fontSize));
 
         return true;
     }
-    internal static unsafe int dij(XMLDrawingInterface* painter, OpenXmlElement paraElement, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawParagraphElement(XMLDrawingInterface* painter, OpenXmlElement paraElement, ParagraphStyleId paraStyleID, [MarshalAs(UnmanagedType.U1)] bool doesParaContainText, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         string nodeName;
 
@@ -337,18 +337,18 @@ internal partial class Module1
         if (nodeName == "r")
         {
             var runElement = paraElement as Run;
-            return dhw(painter, runElement, paraStyleID, doesParaContainText, doesBodyContainText);
+            return DrawRun(painter, runElement, paraStyleID, doesParaContainText, doesBodyContainText);
         }
         else if (nodeName == "sdt")
         {
             var sdtRun = paraElement as SdtRun;
-            return dhy(painter, sdtRun, paraStyleID, doesParaContainText, doesBodyContainText);
+            return DrawSdtRun(painter, sdtRun, paraStyleID, doesParaContainText, doesBodyContainText);
         }
 
         // Other element ignored at this point
         return 0;
     }
-    internal static unsafe int dil(XMLDrawingInterface* painter, OpenXmlElement element, [MarshalAs(UnmanagedType.U1)] bool doesUseMargins, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawBlockElement(XMLDrawingInterface* painter, OpenXmlElement element, [MarshalAs(UnmanagedType.U1)] bool doesUseMargins, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         string nodeName;
         int retVal = 0;
@@ -365,7 +365,7 @@ internal partial class Module1
 
             try
             {
-                retVal = dik(painter, paraElement, doesUseMargins, doesBodyContainText);
+                retVal = DrawParagraph(painter, paraElement, doesUseMargins, doesBodyContainText);
             }
             catch (Exception ex)
             {
@@ -378,7 +378,7 @@ internal partial class Module1
 
             try
             {
-                retVal = dim(painter, blockElement, doesUseMargins, doesBodyContainText);
+                retVal = DrawSdtBlock(painter, blockElement, doesUseMargins, doesBodyContainText);
             }
             catch (Exception ex)
             {
@@ -388,7 +388,7 @@ internal partial class Module1
 
         return retVal;
     }
-    internal static unsafe int dim(XMLDrawingInterface* painter, SdtBlock block, [MarshalAs(UnmanagedType.U1)] bool doesUseMargins, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawSdtBlock(XMLDrawingInterface* painter, SdtBlock block, [MarshalAs(UnmanagedType.U1)] bool doesUseMargins, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         int retVal = 0;
         if (block == null || block.SdtContentBlock == null)
@@ -396,12 +396,12 @@ internal partial class Module1
 
         foreach (var subElem in block.SdtContentBlock.Elements())
         {
-            retVal = retVal | dil(painter, subElem, doesUseMargins, doesBodyContainText);
+            retVal = retVal | DrawBlockElement(painter, subElem, doesUseMargins, doesBodyContainText);
         }
 
         return retVal;
     }
-    internal static unsafe int din(XMLDrawingInterface* painter, OpenXmlElement element, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
+    internal static unsafe int DrawBodyElement(XMLDrawingInterface* painter, OpenXmlElement element, [MarshalAs(UnmanagedType.U1)] bool doesBodyContainText)
     {
         string nodeName;
         int retVal = 0;
@@ -418,7 +418,7 @@ internal partial class Module1
 
             try
             {
-                retVal = dik(painter, paraElement, true, doesBodyContainText);
+                retVal = DrawParagraph(painter, paraElement, true, doesBodyContainText);
             }
             catch (Exception ex)
             {
@@ -431,7 +431,7 @@ internal partial class Module1
 
             try
             {
-                retVal = dim(painter, blockElement, true, doesBodyContainText);
+                retVal = DrawSdtBlock(painter, blockElement, true, doesBodyContainText);
             }
             catch (Exception ex)
             {
@@ -441,7 +441,7 @@ internal partial class Module1
 
         return retVal;
     }
-    internal static unsafe uint dio(AlternateContent element, bool* behindDoc)
+    internal static unsafe uint GetBehindDoc(AlternateContent element, bool* behindDoc)
     {
         var choice = element.GetFirstChild<AlternateContentChoice>();
         if (choice != null)
@@ -463,7 +463,7 @@ internal partial class Module1
         return 0;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dir(OpenXmlElement element, List<OpenXmlElement> behind, List<OpenXmlElement> front)
+    internal static bool SortFloatingDrawings(OpenXmlElement element, List<OpenXmlElement> behind, List<OpenXmlElement> front)
     {
         string nodeName = element.LocalName;
         if (nodeName == null)
@@ -474,138 +474,138 @@ internal partial class Module1
             var para = (Paragraph)element;
             foreach (var subElem in para.Elements())
             {
-                diq(subElem, behind, front);
+                SortAlternateContent(subElem, behind, front);
             }
         }
         return false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool diy(DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup group)
+    internal static bool ContainsText(DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup group)
     {
         if (group == null)
             return false;
 
         foreach (var subElement in group.Elements())
         {
-            if (dbp(subElement))
+            if (ShapeElementContainsText(subElement))
                 return true;
         }
 
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool diz(DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape group)
+    internal static bool ContainsText(DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape group)
     {
         if (group == null)
             return false;
 
         foreach (var subElement in group.Elements())
         {
-            if (dbp(subElement))
+            if (ShapeElementContainsText(subElement))
                 return true;
         }
 
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djf(XMLRGBAColor* theColor, Accent1Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent1Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dli(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djg(XMLRGBAColor* theColor, Accent2Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent2Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlj(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djh(XMLRGBAColor* theColor, Accent3Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent3Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlk(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dji(XMLRGBAColor* theColor, Accent4Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent4Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dll(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djj(XMLRGBAColor* theColor, Accent5Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent5Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlm(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djk(XMLRGBAColor* theColor, Accent6Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Accent6Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dln(theColor, sColor);
+        return GetColorByColorStructure(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djl(XMLRGBAColor* theColor, Light1Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Light1Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlo(theColor, sColor);
+        return calculateLight1Color(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djm(XMLRGBAColor* theColor, Light2Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Light2Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlp(theColor, sColor);
+        return calculateLight2Color(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djn(XMLRGBAColor* theColor, Dark1Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Dark1Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlq(theColor, sColor);
+        return calculateDark1Color(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djo(XMLRGBAColor* theColor, Dark2Color sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Dark2Color sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlr(theColor, sColor);
+        return calculateDark2Color(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djp(XMLRGBAColor* theColor, Hyperlink sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, Hyperlink sColor)
     {
         if (sColor == null)
             return false;
 
-        return dls(theColor, sColor);
+        return calculateHyperlink(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djq(XMLRGBAColor* theColor, FollowedHyperlinkColor sColor)
+    internal static unsafe bool GetThemeSlotColor(XMLRGBAColor* theColor, FollowedHyperlinkColor sColor)
     {
         if (sColor == null)
             return false;
 
-        return dlt(theColor, sColor);
+        return calculateFollowedHyperlinkColor(theColor, sColor);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djx(XMLRGBAColor* rgbcolors, ForegroundColor colorStructure)
+    internal static unsafe bool GetColorByColorStructure(XMLRGBAColor* rgbcolors, ForegroundColor colorStructure)
     {
         if (colorStructure == null)
             return false;
@@ -618,27 +618,27 @@ internal partial class Module1
         var hslColor = colorStructure.GetFirstChild<HslColor>();
 
         if (rgbColor != null)
-            return dfp(rgbcolors, rgbColor);
+            return GetRgbHexColor(rgbcolors, rgbColor);
 
         if (rgbpColor != null)
-            return dfq(rgbcolors, rgbpColor);
+            return GetScRgbColor(rgbcolors, rgbpColor);
 
         if (schemeColor != null)
-            return dfo(rgbcolors, schemeColor);
+            return GetSchemeColor(rgbcolors, schemeColor);
 
         if (systemColor != null)
-            return dfi(rgbcolors, systemColor);
+            return GetSystemColor(rgbcolors, systemColor);
 
         if (presetColor != null)
-            return dfg(rgbcolors, presetColor);
+            return GetPresetColor(rgbcolors, presetColor);
 
         if (hslColor != null)
-            return dfh(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
 
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djy(XMLRGBAColor* rgbcolors, BackgroundColor colorStructure)
+    internal static unsafe bool GetColorByColorStructure(XMLRGBAColor* rgbcolors, BackgroundColor colorStructure)
     {
         if (colorStructure == null)
             return false;
@@ -651,27 +651,27 @@ internal partial class Module1
         var hslColor = colorStructure.GetFirstChild<HslColor>();
 
         if (rgbColor != null)
-            return dfp(rgbcolors, rgbColor);
+            return GetRgbHexColor(rgbcolors, rgbColor);
 
         if (rgbpColor != null)
-            return dfq(rgbcolors, rgbpColor);
+            return GetScRgbColor(rgbcolors, rgbpColor);
 
         if (schemeColor != null)
-            return dfo(rgbcolors, schemeColor);
+            return GetSchemeColor(rgbcolors, schemeColor);
 
         if (systemColor != null)
-            return dfi(rgbcolors, systemColor);
+            return GetSystemColor(rgbcolors, systemColor);
 
         if (presetColor != null)
-            return dfg(rgbcolors, presetColor);
+            return GetPresetColor(rgbcolors, presetColor);
 
         if (hslColor != null)
-            return dfh(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
 
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djz(XMLRGBAColor* rgbcolors, GradientStop colorStructure)
+    internal static unsafe bool GetColorByColorStructure(XMLRGBAColor* rgbcolors, GradientStop colorStructure)
     {
         if (colorStructure == null)
             return false;
@@ -684,22 +684,22 @@ internal partial class Module1
         var hslColor = colorStructure.GetFirstChild<HslColor>();
 
         if (rgbColor != null)
-            return dfp(rgbcolors, rgbColor);
+            return GetRgbHexColor(rgbcolors, rgbColor);
 
         if (rgbpColor != null)
-            return dfq(rgbcolors, rgbpColor);
+            return GetScRgbColor(rgbcolors, rgbpColor);
 
         if (schemeColor != null)
-            return dfo(rgbcolors, schemeColor);
+            return GetSchemeColor(rgbcolors, schemeColor);
 
         if (systemColor != null)
-            return dfi(rgbcolors, systemColor);
+            return GetSystemColor(rgbcolors, systemColor);
 
         if (presetColor != null)
-            return dfg(rgbcolors, presetColor);
+            return GetPresetColor(rgbcolors, presetColor);
 
         if (hslColor != null)
-            return dfh(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
 
         return false;
     }

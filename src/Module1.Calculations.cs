@@ -179,7 +179,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
-                chv(spacingPercent, xmlspacing, placeHolderType);
+                GetSpacingFromPercent(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }
@@ -197,7 +197,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
-                chv(spacingPercent, xmlspacing, placeHolderType);
+                GetSpacingFromPercent(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }
@@ -215,7 +215,7 @@ internal partial class Module1
             else
             {
                 SpacingPercent spacingPercent = spacing.SpacingPercent;
-                chv(spacingPercent, xmlspacing, placeHolderType);
+                GetSpacingFromPercent(spacingPercent, xmlspacing, placeHolderType);
             }
         }
     }

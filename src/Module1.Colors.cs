@@ -9,7 +9,7 @@ internal partial class Module1
     #region BASE COLOURS
 
     /// <summary>Hex "RRGGBB" to an opaque colour; false when the text is not six hex digits.</summary>
-    internal static unsafe bool dbh(XMLRGBAColor* rgbColors, string hex)
+    internal static unsafe bool GetHexColor(XMLRGBAColor* rgbColors, string hex)
     {
         if (hex == null || hex.Length != 6 || !int.TryParse(hex, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out int value))
         {
@@ -23,7 +23,7 @@ internal partial class Module1
     }
 
     /// <summary>A preset colour name to an opaque colour, through System.Drawing's named colours.</summary>
-    internal static unsafe bool dff(XMLRGBAColor* rgbColors, A.PresetColorValues presetValue)
+    internal static unsafe bool GetPresetColorValue(XMLRGBAColor* rgbColors, A.PresetColorValues presetValue)
     {
         string name = presetValue.ToString().Replace("2010", "").Replace("Grey", "Gray");
         if (name.StartsWith("Med") && !name.StartsWith("Medium"))
@@ -43,7 +43,7 @@ internal partial class Module1
     }
 
     /// <summary>hslClr (hue in 60000ths of a degree, saturation and luminance in 1000ths of a percent), then its transforms.</summary>
-    internal static unsafe bool dfh(XMLRGBAColor* rgbColors, A.HslColor hslColor)
+    internal static unsafe bool GetHslColor(XMLRGBAColor* rgbColors, A.HslColor hslColor)
     {
         if (hslColor == null || hslColor.HueValue == null || hslColor.SatValue == null || hslColor.LumValue == null)
         {
@@ -57,7 +57,7 @@ internal partial class Module1
     }
 
     /// <summary>scrgbClr (linear red, green, blue in 1000ths of a percent) to sRGB, then its transforms.</summary>
-    internal static unsafe bool dfq(XMLRGBAColor* rgbColors, A.RgbColorModelPercentage rgbPercentage)
+    internal static unsafe bool GetScRgbColor(XMLRGBAColor* rgbColors, A.RgbColorModelPercentage rgbPercentage)
     {
         if (rgbPercentage == null || rgbPercentage.RedPortion == null || rgbPercentage.GreenPortion == null || rgbPercentage.BluePortion == null)
         {
@@ -72,25 +72,21 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool cem(XMLRGBAColor* rgbColors, string hex) { return dbh(rgbColors, hex); }
-    internal static unsafe bool ceg(XMLRGBAColor* rgbColors, A.PresetColorValues presetValue) { return dff(rgbColors, presetValue); }
-    internal static unsafe bool cej(XMLRGBAColor* rgbColors, A.HslColor hslColor) { return dfh(rgbColors, hslColor); }
-    internal static unsafe bool cer(XMLRGBAColor* rgbColors, A.RgbColorModelPercentage rgbPercentage) { return dfq(rgbColors, rgbPercentage); }
 
     #endregion
 
     #region TRANSFORMS
 
     /// <summary>Applies one colour transform element (alpha aside: see ApplyAlphaTransforms).</summary>
-    internal static unsafe void GetXml_OChrm(ref XMLRGBAColor rgbColors, OpenXmlElement element)
+    internal static unsafe void ApplyColorTransform(ref XMLRGBAColor rgbColors, OpenXmlElement element)
     {
         fixed (XMLRGBAColor* color = &rgbColors)
         {
             switch (element)
             {
-                case A.Red red: cdd(color, red); break;
-                case A.RedModulation redMod: der(color, redMod); break;
-                case A.RedOffset redOff: det(color, redOff); break;
+                case A.Red red: ApplyRed(color, red); break;
+                case A.RedModulation redMod: ApplyRedModulation(color, redMod); break;
+                case A.RedOffset redOff: ApplyRedOffset(color, redOff); break;
                 case A.Green green: ApplyRedRuleToChannel(color, &color->G, new A.Red { Val = green.Val }); break;
                 case A.GreenModulation greenMod: ApplyRedRuleToChannel(color, &color->G, new A.RedModulation { Val = greenMod.Val }); break;
                 case A.GreenOffset greenOff: ApplyRedRuleToChannel(color, &color->G, new A.RedOffset { Val = greenOff.Val }); break;
@@ -98,7 +94,7 @@ internal partial class Module1
                 case A.BlueModulation blueMod: ApplyRedRuleToChannel(color, &color->B, new A.RedModulation { Val = blueMod.Val }); break;
                 case A.BlueOffset blueOff: ApplyRedRuleToChannel(color, &color->B, new A.RedOffset { Val = blueOff.Val }); break;
                 case A.Inverse _:
-                    deu(color);
+                    ApplyRedInverse(color);
                     ApplyRedRuleToChannel(color, &color->G, element);
                     ApplyRedRuleToChannel(color, &color->B, element);
                     break;
@@ -117,18 +113,18 @@ internal partial class Module1
         }
     }
 
-    /// <summary>Runs a red-channel rule (cdd, der, det, deu) on another channel by swapping it into red and back.</summary>
+    /// <summary>Runs a red-channel rule (ApplyRed, ApplyRedModulation, ApplyRedOffset, ApplyRedInverse) on another channel by swapping it into red and back.</summary>
     private static unsafe void ApplyRedRuleToChannel(XMLRGBAColor* color, sbyte* channel, OpenXmlElement redRule)
     {
-        ctp(&color->R, channel);
+        Swap(&color->R, channel);
         switch (redRule)
         {
-            case A.Red red: cdd(color, red); break;
-            case A.RedModulation redMod: der(color, redMod); break;
-            case A.RedOffset redOff: det(color, redOff); break;
-            default: deu(color); break;
+            case A.Red red: ApplyRed(color, red); break;
+            case A.RedModulation redMod: ApplyRedModulation(color, redMod); break;
+            case A.RedOffset redOff: ApplyRedOffset(color, redOff); break;
+            default: ApplyRedInverse(color); break;
         }
-        ctp(&color->R, channel);
+        Swap(&color->R, channel);
     }
 
     /// <summary>tint (towards white) and shade (towards black): keeps <paramref name="amount"/> of each channel.</summary>
@@ -217,26 +213,16 @@ internal partial class Module1
         return p;
     }
 
-    internal static unsafe void djt(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
-    internal static unsafe void djd(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
-    internal static unsafe void djr(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
-    internal static unsafe void dju(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { ApplyAlphaTransforms(colorStructure, rgbColors); }
-    internal static unsafe void dje(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { ApplyAlphaTransforms(colorStructure, rgbColors); }
-    internal static unsafe void djs(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { ApplyAlphaTransforms(colorStructure, rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
 
-    internal static unsafe void dja(A.PresetColor colorStructure, XMLRGBAColor* rgbColors)
+    internal static unsafe void ApplyColorAndAlphaTransforms(A.PresetColor colorStructure, XMLRGBAColor* rgbColors)
     {
         GetXML_Colors(colorStructure, ref *rgbColors);
         ApplyAlphaTransforms(colorStructure, rgbColors);
     }
 
-    internal static unsafe void crj(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { djt(colorStructure, rgbColors); }
-    internal static unsafe void cqt(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { djd(colorStructure, rgbColors); }
-    internal static unsafe void crh(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { djr(colorStructure, rgbColors); }
-    internal static unsafe void crk(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { dju(colorStructure, rgbColors); }
-    internal static unsafe void cqu(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { dje(colorStructure, rgbColors); }
-    internal static unsafe void cri(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { djs(colorStructure, rgbColors); }
-    internal static unsafe void cqq(A.PresetColor colorStructure, XMLRGBAColor* rgbColors) { dja(colorStructure, rgbColors); }
 
     #endregion
 
@@ -244,7 +230,7 @@ internal partial class Module1
 
     /// <summary>
     /// The first colour child of a slot, fill or reference element; only a scheme colour differs between the
-    /// PowerPoint family (the master's clrMap, cep) and the Word family (the settings' mapping, dfo).
+    /// PowerPoint family (the master's clrMap, GetSlideSchemeColor) and the Word family (the settings' mapping, GetSchemeColor).
     /// </summary>
     internal static unsafe bool GetColorFromColorChoice(XMLRGBAColor* rgbcolors, OpenXmlElement colorStructure, bool isPresentation)
     {
@@ -256,12 +242,12 @@ internal partial class Module1
         {
             switch (child)
             {
-                case A.RgbColorModelHex hex: return dfp(rgbcolors, hex);
-                case A.RgbColorModelPercentage percentage: return dfq(rgbcolors, percentage);
-                case A.SchemeColor scheme: return isPresentation ? cep(rgbcolors, scheme) : dfo(rgbcolors, scheme);
-                case A.SystemColor system: return dfi(rgbcolors, system);
-                case A.PresetColor preset: return dfg(rgbcolors, preset);
-                case A.HslColor hsl: return dfh(rgbcolors, hsl);
+                case A.RgbColorModelHex hex: return GetRgbHexColor(rgbcolors, hex);
+                case A.RgbColorModelPercentage percentage: return GetScRgbColor(rgbcolors, percentage);
+                case A.SchemeColor scheme: return isPresentation ? GetSlideSchemeColor(rgbcolors, scheme) : GetSchemeColor(rgbcolors, scheme);
+                case A.SystemColor system: return GetSystemColor(rgbcolors, system);
+                case A.PresetColor preset: return GetPresetColor(rgbcolors, preset);
+                case A.HslColor hsl: return GetHslColor(rgbcolors, hsl);
             }
         }
         return false;
@@ -276,54 +262,39 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool GetXML_SRgbClr(ref XMLRGBAColor rgbColors, A.RgbColorModelHex colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfp(c, colorStructure); }
-    internal static unsafe bool GetXML_ScrgbClr(ref XMLRGBAColor rgbColors, A.RgbColorModelPercentage colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfq(c, colorStructure); }
-    internal static unsafe bool GetXML_SchemeClr(ref XMLRGBAColor rgbColors, A.SchemeColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfo(c, colorStructure); }
-    internal static unsafe bool GetXML_SysClr(ref XMLRGBAColor rgbColors, A.SystemColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfi(c, colorStructure); }
-    internal static unsafe bool GetXML_PrstClr(ref XMLRGBAColor rgbColors, A.PresetColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfg(c, colorStructure); }
-    internal static unsafe bool GetXML_HslClr(ref XMLRGBAColor rgbColors, A.HslColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return dfh(c, colorStructure); }
+    internal static unsafe bool GetXML_SRgbClr(ref XMLRGBAColor rgbColors, A.RgbColorModelHex colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetRgbHexColor(c, colorStructure); }
+    internal static unsafe bool GetXML_ScrgbClr(ref XMLRGBAColor rgbColors, A.RgbColorModelPercentage colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetScRgbColor(c, colorStructure); }
+    internal static unsafe bool GetXML_SchemeClr(ref XMLRGBAColor rgbColors, A.SchemeColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetSchemeColor(c, colorStructure); }
+    internal static unsafe bool GetXML_SysClr(ref XMLRGBAColor rgbColors, A.SystemColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetSystemColor(c, colorStructure); }
+    internal static unsafe bool GetXML_PrstClr(ref XMLRGBAColor rgbColors, A.PresetColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetPresetColor(c, colorStructure); }
+    internal static unsafe bool GetXML_HslClr(ref XMLRGBAColor rgbColors, A.HslColor colorStructure) { fixed (XMLRGBAColor* c = &rgbColors) return GetHslColor(c, colorStructure); }
 
-    internal static unsafe bool calculateRgbModelHexColor(XMLRGBAColor* rgbcolors, A.RgbColorModelHex colorStructure) { return dfp(rgbcolors, colorStructure); }
-    internal static unsafe bool calculateRgbModelPercentageColor(XMLRGBAColor* rgbcolors, A.RgbColorModelPercentage colorStructure) { return dfq(rgbcolors, colorStructure); }
-    internal static unsafe bool calculateSchemeColor(XMLRGBAColor* rgbcolors, A.SchemeColor colorStructure) { return dfo(rgbcolors, colorStructure); }
-    internal static unsafe bool calculateSystemColor(XMLRGBAColor* rgbcolors, A.SystemColor colorStructure) { return dfi(rgbcolors, colorStructure); }
-    internal static unsafe bool calculatePresetColor(XMLRGBAColor* rgbcolors, A.PresetColor colorStructure) { return dfg(rgbcolors, colorStructure); }
-    internal static unsafe bool calculateHslColor(XMLRGBAColor* rgbcolors, A.HslColor colorStructure) { return dfh(rgbcolors, colorStructure); }
+    internal static unsafe bool calculateRgbModelHexColor(XMLRGBAColor* rgbcolors, A.RgbColorModelHex colorStructure) { return GetRgbHexColor(rgbcolors, colorStructure); }
+    internal static unsafe bool calculateRgbModelPercentageColor(XMLRGBAColor* rgbcolors, A.RgbColorModelPercentage colorStructure) { return GetScRgbColor(rgbcolors, colorStructure); }
+    internal static unsafe bool calculateSchemeColor(XMLRGBAColor* rgbcolors, A.SchemeColor colorStructure) { return GetSchemeColor(rgbcolors, colorStructure); }
+    internal static unsafe bool calculateSystemColor(XMLRGBAColor* rgbcolors, A.SystemColor colorStructure) { return GetSystemColor(rgbcolors, colorStructure); }
+    internal static unsafe bool calculatePresetColor(XMLRGBAColor* rgbcolors, A.PresetColor colorStructure) { return GetPresetColor(rgbcolors, colorStructure); }
+    internal static unsafe bool calculateHslColor(XMLRGBAColor* rgbcolors, A.HslColor colorStructure) { return GetHslColor(rgbcolors, colorStructure); }
 
-    internal static unsafe bool dka(XMLRGBAColor* rgbcolors, A.SolidFill colorStructure) { return GetColorByColorStructure(rgbcolors, colorStructure); }
-    internal static unsafe bool dkb(XMLRGBAColor* rgbcolors, A.LineReference colorStructure) { return GetColorByColorStructure(rgbcolors, colorStructure); }
-    internal static unsafe bool dkc(XMLRGBAColor* rgbcolors, A.FillReference colorStructure) { return GetColorByColorStructure(rgbcolors, colorStructure); }
-    internal static unsafe bool dkd(XMLRGBAColor* rgbcolors, A.EffectReference colorStructure) { return GetColorByColorStructure(rgbcolors, colorStructure); }
-    internal static unsafe bool dke(XMLRGBAColor* rgbcolors, A.FontReference colorStructure) { return GetColorByColorStructure(rgbcolors, colorStructure); }
 
-    internal static unsafe bool dli(XMLRGBAColor* theColor, A.Accent1Color slot) { return GetColorByColorStructure(theColor, slot); }
-    internal static unsafe bool dlj(XMLRGBAColor* theColor, A.Accent2Color slot) { return GetColorByColorStructure(theColor, slot); }
-    internal static unsafe bool dlk(XMLRGBAColor* theColor, A.Accent3Color slot) { return GetColorByColorStructure(theColor, slot); }
-    internal static unsafe bool dll(XMLRGBAColor* theColor, A.Accent4Color slot) { return GetColorByColorStructure(theColor, slot); }
-    internal static unsafe bool dlm(XMLRGBAColor* theColor, A.Accent5Color slot) { return GetXML_ThemeClr(ref *theColor, slot); }
-    internal static unsafe bool dln(XMLRGBAColor* theColor, A.Accent6Color slot) { return GetXML_ThemeClr(ref *theColor, slot); }
-    internal static unsafe bool dlo(XMLRGBAColor* theColor, A.Light1Color slot) { return calculateLight1Color(theColor, slot); }
-    internal static unsafe bool dlp(XMLRGBAColor* theColor, A.Light2Color slot) { return calculateLight2Color(theColor, slot); }
-    internal static unsafe bool dlq(XMLRGBAColor* theColor, A.Dark1Color slot) { return calculateDark1Color(theColor, slot); }
-    internal static unsafe bool dlr(XMLRGBAColor* theColor, A.Dark2Color slot) { return calculateDark2Color(theColor, slot); }
-    internal static unsafe bool dls(XMLRGBAColor* theColor, A.Hyperlink slot) { return calculateHyperlink(theColor, slot); }
-    internal static unsafe bool dlt(XMLRGBAColor* theColor, A.FollowedHyperlinkColor slot) { return calculateFollowedHyperlinkColor(theColor, slot); }
+    internal static unsafe bool GetColorByColorStructure(XMLRGBAColor* theColor, A.Accent5Color slot) { return GetXML_ThemeClr(ref *theColor, slot); }
+    internal static unsafe bool GetColorByColorStructure(XMLRGBAColor* theColor, A.Accent6Color slot) { return GetXML_ThemeClr(ref *theColor, slot); }
 
     #endregion
 
     #region POWERPOINT FAMILY
 
-    internal static unsafe bool cuu(XMLRGBAColor* theColor, A.Light1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool cuv(XMLRGBAColor* theColor, A.Light2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool cuw(XMLRGBAColor* theColor, A.Dark1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool cux(XMLRGBAColor* theColor, A.Dark2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool cuy(XMLRGBAColor* theColor, A.Hyperlink slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool cuz(XMLRGBAColor* theColor, A.FollowedHyperlinkColor slot) { return GetColorFromColorChoice(theColor, slot, true); }
-    internal static unsafe bool crn(XMLRGBAColor* rgbcolors, A.ForegroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
-    internal static unsafe bool cro(XMLRGBAColor* rgbcolors, A.BackgroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
-    internal static unsafe bool crp(XMLRGBAColor* rgbcolors, A.GradientStop colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
-    internal static unsafe bool crq(XMLRGBAColor* rgbcolors, A.SolidFill colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
-    internal static unsafe bool crr(XMLRGBAColor* rgbcolors, A.LineReference colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.Light1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.Light2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.Dark1Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.Dark2Color slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.Hyperlink slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideThemeSlotColor(XMLRGBAColor* theColor, A.FollowedHyperlinkColor slot) { return GetColorFromColorChoice(theColor, slot, true); }
+    internal static unsafe bool GetSlideColorByColorStructure(XMLRGBAColor* rgbcolors, A.ForegroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool GetSlideColorByColorStructure(XMLRGBAColor* rgbcolors, A.BackgroundColor colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool GetSlideColorByColorStructure(XMLRGBAColor* rgbcolors, A.GradientStop colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool GetSlideColorByColorStructure(XMLRGBAColor* rgbcolors, A.SolidFill colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
+    internal static unsafe bool GetSlideColorByColorStructure(XMLRGBAColor* rgbcolors, A.LineReference colorStructure) { return GetColorFromColorChoice(rgbcolors, colorStructure, true); }
 
     #endregion
 }

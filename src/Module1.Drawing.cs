@@ -30,15 +30,15 @@ internal partial class Module1
         }
         else if (solidFill != null)
         {
-            found = isPresentation ? cew(&color, solidFill) : GetSolidFillColor(&color, solidFill);
+            found = isPresentation ? GetSlideSolidFillColor(&color, solidFill) : GetSolidFillColor(&color, solidFill);
         }
         else if (gradientFill != null)
         {
-            found = isPresentation ? cev(&color, gradientFill) : GetGradientFillColor(&color, gradientFill);
+            found = isPresentation ? GetSlideGradientFillColor(&color, gradientFill) : GetGradientFillColor(&color, gradientFill);
         }
         else if (patternFill != null)
         {
-            found = isPresentation ? cet(&color, patternFill) : GetPatternFillColor(&color, patternFill);
+            found = isPresentation ? GetSlidePatternFillColor(&color, patternFill) : GetPatternFillColor(&color, patternFill);
         }
         else
         {
@@ -65,13 +65,13 @@ internal partial class Module1
         }
         XMLFrameProperties frame = default(XMLFrameProperties);
         frame.color.A = unchecked((sbyte)255);
-        frame.width = bza(9525.0);
+        frame.width = EmuToPoint(9525.0);
         A.SolidFill solidFill = outline.GetFirstChild<A.SolidFill>();
         if (solidFill != null)
         {
             if (isPresentation)
             {
-                cew(&frame.color, solidFill);
+                GetSlideSolidFillColor(&frame.color, solidFill);
             }
             else
             {
@@ -86,20 +86,20 @@ internal partial class Module1
     /// <summary>Width, cap, join, dash and pen offset of an a:ln into the frame properties.</summary>
     internal static unsafe void ApplyOutlineToFrame(XMLFrameProperties* frame, A.Outline outline, bool isPicture)
     {
-        cfo(&frame->width, outline);
-        cfn(&frame->cap, outline);
-        cfp(&frame->join, &frame->miterLimit, outline);
-        cfr(&frame->dash, outline);
-        cfq(&frame->offset, frame->width, outline, isPicture);
+        GetOutlineWidth(&frame->width, outline);
+        GetOutlineCapType(&frame->cap, outline);
+        GetOutlineJoinType(&frame->join, &frame->miterLimit, outline);
+        GetOutlineDashType(&frame->dash, outline);
+        GetOutlinePenOffset(&frame->offset, frame->width, outline, isPicture);
     }
 
     /// <summary>A bodyPr's insets (lIns, tIns, rIns, bIns, in EMU) in points; ECMA's defaults where absent.</summary>
     internal static unsafe void ReadTextBodyInsets(OpenXmlElement bodyProperties, XMLTextBody* body)
     {
-        body->insetLeft = bza(ReadLongAttributeOrDefault(bodyProperties, "lIns", 91440L));
-        body->insetTop = bza(ReadLongAttributeOrDefault(bodyProperties, "tIns", 45720L));
-        body->insetRight = bza(ReadLongAttributeOrDefault(bodyProperties, "rIns", 91440L));
-        body->insetBottom = bza(ReadLongAttributeOrDefault(bodyProperties, "bIns", 45720L));
+        body->insetLeft = EmuToPoint(ReadLongAttributeOrDefault(bodyProperties, "lIns", 91440L));
+        body->insetTop = EmuToPoint(ReadLongAttributeOrDefault(bodyProperties, "tIns", 45720L));
+        body->insetRight = EmuToPoint(ReadLongAttributeOrDefault(bodyProperties, "rIns", 91440L));
+        body->insetBottom = EmuToPoint(ReadLongAttributeOrDefault(bodyProperties, "bIns", 45720L));
     }
 
     private static long ReadLongAttributeOrDefault(OpenXmlElement element, string localName, long defaultValue)
@@ -112,7 +112,7 @@ internal partial class Module1
         return attribute.Value == null ? defaultValue : long.Parse(attribute.Value, System.Globalization.CultureInfo.InvariantCulture);
     }
 
-    /// <summary>The image part's bytes into the image's data (freed by cgo).</summary>
+    /// <summary>The image part's bytes into the image's data (freed by FreeImage).</summary>
     internal static unsafe void ReadImagePart(ImagePart imagePart, XMLImage* image)
     {
         byte[] bytes;
@@ -159,10 +159,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dfr(XMLDrawingInterface* painter, FillRef which)
+    internal static unsafe void SetNoFill(XMLDrawingInterface* painter, FillRef which)
     {
         painter->SetFill(painter, which, null);
     }
 
-    internal static unsafe void ces(XMLDrawingInterface* painter, FillRef which) { dfr(painter, which); }
 }

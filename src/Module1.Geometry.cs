@@ -17,7 +17,7 @@ internal partial class Module1
     /// <summary>Adds a point given in path units (EMU): plus the shape's offset, in points.</summary>
     private static unsafe void AppendPathUnitPoint(XMLPathPoints* points, double x, double y, A.Offset offset)
     {
-        AppendPathPoint(points, bza(x + offset.X.Value), bza(y + offset.Y.Value));
+        AppendPathPoint(points, EmuToPoint(x + offset.X.Value), EmuToPoint(y + offset.Y.Value));
     }
 
     /// <summary>The first segment of a path that is not a polyline begins with its start point.</summary>
@@ -30,24 +30,24 @@ internal partial class Module1
     }
 
     /// <summary>moveTo in Line mode: the point starts the polyline.</summary>
-    internal static unsafe int dcw(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddPolylineStart(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
         if (point == null)
         {
             return 19;
         }
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(point.X), ReadPathCoordinate(point.Y), offset);
-        return dcr(lastPoint, point);
+        return SetLastPoint(lastPoint, point);
     }
 
     /// <summary>lnTo in Line mode: the next point of the polyline.</summary>
-    internal static unsafe int dcy(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddPolylinePoint(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
-        return dcw(point, drawPoints, offset, lastPoint);
+        return AddPolylineStart(point, drawPoints, offset, lastPoint);
     }
 
     /// <summary>lnTo in Move mode: a straight cubic from the last point.</summary>
-    internal static unsafe int dcz(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddLineAsCubic(A.Point point, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
         if (point == null)
         {
@@ -59,11 +59,11 @@ internal partial class Module1
         AppendPathUnitPoint(drawPoints, x0 + (x1 - x0) / 3.0, y0 + (y1 - y0) / 3.0, offset);
         AppendPathUnitPoint(drawPoints, x0 + (x1 - x0) * 2.0 / 3.0, y0 + (y1 - y0) * 2.0 / 3.0, offset);
         AppendPathUnitPoint(drawPoints, x1, y1, offset);
-        return dcr(lastPoint, point);
+        return SetLastPoint(lastPoint, point);
     }
 
     /// <summary>quadBezTo in Quadratic mode: control and end point.</summary>
-    internal static unsafe int dda(A.Point control, A.Point end, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddQuadraticPoints(A.Point control, A.Point end, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
         if (control == null || end == null)
         {
@@ -72,11 +72,11 @@ internal partial class Module1
         AppendStartPointIfEmpty(drawPoints, offset, lastPoint);
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(control.X), ReadPathCoordinate(control.Y), offset);
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(end.X), ReadPathCoordinate(end.Y), offset);
-        return dcr(lastPoint, end);
+        return SetLastPoint(lastPoint, end);
     }
 
     /// <summary>quadBezTo in Move mode: raised to the equivalent cubic.</summary>
-    internal static unsafe int ddb(A.Point control, A.Point end, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddQuadraticAsCubic(A.Point control, A.Point end, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
         if (control == null || end == null)
         {
@@ -89,11 +89,11 @@ internal partial class Module1
         AppendPathUnitPoint(drawPoints, x0 + (cx - x0) * 2.0 / 3.0, y0 + (cy - y0) * 2.0 / 3.0, offset);
         AppendPathUnitPoint(drawPoints, x2 + (cx - x2) * 2.0 / 3.0, y2 + (cy - y2) * 2.0 / 3.0, offset);
         AppendPathUnitPoint(drawPoints, x2, y2, offset);
-        return dcr(lastPoint, end);
+        return SetLastPoint(lastPoint, end);
     }
 
     /// <summary>cubicBezTo: both control points and the end point.</summary>
-    internal static unsafe int ddc(A.Point first, A.Point second, A.Point third, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
+    internal static unsafe int AddCubicPoints(A.Point first, A.Point second, A.Point third, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint)
     {
         if (first == null || second == null || third == null)
         {
@@ -103,7 +103,7 @@ internal partial class Module1
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(first.X), ReadPathCoordinate(first.Y), offset);
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(second.X), ReadPathCoordinate(second.Y), offset);
         AppendPathUnitPoint(drawPoints, ReadPathCoordinate(third.X), ReadPathCoordinate(third.Y), offset);
-        return dcr(lastPoint, third);
+        return SetLastPoint(lastPoint, third);
     }
 
     /// <summary>arcTo in Arc or Move mode: the elliptic arc from the last point as cubics of at most a quarter turn.</summary>
@@ -155,12 +155,6 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int cbq(A.Point point, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return dcw(point, drawPoints, offset, lastPoint); }
-    internal static unsafe int cbs(A.Point point, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return dcy(point, drawPoints, offset, lastPoint); }
-    internal static unsafe int cbt(A.Point point, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return dcz(point, drawPoints, offset, lastPoint); }
-    internal static unsafe int cbu(A.Point control, A.Point end, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return dda(control, end, drawPoints, offset, lastPoint); }
-    internal static unsafe int cbv(A.Point control, A.Point end, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return ddb(control, end, drawPoints, offset, lastPoint); }
-    internal static unsafe int cbw(A.Point first, A.Point second, A.Point third, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint) { return ddc(first, second, third, drawPoints, offset, lastPoint); }
 
     #endregion
 
@@ -172,7 +166,7 @@ internal partial class Module1
         *xmlPath = default(XMLPath);
         xmlPath->fill = 1;
         xmlPath->stroke = 1;
-        int hr = dco(&xmlPath->mode, path);
+        int hr = GetDrawMode(&xmlPath->mode, path);
         if (hr != 0)
         {
             return hr;
@@ -194,20 +188,20 @@ internal partial class Module1
         {
             switch (segment)
             {
-                case A.MoveTo moveTo: hr |= ddu(moveTo, points, offset, lastPoint, xmlPath->mode); break;
-                case A.LineTo lineTo: hr |= ddv(lineTo, points, offset, lastPoint, xmlPath->mode); break;
-                case A.QuadraticBezierCurveTo quadTo: hr |= ddw(quadTo, points, offset, lastPoint, xmlPath->mode); break;
-                case A.CubicBezierCurveTo cubicTo: hr |= ddx(cubicTo, points, offset, lastPoint, xmlPath->mode); break;
+                case A.MoveTo moveTo: hr |= AddMoveTo(moveTo, points, offset, lastPoint, xmlPath->mode); break;
+                case A.LineTo lineTo: hr |= AddLineTo(lineTo, points, offset, lastPoint, xmlPath->mode); break;
+                case A.QuadraticBezierCurveTo quadTo: hr |= AddQuadraticBezierTo(quadTo, points, offset, lastPoint, xmlPath->mode); break;
+                case A.CubicBezierCurveTo cubicTo: hr |= AddCubicBezierTo(cubicTo, points, offset, lastPoint, xmlPath->mode); break;
                 case A.ArcTo arcTo: hr |= AppendArcAsCubics(arcTo, points, offset, lastPoint, xmlPath->mode); break;
                 case A.CloseShapePath _: xmlPath->closed = 1; break;
-                default: dcx(segment.GetFirstChild<A.Point>(), lastPoint); break;
+                default: AdvanceLastPoint(segment.GetFirstChild<A.Point>(), lastPoint); break;
             }
         }
         return hr;
     }
 
     /// <summary>One custom geometry path to the painter.</summary>
-    internal static unsafe int ded(XMLDrawingInterface* painter, A.Path path, A.Transform2D trans2D, A.Point lastPoint)
+    internal static unsafe int DrawCustomPath(XMLDrawingInterface* painter, A.Path path, A.Transform2D trans2D, A.Point lastPoint)
     {
         XMLPath xmlPath;
         int hr = BuildPathFromElement(&xmlPath, ScaleCustomPathToShapeBox(path, trans2D.Extents), trans2D.Offset, lastPoint);
@@ -215,14 +209,13 @@ internal partial class Module1
         {
             painter->DrawPath(painter, &xmlPath);
         }
-        cdw(&xmlPath);
+        FreePath(&xmlPath);
         return hr;
     }
 
-    internal static unsafe int cdv(XMLDrawingInterface* painter, A.Path path, A.Transform2D trans2D, A.Point lastPoint) { return ded(painter, path, trans2D, lastPoint); }
 
     /// <summary>An avLst guide "val N" into the adjust map.</summary>
-    internal static unsafe void deh(A.ShapeGuide adjValue, XMLHashMap* adjValues)
+    internal static unsafe void LoadAdjustValue(A.ShapeGuide adjValue, XMLHashMap* adjValues)
     {
         if (adjValue == null || adjValue.Name == null || adjValue.Formula == null)
         {
@@ -235,10 +228,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cea(A.ShapeGuide adjValue, XMLHashMap* adjValues) { deh(adjValue, adjValues); }
 
     /// <summary>A preset geometry through the PresetInterpreter: every path to the painter, a compound preset's paths joined.</summary>
-    internal static unsafe int dek(XMLDrawingInterface* painter, A.PresetGeometry presetGeom, A.Transform2D trans2D)
+    internal static unsafe int DrawPresetGeometry(XMLDrawingInterface* painter, A.PresetGeometry presetGeom, A.Transform2D trans2D)
     {
         if (presetGeom == null || presetGeom.Preset == null)
         {
@@ -254,9 +246,9 @@ internal partial class Module1
         }
         string preset = presetGeom.Preset.InnerText;
         XMLHashMap adjValues = default(XMLHashMap);
-        dei(presetGeom.AdjustValueList, &adjValues);
+        LoadAdjustValues(presetGeom.AdjustValueList, &adjValues);
         PresetInterpreter* interpreter = (PresetInterpreter*)@new((ulong)sizeof(PresetInterpreter));
-        dpb(interpreter);
+        ConstructPresetInterpreter(interpreter);
         std.ia paths = default(std.ia);
         XMLPoint offset;
         offset.x = trans2D.Offset.X.Value;
@@ -264,31 +256,30 @@ internal partial class Module1
         byte[] name = System.Text.Encoding.ASCII.GetBytes(preset + "\0");
         fixed (byte* presetName = name)
         {
-            if (dpd(interpreter, &paths, (sbyte*)presetName, offset, trans2D.Extents.Cx.Value, trans2D.Extents.Cy.Value, &adjValues))
+            if (AppendPresetPaths(interpreter, &paths, (sbyte*)presetName, offset, trans2D.Extents.Cx.Value, trans2D.Extents.Cy.Value, &adjValues))
             {
                 ulong count = GetVectorCount(&paths, 72UL);
                 for (ulong i = 0UL; i < count; i++)
                 {
-                    XMLPath* path = cjt(&paths, i);
-                    path->joinNext = (byte)(dej(preset) && i + 1UL < count ? 1 : 0);
+                    XMLPath* path = ElementAt(&paths, i);
+                    path->joinNext = (byte)(IsCompoundPreset(preset) && i + 1UL < count ? 1 : 0);
                     painter->DrawPath(painter, path);
                 }
             }
         }
-        clk(&paths);
-        ciu(interpreter, 1u);
+        FreePaths(&paths);
+        DeletePresetInterpreter(interpreter, 1u);
         FreeAdjustMap(&adjValues);
         return 0;
     }
 
-    internal static unsafe int ced(XMLDrawingInterface* painter, A.PresetGeometry presetGeom, A.Transform2D trans2D) { return dek(painter, presetGeom, trans2D); }
 
     #endregion
 
     #region TRANSFORMS
 
     /// <summary>a:xfrm to the shape's attributes: offset and size in points (times the scale), rotation in degrees, flips.</summary>
-    internal static unsafe bool ccf(A.Transform2D trans2D, XMLShapeAttrib* attrib, double scaleX, double scaleY)
+    internal static unsafe bool GetTransformAttrib(A.Transform2D trans2D, XMLShapeAttrib* attrib, double scaleX, double scaleY)
     {
         if (trans2D == null)
         {
@@ -297,10 +288,9 @@ internal partial class Module1
         return SetShapeAttrib(trans2D.Offset, trans2D.Extents, trans2D.Rotation, trans2D.HorizontalFlip, trans2D.VerticalFlip, attrib, scaleX, scaleY);
     }
 
-    internal static unsafe bool ddl(A.Transform2D trans2D, XMLShapeAttrib* attrib, double scaleX, double scaleY) { return ccf(trans2D, attrib, scaleX, scaleY); }
 
-    /// <summary>A group's a:xfrm: as ccf, and its child offset and extents.</summary>
-    internal static unsafe bool cih(A.TransformGroup transform, XMLShapeAttrib* attrib)
+    /// <summary>A group's a:xfrm: as GetTransformAttrib, and its child offset and extents.</summary>
+    internal static unsafe bool GetGroupTransformAttrib(A.TransformGroup transform, XMLShapeAttrib* attrib)
     {
         if (transform == null)
         {
@@ -309,32 +299,31 @@ internal partial class Module1
         SetShapeAttrib(transform.Offset, transform.Extents, transform.Rotation, transform.HorizontalFlip, transform.VerticalFlip, attrib, 1.0, 1.0);
         if (transform.ChildOffset != null)
         {
-            attrib->childX = bza(transform.ChildOffset.X.Value);
-            attrib->childY = bza(transform.ChildOffset.Y.Value);
+            attrib->childX = EmuToPoint(transform.ChildOffset.X.Value);
+            attrib->childY = EmuToPoint(transform.ChildOffset.Y.Value);
         }
         if (transform.ChildExtents != null)
         {
-            attrib->childWidth = bza(transform.ChildExtents.Cx.Value);
-            attrib->childHeight = bza(transform.ChildExtents.Cy.Value);
+            attrib->childWidth = EmuToPoint(transform.ChildExtents.Cx.Value);
+            attrib->childHeight = EmuToPoint(transform.ChildExtents.Cy.Value);
         }
         return true;
     }
 
-    internal static unsafe bool dgx(A.TransformGroup transform, XMLShapeAttrib* attrib) { return cih(transform, attrib); }
 
     private static unsafe bool SetShapeAttrib(A.Offset offset, A.Extents extents, Int32Value rotation, BooleanValue flipH, BooleanValue flipV, XMLShapeAttrib* attrib, double scaleX, double scaleY)
     {
         if (offset != null)
         {
-            attrib->x = bza(offset.X.Value) * scaleX;
-            attrib->y = bza(offset.Y.Value) * scaleY;
+            attrib->x = EmuToPoint(offset.X.Value) * scaleX;
+            attrib->y = EmuToPoint(offset.Y.Value) * scaleY;
         }
         if (extents != null)
         {
-            attrib->width = bza(extents.Cx.Value) * scaleX;
-            attrib->height = bza(extents.Cy.Value) * scaleY;
+            attrib->width = EmuToPoint(extents.Cx.Value) * scaleX;
+            attrib->height = EmuToPoint(extents.Cy.Value) * scaleY;
         }
-        attrib->rotation = rotation != null ? bze(rotation.Value) : 0.0;
+        attrib->rotation = rotation != null ? AngleToDegrees(rotation.Value) : 0.0;
         attrib->flipH = (byte)(flipH != null && flipH.Value ? 1 : 0);
         attrib->flipV = (byte)(flipV != null && flipV.Value ? 1 : 0);
         return true;

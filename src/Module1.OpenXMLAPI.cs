@@ -17,11 +17,11 @@ internal partial class Module1
     }
 
     /// <summary>OpenXMLAPI constructor: the function table and two empty document holders.</summary>
-    internal static unsafe OpenXMLAPI* bvp(OpenXMLAPI* t)
+    internal static unsafe OpenXMLAPI* ConstructOpenXMLAPI(OpenXMLAPI* t)
     {
         t->@base.vtbl = openXMLAPITable;
-        bvy(&t->ppt, null);
-        bwc(&t->word, null);
+        ConstructHolder(&t->ppt, null);
+        ConstructHolder(&t->word, null);
         return t;
     }
 
@@ -37,8 +37,8 @@ internal partial class Module1
         {
             return 1;
         }
-        bxc(&t->ppt, null);
-        bxd(&t->word, document);
+        ResetHolder(&t->ppt, null);
+        ResetHolder(&t->word, document);
         return 0;
     }
 
@@ -54,21 +54,21 @@ internal partial class Module1
         {
             return 1;
         }
-        bxd(&t->word, null);
-        bxc(&t->ppt, document);
+        ResetHolder(&t->word, null);
+        ResetHolder(&t->ppt, document);
         return 0;
     }
 
     internal static unsafe int GetPageSize(IOpenXMLAPI* api, double* width, double* height)
     {
         OpenXMLAPI* t = (OpenXMLAPI*)api;
-        if (bwt(&t->word))
+        if (HoldsReference(&t->word))
         {
             return GetPageSizeInPoints(height, width) ? 0 : 26;
         }
-        if (bwo(&t->ppt))
+        if (HoldsReference(&t->ppt))
         {
-            return cfk(height, width) ? 0 : 26;
+            return GetSlideSizeInPoints(height, width) ? 0 : 26;
         }
         return 26;
     }
@@ -76,13 +76,13 @@ internal partial class Module1
     internal static unsafe int DrawPage(IOpenXMLAPI* api, XMLDrawingInterface* painter, int index)
     {
         OpenXMLAPI* t = (OpenXMLAPI*)api;
-        if (bwt(&t->word))
+        if (HoldsReference(&t->word))
         {
             return DrawWordPage(painter, index);
         }
-        if (bwo(&t->ppt))
+        if (HoldsReference(&t->ppt))
         {
-            return DrawSlide(bwa(&t->ppt), painter, index);
+            return DrawSlide(GetHeldReference(&t->ppt), painter, index);
         }
         return 7;
     }
@@ -90,10 +90,10 @@ internal partial class Module1
     internal static unsafe void Release(IOpenXMLAPI* api)
     {
         OpenXMLAPI* t = (OpenXMLAPI*)api;
-        bxc(&t->ppt, null);
-        bxd(&t->word, null);
-        bwq((ed*)&t->ppt);
-        bwv((ee*)&t->word);
+        ResetHolder(&t->ppt, null);
+        ResetHolder(&t->word, null);
+        FreeRoot((ed*)&t->ppt);
+        FreeRoot((ee*)&t->word);
         delete(t);
     }
 }

@@ -20,7 +20,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="formatScheme">Format of shape</param>
     /// <returns>Result code</returns>
-    internal static bool cbe(ref A.FormatScheme formatScheme)
+    internal static bool GetSlideFormatScheme(ref A.FormatScheme formatScheme)
     {
         A.Theme theme = XMLPptRef.GetTheme();
         if (theme == null)
@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     /// <param name="element">Parent element</param>
     /// <param name="childElement">Child element</param>
     /// <returns>Result code</returns>
-    internal static bool cbf(int index, D.OpenXmlCompositeElement element, ref D.OpenXmlElement childElement)
+    internal static bool GetSlideChildElement(int index, D.OpenXmlCompositeElement element, ref D.OpenXmlElement childElement)
     {
         if (element == null || index > element.ChildElements.Count)
         {
@@ -62,16 +62,16 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="width">Width of slide</param>
     /// <param name="height">Height of slide</param>
-    internal static void cbg(DocumentFormat.OpenXml.Packaging.PresentationPart part, double* width, double* height)
+    internal static void GetSlideSizeInInches(DocumentFormat.OpenXml.Packaging.PresentationPart part, double* width, double* height)
     {
         if (part == null)
         {
             throw new ArgumentNullException();
         }
         *width = part.Presentation.SlideSize.Cx;
-        *width = bzc(*width);
+        *width = EmuToInch(*width);
         *height = part.Presentation.SlideSize.Cy;
-        *height = bzc(*height);
+        *height = EmuToInch(*height);
     }
 
     #region PATH DRAW
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="path">Path of shape</param>
     /// <returns>Result code</returns>
-    internal static unsafe int cbi(DrawMode* mode, A.Path path)
+    internal static unsafe int GetSlideDrawMode(DrawMode* mode, A.Path path)
     {
         if (path == null)
         {
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
     /// <param name="lastPoint">The previous point of path</param>
     /// <param name="drawPoint">The moved point of path</param>
     /// <returns>Result code</returns>
-    internal static int cbl(A.Point lastPoint, A.Point drawPoint)
+    internal static int SetSlideLastPoint(A.Point lastPoint, A.Point drawPoint)
     {
         if (lastPoint != null && drawPoint != null)
         {
@@ -139,11 +139,11 @@ internal unsafe partial class Module1
     /// <param name="point">A point of path</param>
     /// <param name="lastPoint">The previous point of path</param>
     /// <returns>Result code</returns>
-    internal static int cbr(A.Point point, A.Point lastPoint)
+    internal static int AdvanceSlideLastPoint(A.Point point, A.Point lastPoint)
     {
         if (point != null && lastPoint != null)
         {
-            return cbl(lastPoint, point);
+            return SetSlideLastPoint(lastPoint, point);
         }
 
         return 19;
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
     /// <param name="drawPoints">The drawn point of path</param>
     /// <param name="offset">Offset of shape</param>
     /// <param name="lastPoint">The initial point of path</param>
-    internal static unsafe int cck(A.MoveTo moveTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    internal static unsafe int AddSlideMoveTo(A.MoveTo moveTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (moveTo == null)
         {
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
             return 19;
         }
 
-        int status = (mode == DrawMode.Line) ? cbq(drawPoint, drawPoints, offset, lastPoint) : cbl(lastPoint, drawPoint);
+        int status = (mode == DrawMode.Line) ? AddPolylineStart(drawPoint, drawPoints, offset, lastPoint) : SetSlideLastPoint(lastPoint, drawPoint);
         return status;
     }
 
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     /// <param name="offset">Offset of shape</param>
     /// <param name="lastPoint">The initial point of path</param>
     /// <returns>Result code</returns>
-    internal static unsafe int ccl(A.LineTo lineTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    internal static unsafe int AddSlideLineTo(A.LineTo lineTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (lineTo == null)
         {
@@ -213,11 +213,11 @@ internal unsafe partial class Module1
         switch (mode)
         {
             case DrawMode.Line:
-                status = cbs(point, drawPoints, offset, lastPoint);
+                status = AddPolylinePoint(point, drawPoints, offset, lastPoint);
                 break;
 
             case DrawMode.Move:
-                status = cbt(point, drawPoints, offset, lastPoint);
+                status = AddLineAsCubic(point, drawPoints, offset, lastPoint);
                 break;
 
             default:
@@ -235,7 +235,7 @@ internal unsafe partial class Module1
     /// <param name="offset">Offset of shape</param>
     /// <param name="lastPoint">The initial point of path</param>
     /// <returns>Result code</returns>
-    internal static unsafe int ccm(A.QuadraticBezierCurveTo quadTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    internal static unsafe int AddSlideQuadraticBezierTo(A.QuadraticBezierCurveTo quadTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (quadTo == null)
         {
@@ -268,11 +268,11 @@ internal unsafe partial class Module1
         switch (mode)
         {
             case DrawMode.QuadraticBezier:
-                status = cbu(firstPoint, secondPoint, drawPoints, offset, lastPoint);
+                status = AddQuadraticPoints(firstPoint, secondPoint, drawPoints, offset, lastPoint);
                 break;
 
             case DrawMode.Move:
-                status = cbv(firstPoint, secondPoint, drawPoints, offset, lastPoint);
+                status = AddQuadraticAsCubic(firstPoint, secondPoint, drawPoints, offset, lastPoint);
                 break;
 
             default:
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
     /// <param name="offset">Offset of shape</param>
     /// <param name="lastPoint">The initial point of path</param>
     /// <returns>Result code</returns>
-    internal static unsafe int ccn(A.CubicBezierCurveTo curveTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    internal static unsafe int AddSlideCubicBezierTo(A.CubicBezierCurveTo curveTo, XMLPathPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (curveTo == null)
         {
@@ -329,7 +329,7 @@ internal unsafe partial class Module1
                     return 19;
                 }
 
-                return cbw(firstPoint, secondPoint, thirdPoint, drawPoints, offset, lastPoint);
+                return AddCubicPoints(firstPoint, secondPoint, thirdPoint, drawPoints, offset, lastPoint);
 
             default:
                 return 17;
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="rgbColors">Red, green, blue, alpha</param>
     /// <param name="redObj">Average value of RGB color part</param>
-    internal static unsafe void cdd(XMLRGBAColor* rgbColors, A.Red redObj)
+    internal static unsafe void ApplyRed(XMLRGBAColor* rgbColors, A.Red redObj)
     {
         int intermediate = (int)((float)((int)redObj.Val / 100000.0) * 255.0);
         intermediate = intermediate > 0 ? (intermediate < 255 ? intermediate : 255) : 0;
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="rgbColors">Red, green, blue, alpha</param>
     /// <param name="redMod">Average value of RGB color part</param>
-    internal static unsafe void cde(XMLRGBAColor* rgbColors, A.RedModulation redMod)
+    internal static unsafe void ApplySlideRedModulation(XMLRGBAColor* rgbColors, A.RedModulation redMod)
     {
         int intermediate = (int)((byte)rgbColors->R * (double)((int)redMod.Val / 100000f));
         intermediate = intermediate > 0 ? (intermediate < 255 ? intermediate : 255) : 0;
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="rgbColors">Red, green, blue, alpha</param>
     /// <param name="redOffset">Average value of RGB color part</param>
-    internal static unsafe void cdf(XMLRGBAColor* rgbColors, A.RedOffset redOffset)
+    internal static unsafe void ApplySlideRedOffset(XMLRGBAColor* rgbColors, A.RedOffset redOffset)
     {
         int intermediate = (int)((int)redOffset.Val / 100000f * 255.0 + (byte)rgbColors->R);
         intermediate = intermediate > 0 ? (intermediate < 255 ? intermediate : 255) : 0;
@@ -379,7 +379,7 @@ internal unsafe partial class Module1
     /// Get color freom inverse property
     /// </summary>
     /// <param name="rgbColors">Red, green, blue, alpha</param>
-    internal static unsafe void cdg(XMLRGBAColor* rgbColors)
+    internal static unsafe void ApplySlideRedInverse(XMLRGBAColor* rgbColors)
     {
         rgbColors->R = (sbyte)(byte.MaxValue - (byte)(byte.MaxValue - (byte)(byte.MaxValue - (byte)rgbColors->R)));
     }
@@ -390,15 +390,15 @@ internal unsafe partial class Module1
     /// Draw path, root of path, professional drawing
     /// </summary>
     /// <param name="drawPoints">Path</param>
-    internal static unsafe void cdw(XMLPath* drawPoints)
+    internal static unsafe void FreePath(XMLPath* drawPoints)
     {
-        cks((XMLPathPoints*)drawPoints);
+        FreeVector((XMLPathPoints*)drawPoints);
     }
 
     /// <summary>
     /// Draw path
     /// </summary>
-    internal static unsafe int cdx(XMLDrawingInterface* painter,
+    internal static unsafe int DrawSlideCustomGeometry(XMLDrawingInterface* painter,
         A.CustomGeometry cGeo, A.Transform2D trans2D)
     {
         int hr = 0;
@@ -423,7 +423,7 @@ internal unsafe partial class Module1
         lastPoint.Y = "-1";
         foreach (A.Path path in pathList.Descendants<A.Path>())
         {
-            hr |= cdv(painter, path, trans2D, lastPoint);
+            hr |= DrawCustomPath(painter, path, trans2D, lastPoint);
         }
 
         return hr;
@@ -434,13 +434,13 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="adjList">Adjust value list of shape</param>
     /// <param name="adjValues">Loaded adjust values</param>
-    internal static unsafe void ceb(A.AdjustValueList adjList, XMLHashMap* adjValues)
+    internal static unsafe void LoadSlideAdjustValues(A.AdjustValueList adjList, XMLHashMap* adjValues)
     {
         if (adjList != null)
         {
             foreach (A.ShapeGuide adjValue in adjList.Elements<A.ShapeGuide>())
             {
-                cea(adjValue, adjValues);
+                LoadAdjustValue(adjValue, adjValues);
             }
         }
     }
@@ -450,7 +450,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="preset">Prset of enum</param>
     /// <returns>Is an enum of inseparable object</returns>
-    internal static bool cec(string preset)
+    internal static bool IsSlideCompoundPreset(string preset)
     {
         return preset == "frame" || preset == "donut" || preset == "noSmoking";
     }
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="presetColor">Present color</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool ceh(XMLRGBAColor* rgbColors, A.PresetColor presetColor)
+    internal static unsafe bool GetSlidePresetColor(XMLRGBAColor* rgbColors, A.PresetColor presetColor)
     {
         if (presetColor == null)
         {
@@ -469,9 +469,9 @@ internal unsafe partial class Module1
         }
         
         A.PresetColorValues cValues = presetColor.Val.Value; 
-        if (ceg(rgbColors, cValues))
+        if (GetPresetColorValue(rgbColors, cValues))
         {
-            cqq(presetColor, rgbColors);
+            ApplyColorAndAlphaTransforms(presetColor, rgbColors);
             return true;
         }
 
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="cScheme">Current color scheme of shape</param>
     /// <returns>Color scheme is basically complete or not</returns>
-    internal static bool cei(A.ColorScheme cScheme)
+    internal static bool IsSlideColorSchemeComplete(A.ColorScheme cScheme)
     {
         return cScheme.Dark1Color != null && cScheme.Dark2Color != null && cScheme.Light1Color != null &&
             cScheme.Light2Color != null && cScheme.Accent1Color != null && cScheme.Accent2Color != null &&
@@ -496,7 +496,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="slideMasterPart">Slide master part</param>
     /// <returns>Result of execute</returns>
-    internal static bool cek(ref SlideMasterPart slideMasterPart)
+    internal static bool GetSlideMasterPart(ref SlideMasterPart slideMasterPart)
     {
         P.SlideMasterId slideMasterId;
         PresentationPart presentationPart = XMLPptRef.GetPresentationPart();
@@ -526,12 +526,12 @@ internal unsafe partial class Module1
     /// <param name="sColorValue">Color scheme of shape</param>
     /// <param name="newColorValue">Result type of scheme color value</param>
     /// <returns>Result of execute</returns>
-    internal static bool cel(A.SchemeColorValues sColorValue, ref A.ColorSchemeIndexValues newColorValue)
+    internal static bool GetSlideMappedColorSchemeIndex(A.SchemeColorValues sColorValue, ref A.ColorSchemeIndexValues newColorValue)
     {
         D.EnumValue<A.ColorSchemeIndexValues> colorSchemeIndex;
         P.ColorMap colorMap;
         SlideMasterPart slideMasterPart = null;
-        cek(ref slideMasterPart);
+        GetSlideMasterPart(ref slideMasterPart);
         if (slideMasterPart == null)
         {
             return false;
@@ -637,7 +637,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="sColor">System color</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool cen(XMLRGBAColor* rgbColors, A.SystemColor sColor)
+    internal static unsafe bool GetSlideSystemColor(XMLRGBAColor* rgbColors, A.SystemColor sColor)
     {
         if (sColor == null)
         {
@@ -650,17 +650,17 @@ internal unsafe partial class Module1
             return false;
         }
         
-        if(cem(rgbColors, hex))
+        if(GetHexColor(rgbColors, hex))
         {
-            cqt(sColor, rgbColors);
-            cqu(sColor, rgbColors);
+            ApplyColorTransforms(sColor, rgbColors);
+            ApplyAlphaTransforms(sColor, rgbColors);
             return true;
         }
 
         return false;
     }
 
-    internal static unsafe bool ceo(XMLRGBAColor* theColor, A.SchemeColorValues sColorValue)
+    internal static unsafe bool GetSlideThemeColor(XMLRGBAColor* theColor, A.SchemeColorValues sColorValue)
     {
         byte valid = 0;
 
@@ -715,12 +715,12 @@ internal unsafe partial class Module1
             return true;
         }
 
-        if (!cel(sColorValue, ref sIndValue))
+        if (!GetSlideMappedColorSchemeIndex(sColorValue, ref sIndValue))
         {
             return false;
         }
 
-        if (!cei(cScheme))
+        if (!IsSlideColorSchemeComplete(cScheme))
         {
             return false;
         }
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
         switch (sIndValue)
         {
             case A.ColorSchemeIndexValues.Dark1:
-                valid = (byte)(dark1 != null && cuw(theColor, dark1) ? 1 : 0);
+                valid = (byte)(dark1 != null && GetSlideThemeSlotColor(theColor, dark1) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -737,7 +737,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Light1:
-                valid = (byte)(light1 != null && cuu(theColor, light1) ? 1 : 0);
+                valid = (byte)(light1 != null && GetSlideThemeSlotColor(theColor, light1) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -746,7 +746,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Dark2:
-                valid = (byte)(dark2 != null && cux(theColor, dark2) ? 1 : 0);
+                valid = (byte)(dark2 != null && GetSlideThemeSlotColor(theColor, dark2) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -755,7 +755,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Light2:
-                valid = (byte)(light2 != null && cuv(theColor, light2) ? 1 : 0);
+                valid = (byte)(light2 != null && GetSlideThemeSlotColor(theColor, light2) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -764,7 +764,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent1:
-                valid = (byte)(accent1 != null && cuo(theColor, accent1) ? 1 : 0);
+                valid = (byte)(accent1 != null && GetSlideThemeSlotColor(theColor, accent1) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -773,7 +773,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent2:
-                valid = (byte)(accent2 != null && cup(theColor, accent2) ? 1 : 0);
+                valid = (byte)(accent2 != null && GetSlideThemeSlotColor(theColor, accent2) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -782,7 +782,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent3:
-                valid = (byte)(accent3 != null && cuq(theColor, accent3) ? 1 : 0);
+                valid = (byte)(accent3 != null && GetSlideThemeSlotColor(theColor, accent3) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -791,7 +791,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent4:
-                valid = (byte)(accent4 != null && cur(theColor, accent4) ? 1 : 0);
+                valid = (byte)(accent4 != null && GetSlideThemeSlotColor(theColor, accent4) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -800,7 +800,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent5:
-                valid = (byte)(accent5 != null && cus(theColor, accent5) ? 1 : 0);
+                valid = (byte)(accent5 != null && GetSlideThemeSlotColor(theColor, accent5) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -809,7 +809,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Accent6:
-                valid = (byte)(accent6 != null && cut(theColor, accent6) ? 1 : 0);
+                valid = (byte)(accent6 != null && GetSlideThemeSlotColor(theColor, accent6) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.Hyperlink:
-                valid = (byte)(hyperLink != null && cuy(theColor, hyperLink) ? 1 : 0);
+                valid = (byte)(hyperLink != null && GetSlideThemeSlotColor(theColor, hyperLink) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -827,7 +827,7 @@ internal unsafe partial class Module1
                 break;
 
             case A.ColorSchemeIndexValues.FollowedHyperlink:
-                valid = (byte)(followHyperlink != null && cuz(theColor, followHyperlink) ? 1 : 0);
+                valid = (byte)(followHyperlink != null && GetSlideThemeSlotColor(theColor, followHyperlink) ? 1 : 0);
                 if (valid != 0)
                 {
                     return true;
@@ -845,7 +845,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="sColor">Scheme color</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool cep(XMLRGBAColor* rgbColors, A.SchemeColor sColor)
+    internal static unsafe bool GetSlideSchemeColor(XMLRGBAColor* rgbColors, A.SchemeColor sColor)
     {
         if (sColor == null)
         {
@@ -853,10 +853,10 @@ internal unsafe partial class Module1
         }
 
         A.SchemeColorValues sColorValue = (A.SchemeColorValues)sColor.Val;
-        if (ceo(rgbColors, sColorValue))
+        if (GetSlideThemeColor(rgbColors, sColorValue))
         {
-            crh(sColor, rgbColors);
-            cri(sColor, rgbColors);
+            ApplyColorTransforms(sColor, rgbColors);
+            ApplyAlphaTransforms(sColor, rgbColors);
             return true;
         }
 
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="rgbHex">RGB HEX color</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool ceq(XMLRGBAColor* rgbColors, A.RgbColorModelHex rgbHex)
+    internal static unsafe bool GetSlideRgbHexColor(XMLRGBAColor* rgbColors, A.RgbColorModelHex rgbHex)
     {
         if (rgbHex == null)
         {
@@ -882,10 +882,10 @@ internal unsafe partial class Module1
             return false;
         }
 
-        if (cem(rgbColors, hex))
+        if (GetHexColor(rgbColors, hex))
         {
-            crj(rgbHex, rgbColors);
-            crk(rgbHex, rgbColors);
+            ApplyColorTransforms(rgbHex, rgbColors);
+            ApplyAlphaTransforms(rgbHex, rgbColors);
             return true;
         }
 
@@ -898,7 +898,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="patternFill">Pattern fill</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool cet(XMLRGBAColor* rgbColors, A.PatternFill patternFill)
+    internal static unsafe bool GetSlidePatternFillColor(XMLRGBAColor* rgbColors, A.PatternFill patternFill)
     {
         if (patternFill == null)
         {
@@ -909,11 +909,11 @@ internal unsafe partial class Module1
         A.ForegroundColor fgColor = patternFill.ForegroundColor;
         if (fgColor != null)
         {
-            return crn(rgbColors, fgColor);
+            return GetSlideColorByColorStructure(rgbColors, fgColor);
         }
         else if (bgColor != null)
         {
-            return cro(rgbColors, bgColor);
+            return GetSlideColorByColorStructure(rgbColors, bgColor);
         }
 
         return false;
@@ -925,7 +925,7 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="gradFill">Gradient fill</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool cev(XMLRGBAColor* rgbColors, A.GradientFill gradFill)
+    internal static unsafe bool GetSlideGradientFillColor(XMLRGBAColor* rgbColors, A.GradientFill gradFill)
     {
         if (gradFill == null)
         {
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
         A.GradientStop gStop = gstopList.GetFirstChild<A.GradientStop>();
         if (gStop != null)
         {
-            return crp(rgbColors, gStop);
+            return GetSlideColorByColorStructure(rgbColors, gStop);
         }
 
         return false;
@@ -953,14 +953,14 @@ internal unsafe partial class Module1
     /// <param name="rgbColors">Result color</param>
     /// <param name="sFill">Solid fill</param>
     /// <returns>Convert successfully or not</returns>
-    internal static unsafe bool cew(XMLRGBAColor* rgbcolors, A.SolidFill sFill)
+    internal static unsafe bool GetSlideSolidFillColor(XMLRGBAColor* rgbcolors, A.SolidFill sFill)
     {
         if (sFill == null)
         {
             return false;
         }
 
-        return crq(rgbcolors, sFill);
+        return GetSlideColorByColorStructure(rgbcolors, sFill);
     }
 
     #endregion

@@ -17,7 +17,7 @@ internal partial class Module1
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern unsafe std.locale.id* dop(std.locale.id* p0, ulong p1);
+   internal static extern unsafe std.locale.id* ConstructLocaleId(std.locale.id* p0, ulong p1);
    
    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "malloc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
@@ -82,12 +82,12 @@ internal partial class Module1
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern unsafe std._Lockit* dos(std._Lockit* p0, int p1);
+   internal static extern unsafe std._Lockit* ConstructLockit(std._Lockit* p0, int p1);
    
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern unsafe void dot(std._Lockit* p0);
+   internal static extern unsafe void DestroyLockit(std._Lockit* p0);
    
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
@@ -97,17 +97,17 @@ internal partial class Module1
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern unsafe std.exception* dov(std.exception* p0, std.exception* p1);
+   internal static extern unsafe std.exception* CopyException(std.exception* p0, std.exception* p1);
    
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern unsafe void dow(std.exception* p0);
+   internal static extern unsafe void DestroyException(std.exception* p0);
    
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
    [System.Security.SuppressUnmanagedCodeSecurity]
-   internal static extern void dox();
+   internal static extern void ThrowBadAlloc();
    
    [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
    
@@ -199,7 +199,7 @@ internal partial class Module1
    internal static unsafe void* bsl;
    
    [System.Runtime.CompilerServices.SpecialName]
-   internal static unsafe std.exception_ptr* btp(std.exception_ptr* t, std.exception_ptr* _Rhs)
+   internal static unsafe std.exception_ptr* CopyExceptionPtr(std.exception_ptr* t, std.exception_ptr* _Rhs)
    {
       Module1.__ExceptionPtrCopy((void*)t, (void*)_Rhs);
       
@@ -215,7 +215,7 @@ internal partial class Module1
    {
    }
    
-   internal static unsafe sbyte* bts(sbyte* _First1, sbyte* _First2, ulong _Count)
+   internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, ulong _Count)
    {
       sbyte* t;
       
@@ -230,54 +230,54 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe void btt(sbyte* _Left, sbyte* _Right)
+   internal static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
    {
       *(sbyte*)_Left = *(sbyte*)_Right;
    }
    
-   internal static unsafe void btx(std._Iterator_base12* t)
+   internal static unsafe void DestroyIterator(std._Iterator_base12* t)
    {
    }
    
    [System.Runtime.CompilerServices.SpecialName]
-   internal static unsafe std.bi* bty(std.bi* t, std.bi* A_0)
+   internal static unsafe std.bi* Assign(std.bi* t, std.bi* A_0)
    {
       return (std.bi*)t;
    }
    
-   internal static unsafe void bua(std.runtime_error* t)
+   internal static unsafe void DestroyRuntimeError(std.runtime_error* t)
    {
-      Module1.dow((std.exception*)t);
+      Module1.DestroyException((std.exception*)t);
    }
    
    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-   internal static unsafe bool buf(std.error_category* t, std.error_category* _Right)
+   internal static unsafe bool AreSameErrorCategory(std.error_category* t, std.error_category* _Right)
    {
       return t == _Right;
    }
    
-   internal static unsafe int buh(std.error_code* t)
+   internal static unsafe int GetErrorCodeValue(std.error_code* t)
    {
       return *(int*)t;
    }
    
-   internal static unsafe int buk(std.error_condition* t)
+   internal static unsafe int GetErrorConditionValue(std.error_condition* t)
    {
       return *(int*)t;
    }
    
-   internal static unsafe void buq(std.system_error* t)
+   internal static unsafe void DestroySystemError(std.system_error* t)
    {
-      Module1.dow((std.exception*)t);
+      Module1.DestroyException((std.exception*)t);
    }
    
-   internal static unsafe void bvk(std.ios_base.failure* t)
+   internal static unsafe void DestroyIosFailure(std.ios_base.failure* t)
    {
-      Module1.dow((std.exception*)t);
+      Module1.DestroyException((std.exception*)t);
    }
    
    [System.Runtime.CompilerServices.SpecialName]
-   internal static unsafe tinyxml2.XMLHandle* bvn(tinyxml2.XMLHandle* t, tinyxml2.XMLHandle* @ref)
+   internal static unsafe tinyxml2.XMLHandle* Assign(tinyxml2.XMLHandle* t, tinyxml2.XMLHandle* @ref)
    {
       *(long*)t = *(long*)@ref;
       
@@ -285,19 +285,19 @@ internal partial class Module1
    }
    
    [System.Runtime.CompilerServices.SpecialName]
-   internal static unsafe tinyxml2.XMLConstHandle* bvo(tinyxml2.XMLConstHandle* t, tinyxml2.XMLConstHandle* @ref)
+   internal static unsafe tinyxml2.XMLConstHandle* Assign(tinyxml2.XMLConstHandle* t, tinyxml2.XMLConstHandle* @ref)
    {
       *(long*)t = *(long*)@ref;
       
       return t;
    }
    
-   internal static unsafe void bvx(std.bj* t)
+   internal static unsafe void DestroyString(std.bj* t)
    {
-      Module1.bwi((std.bj*)t, true, 0UL);
+      Module1.FreeString((std.bj*)t, true, 0UL);
    }
    
-   internal static unsafe msclr.de* bvy(msclr.de* t, openxmlapi.XMLPptRef _ptr)
+   internal static unsafe msclr.de* ConstructHolder(msclr.de* t, openxmlapi.XMLPptRef _ptr)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -306,19 +306,19 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe msclr.de* bvz(msclr.de* t, openxmlapi.XMLPptRef _right)
+   internal static unsafe msclr.de* AttachHolder(msclr.de* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.bxc((msclr.de*)t, _right);
+      Module1.ResetHolder((msclr.de*)t, _right);
       
       return t;
    }
    
-   internal static unsafe openxmlapi.XMLPptRef bwa(msclr.de* t)
+   internal static unsafe openxmlapi.XMLPptRef GetHeldReference(msclr.de* t)
    {
-      return Module1.bwr((ed*)t);
+      return Module1.GetRootTarget((ed*)t);
    }
    
-   internal static unsafe msclr.df* bwc(msclr.df* t, openxmlapi.XMLWordRef _ptr)
+   internal static unsafe msclr.df* ConstructHolder(msclr.df* t, openxmlapi.XMLWordRef _ptr)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -327,16 +327,16 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe msclr.df* bwd(msclr.df* t, openxmlapi.XMLWordRef _right)
+   internal static unsafe msclr.df* AttachHolder(msclr.df* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.bxd((msclr.df*)t, _right);
+      Module1.ResetHolder((msclr.df*)t, _right);
       
       return t;
    }
    
-   internal static unsafe openxmlapi.XMLWordRef bwe(msclr.df* t)
+   internal static unsafe openxmlapi.XMLWordRef GetHeldReference(msclr.df* t)
    {
-      return Module1.bww((ee*)t);
+      return Module1.GetRootTarget((ee*)t);
    }
    
    internal static unsafe std.dg* bwj(std.dg* t)
@@ -349,20 +349,20 @@ internal partial class Module1
       return (std.di*)x;
    }
    
-   internal static unsafe msclr.de* bwn(msclr.de* t, openxmlapi.XMLPptRef _right)
+   internal static unsafe msclr.de* AssignHolder(msclr.de* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.bxc((msclr.de*)t, _right);
+      Module1.ResetHolder((msclr.de*)t, _right);
       
       return t;
    }
    
    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-   internal static unsafe bool bwo(msclr.de* t)
+   internal static unsafe bool HoldsReference(msclr.de* t)
    {
-      return Module1.bwr((ed*)t) != null;
+      return Module1.GetRootTarget((ed*)t) != null;
    }
    
-   internal static unsafe ed* bwp(ed* x, openxmlapi.XMLPptRef t)
+   internal static unsafe ed* ConstructRoot(ed* x, openxmlapi.XMLPptRef t)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -373,7 +373,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe void bwq(ed* t)
+   internal static unsafe void FreeRoot(ed* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -383,27 +383,27 @@ internal partial class Module1
    }
    
    [System.Security.SecuritySafeCritical]
-   internal static unsafe openxmlapi.XMLPptRef bwr(ed* t)
+   internal static unsafe openxmlapi.XMLPptRef GetRootTarget(ed* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
       return (openxmlapi.XMLPptRef)((System.Runtime.InteropServices.GCHandle)valuePointerAsPtr).Target;
    }
    
-   internal static unsafe msclr.df* bws(msclr.df* t, openxmlapi.XMLWordRef _right)
+   internal static unsafe msclr.df* AssignHolder(msclr.df* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.bxd((msclr.df*)t, _right);
+      Module1.ResetHolder((msclr.df*)t, _right);
       
       return t;
    }
    
    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-   internal static unsafe bool bwt(msclr.df* t)
+   internal static unsafe bool HoldsReference(msclr.df* t)
    {
-      return Module1.bww((ee*)t) != null;
+      return Module1.GetRootTarget((ee*)t) != null;
    }
    
-   internal static unsafe ee* bwu(ee* x, openxmlapi.XMLWordRef t)
+   internal static unsafe ee* ConstructRoot(ee* x, openxmlapi.XMLWordRef t)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -414,7 +414,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe void bwv(ee* t)
+   internal static unsafe void FreeRoot(ee* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -424,7 +424,7 @@ internal partial class Module1
    }
    
    [System.Security.SecuritySafeCritical]
-   internal static unsafe openxmlapi.XMLWordRef bww(ee* t)
+   internal static unsafe openxmlapi.XMLWordRef GetRootTarget(ee* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -436,42 +436,42 @@ internal partial class Module1
       return (std.di*)t;
    }
    
-   internal static unsafe void bxa(std.di* t, sbyte* _Ptr, ulong _Count)
+   internal static unsafe void Deallocate(std.di* t, sbyte* _Ptr, ulong _Count)
    {
       Module1.delete((void*)_Ptr);
    }
    
-   internal static unsafe void bxc(msclr.de* t, openxmlapi.XMLPptRef _new_ptr)
+   internal static unsafe void ResetHolder(msclr.de* t, openxmlapi.XMLPptRef _new_ptr)
    {
-      if ((object)Module1.bwr((ed*)t) != (object)_new_ptr)
+      if ((object)Module1.GetRootTarget((ed*)t) != (object)_new_ptr)
       {
-         if (Module1.bwr((ed*)t) != null)
+         if (Module1.GetRootTarget((ed*)t) != null)
          {
-            System.IDisposable x = Module1.bwr((ed*)t);
+            System.IDisposable x = Module1.GetRootTarget((ed*)t);
             
             if (x != null)
             {
                x.Dispose();
             }
          }
-         Module1.bxj((ed*)t, _new_ptr);
+         Module1.SetRootTarget((ed*)t, _new_ptr);
       }
    }
    
-   internal static unsafe void bxd(msclr.df* t, openxmlapi.XMLWordRef _new_ptr)
+   internal static unsafe void ResetHolder(msclr.df* t, openxmlapi.XMLWordRef _new_ptr)
    {
-      if ((object)Module1.bww((ee*)t) != (object)_new_ptr)
+      if ((object)Module1.GetRootTarget((ee*)t) != (object)_new_ptr)
       {
-         if (Module1.bww((ee*)t) != null)
+         if (Module1.GetRootTarget((ee*)t) != null)
          {
-            System.IDisposable x = Module1.bww((ee*)t);
+            System.IDisposable x = Module1.GetRootTarget((ee*)t);
             
             if (x != null)
             {
                x.Dispose();
             }
          }
-         Module1.bxk((ee*)t, _new_ptr);
+         Module1.SetRootTarget((ee*)t, _new_ptr);
       }
    }
    
@@ -481,7 +481,7 @@ internal partial class Module1
       return (std.dg*)t;
    }
    
-   internal static unsafe void bxh(std.dg* t, sbyte* _Ptr, ulong __unnamed001)
+   internal static unsafe void Deallocate(std.dg* t, sbyte* _Ptr, ulong __unnamed001)
    {
       Module1.delete((void*)_Ptr);
    }
@@ -494,7 +494,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe ed* bxj(ed* x, openxmlapi.XMLPptRef t)
+   internal static unsafe ed* SetRootTarget(ed* x, openxmlapi.XMLPptRef t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)x);
       System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)valuePointerAsPtr;
@@ -505,7 +505,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe ee* bxk(ee* x, openxmlapi.XMLWordRef t)
+   internal static unsafe ee* SetRootTarget(ee* x, openxmlapi.XMLWordRef t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)x);
       System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)valuePointerAsPtr;
@@ -514,12 +514,12 @@ internal partial class Module1
       return x;
    }
    
-   internal static unsafe ulong bxm(std.bj* t)
+   internal static unsafe ulong MaxSize(std.bj* t)
    {
       return 18446744073709551614UL;
    }
    
-   internal static unsafe sbyte* bxo(std.di* t, ulong _Count)
+   internal static unsafe sbyte* Allocate(std.di* t, ulong _Count)
    {
       void* result = null;
       
@@ -529,19 +529,19 @@ internal partial class Module1
          
          if (result == null)
          {
-            Module1.dox();
+            Module1.ThrowBadAlloc();
             return null;
          }
       }
       return (sbyte*)result;
    }
    
-   internal static unsafe ulong bxp(std.di* t)
+   internal static unsafe ulong MaxSize(std.di* t)
    {
       return 18446744073709551615UL;
    }
    
-   internal static unsafe sbyte* bxq(std.dg* t, ulong _Count)
+   internal static unsafe sbyte* Allocate(std.dg* t, ulong _Count)
    {
       void* result = null;
       
@@ -551,7 +551,7 @@ internal partial class Module1
          
          if (result == null)
          {
-            Module1.dox();
+            Module1.ThrowBadAlloc();
             return null;
          }
       }
@@ -563,12 +563,12 @@ internal partial class Module1
       return 18446744073709551615UL;
    }
    
-   internal static unsafe ulong bxs(std.dg* t)
+   internal static unsafe ulong MaxSize(std.dg* t)
    {
       return 18446744073709551615UL;
    }
    
-   internal static unsafe void bxw(std.di* t, sbyte** _Ptr, sbyte** _V0)
+   internal static unsafe void ConstructGuarded(std.di* t, sbyte** _Ptr, sbyte** _V0)
    {
       sbyte** _Ptr2 = _Ptr;
       bool flag = false;
@@ -594,16 +594,16 @@ internal partial class Module1
       }
    }
    
-   internal static unsafe void bxx(std.di* t, sbyte** _Ptr)
+   internal static unsafe void Destroy(std.di* t, sbyte** _Ptr)
    {
    }
    
-   internal static unsafe sbyte* bxy(sbyte* _Val)
+   internal static unsafe sbyte* AddressOf(sbyte* _Val)
    {
       return (sbyte*)_Val;
    }
    
-   internal static unsafe sbyte* bxz(ulong _Count, sbyte* __unnamed001)
+   internal static unsafe sbyte* Allocate(ulong _Count, sbyte* __unnamed001)
    {
       void* result = null;
       
@@ -613,19 +613,19 @@ internal partial class Module1
          
          if (result == null)
          {
-            Module1.dox();
+            Module1.ThrowBadAlloc();
             return null;
          }
       }
       return (sbyte*)result;
    }
    
-   internal static unsafe sbyte** byf(sbyte** _Arg)
+   internal static unsafe sbyte** Forward(sbyte** _Arg)
    {
       return (sbyte**)_Arg;
    }
    
-   internal static unsafe void byg(std.dg* _Al, sbyte** _Ptr, sbyte** _V0)
+   internal static unsafe void ConstructGuarded(std.dg* _Al, sbyte** _Ptr, sbyte** _V0)
    {
       sbyte** _Ptr2 = _Ptr;
       bool flag = false;
@@ -651,7 +651,7 @@ internal partial class Module1
       }
    }
    
-   internal static unsafe void byh(std.dg* _Al, sbyte** _Ptr)
+   internal static unsafe void Destroy(std.dg* _Al, sbyte** _Ptr)
    {
    }
    
@@ -685,7 +685,7 @@ internal partial class Module1
    {
    }
    
-   internal static unsafe openxmlapi.IOpenXMLAPI* byk()
+   internal static unsafe openxmlapi.IOpenXMLAPI* CreateOpenXMLAPI()
    {
       openxmlapi.OpenXMLAPI* result = (openxmlapi.OpenXMLAPI*)Module1.@new(24UL);
       openxmlapi.OpenXMLAPI* created = null;
@@ -695,7 +695,7 @@ internal partial class Module1
       {
          if (result != null)
          {
-            created = Module1.bvp(result);
+            created = Module1.ConstructOpenXMLAPI(result);
          }
          flag = true;
       }
@@ -724,7 +724,7 @@ internal partial class Module1
       return Module1.fmodf(_X, _Y);
    }
    
-   internal static float byv(float first, float second)
+   internal static float Max(float first, float second)
    {
       if ((double)first < (double)second)
       {
@@ -733,7 +733,7 @@ internal partial class Module1
       return (float)first;
    }
    
-   internal static float byv(float first, float second, float third)
+   internal static float Max(float first, float second, float third)
    {
       float value;
       
@@ -753,7 +753,7 @@ internal partial class Module1
       return value;
    }
    
-   internal static float byw(float first, float second)
+   internal static float Min(float first, float second)
    {
       if ((double)first > (double)second)
       {
@@ -762,7 +762,7 @@ internal partial class Module1
       return (float)first;
    }
    
-   internal static float byw(float first, float second, float third)
+   internal static float Min(float first, float second, float third)
    {
       float value;
       
@@ -782,37 +782,37 @@ internal partial class Module1
       return value;
    }
    
-   internal static int byx(float value)
+   internal static int Round(float value)
    {
       return (int)((double)value + 0.5);
    }
    
-   internal static double bza(double EMU)
+   internal static double EmuToPoint(double EMU)
    {
       return EMU * 72.0 / 914400.0;
    }
    
-   internal static double bzb(double point)
+   internal static double PointToEmu(double point)
    {
       return point / 72.0 * 914400.0;
    }
    
-   internal static double bzc(double EMU)
+   internal static double EmuToInch(double EMU)
    {
       return EMU / 914400.0;
    }
    
-   internal static double bzd(double inch)
+   internal static double InchToEmu(double inch)
    {
       return inch * 914400.0;
    }
    
-   internal static double bze(double EMU)
+   internal static double AngleToDegrees(double EMU)
    {
       return EMU / 60000.0;
    }
    
-   internal static double bzf(double EMU)
+   internal static double AngleToRadians(double EMU)
    {
       return EMU / 60000.0 * 0.017453292519959186;
    }
@@ -827,7 +827,7 @@ internal partial class Module1
       return (char*)Module1.memmove((void*)_S1, (void*)_S2, _N * 2UL);
    }
    
-   internal static unsafe char* bzi(char* _First1, char* _First2, ulong _Count)
+   internal static unsafe char* MoveChars(char* _First1, char* _First2, ulong _Count)
    {
       char* t = null;
       
@@ -842,12 +842,12 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe void bzj(char* _Left, char* _Right)
+   internal static unsafe void AssignChar(char* _Left, char* _Right)
    {
       *(char*)_Left = *(char*)_Right;
    }
    
-   internal static unsafe void bzl(std._Iterator_base0* t, void* A_0)
+   internal static unsafe void AdoptIterator(std._Iterator_base0* t, void* A_0)
    {
    }
 }

@@ -25,21 +25,21 @@ internal partial class Module1
         int hr = 0;
         if (masterData != null)
         {
-            // cey reads the master's part when no slide is current
+            // GetSlideImagePart reads the master's part when no slide is current
             presentation.SelectSlide(-1);
-            hr |= cim(painter, masterData.ShapeTree, true);
+            hr |= DrawShapeTree(painter, masterData.ShapeTree, true);
             presentation.SelectSlide(index);
         }
         if (layoutData != null)
         {
             isDrawingLayoutTree = true;
-            hr |= cim(painter, layoutData.ShapeTree, true);
+            hr |= DrawShapeTree(painter, layoutData.ShapeTree, true);
         }
         isDrawingLayoutTree = false;
-        return hr | cim(painter, slideData?.ShapeTree, false);
+        return hr | DrawShapeTree(painter, slideData?.ShapeTree, false);
     }
 
-    /// <summary>True while DrawSlide draws the layout's tree: cey reads the layout's part then.</summary>
+    /// <summary>True while DrawSlide draws the layout's tree: GetSlideImagePart reads the layout's part then.</summary>
     private static bool isDrawingLayoutTree;
 
     /// <summary>p:bg as SetFill(eBackground): its bgPr fill, or its bgRef colour.</summary>
@@ -51,10 +51,10 @@ internal partial class Module1
         }
         if (background.BackgroundProperties != null)
         {
-            return ciq(painter, background.BackgroundProperties);
+            return DrawBackgroundProperties(painter, background.BackgroundProperties);
         }
         XMLRGBAColor color = default(XMLRGBAColor);
-        if (!csl(&color, background.BackgroundStyleReference))
+        if (!GetSlideColorByColorStructure(&color, background.BackgroundStyleReference))
         {
             return false;
         }
@@ -63,7 +63,7 @@ internal partial class Module1
     }
 
     /// <summary>One shape-tree element: p:sp, p:pic, p:grpSp or p:cxnSp; placeholders of a master or layout are skipped.</summary>
-    internal static unsafe int cik(XMLDrawingInterface* painter, OpenXmlElement element, bool isMaster)
+    internal static unsafe int DrawShapeTreeElement(XMLDrawingInterface* painter, OpenXmlElement element, bool isMaster)
     {
         switch (element)
         {
@@ -72,9 +72,9 @@ internal partial class Module1
             case P.GroupShape group:
                 {
                     XMLShapeAttrib attrib = default(XMLShapeAttrib);
-                    cii(painter, group.GroupShapeProperties, &attrib);
+                    DrawGroupShapeProperties(painter, group.GroupShapeProperties, &attrib);
                     painter->BeginGroup(painter, &attrib);
-                    int hr = cil(painter, group, isMaster);
+                    int hr = DrawShapeContainer(painter, group, isMaster);
                     painter->EndGroup(painter);
                     return hr;
                 }
@@ -82,11 +82,11 @@ internal partial class Module1
                 {
                     XMLShapeAttrib attrib = default(XMLShapeAttrib);
                     double height = 0.0, width = 0.0;
-                    cfa(connection.ShapeProperties, &attrib, &height, &width);
+                    GetShapeSize(connection.ShapeProperties, &attrib, &height, &width);
                     painter->BeginShape(painter, &attrib);
                     XMLFrameProperties frame = default(XMLFrameProperties);
-                    cfv(painter, connection.ShapeStyle, &frame, false);
-                    int hr = cgq(painter, connection.ShapeProperties, false, true);
+                    DrawShapeStyleLine(painter, connection.ShapeStyle, &frame, false);
+                    int hr = GetGeometry(painter, connection.ShapeProperties, false, true);
                     painter->EndShape(painter);
                     return hr;
                 }
@@ -100,7 +100,7 @@ internal partial class Module1
     {
         P.PlaceholderShape placeHolder = null;
         uint elementID = 0;
-        bool isPlaceholder = cfx(shape.NonVisualShapeProperties, ref placeHolder, &elementID);
+        bool isPlaceholder = GetPlaceholderShape(shape.NonVisualShapeProperties, ref placeHolder, &elementID);
         if (isPlaceholder && isMaster)
         {
             return 0;
@@ -109,25 +109,25 @@ internal partial class Module1
         A.Transform2D transform = shapeProps?.Transform2D;
         if (transform == null && isPlaceholder)
         {
-            cgg(placeHolder, (int)elementID, ref transform);
+            GetLayoutPlaceholderTransform(placeHolder, (int)elementID, ref transform);
         }
         XMLShapeAttrib attrib = default(XMLShapeAttrib);
         double height = 0.0, width = 0.0;
-        cfa(transform, &attrib, &height, &width);
+        GetShapeSize(transform, &attrib, &height, &width);
         painter->BeginShape(painter, &attrib);
         XMLRGBAColor fill = default(XMLRGBAColor);
-        if (cfc(&fill, shape.ShapeStyle))
+        if (GetFillReferenceColor(&fill, shape.ShapeStyle))
         {
             painter->SetFill(painter, FillRef.eShape, &fill);
         }
         XMLFrameProperties frame = default(XMLFrameProperties);
-        cfv(painter, shape.ShapeStyle, &frame, false);
-        int hr = cgq(painter, shapeProps, false, false);
+        DrawShapeStyleLine(painter, shape.ShapeStyle, &frame, false);
+        int hr = GetGeometry(painter, shapeProps, false, false);
         P.ShapeProperties masterProps = null;
         if (isPlaceholder && shapeProps?.GetFirstChild<A.CustomGeometry>() == null && shapeProps?.GetFirstChild<A.PresetGeometry>() == null
-            && cgf(placeHolder, (int)elementID, ref masterProps))
+            && GetMasterPlaceholderShapeProperties(placeHolder, (int)elementID, ref masterProps))
         {
-            hr = cgk(painter, masterProps, transform);
+            hr = DrawGeometry(painter, masterProps, transform);
         }
         if (shape.TextBody != null)
         {
@@ -142,22 +142,22 @@ internal partial class Module1
     {
         P.PlaceholderShape placeHolder = null;
         uint elementID = 0;
-        if (cfx(picture.NonVisualPictureProperties, ref placeHolder, &elementID) && isMaster)
+        if (GetPlaceholderShape(picture.NonVisualPictureProperties, ref placeHolder, &elementID) && isMaster)
         {
             return 0;
         }
         XMLShapeAttrib attrib = default(XMLShapeAttrib);
         XMLImage image = default(XMLImage);
-        cfa(picture.ShapeProperties, &attrib, &image.height, &image.width);
+        GetShapeSize(picture.ShapeProperties, &attrib, &image.height, &image.width);
         ImagePart imagePart = null;
         StringValue embed = picture.BlipFill?.Blip?.Embed;
-        if (embed != null && cey(embed.Value, ref imagePart))
+        if (embed != null && GetSlideImagePart(embed.Value, ref imagePart))
         {
             ReadImagePart(imagePart, &image);
         }
         painter->DrawImage(painter, &image, &attrib);
-        int hr = cgq(painter, picture.ShapeProperties, true, false);
-        cgo(&image);
+        int hr = GetGeometry(painter, picture.ShapeProperties, true, false);
+        FreeImage(&image);
         return hr;
     }
 
@@ -173,28 +173,28 @@ internal partial class Module1
             XMLTextParagraph xmlpara = default(XMLTextParagraph);
             if (placeHolder != null)
             {
-                chz(para, &xmlpara, placeHolderType);
+                ApplyInheritedParagraphProperties(para, &xmlpara, placeHolderType);
             }
             else
             {
-                chz(para, &xmlpara);
+                ApplyInheritedParagraphProperties(para, &xmlpara);
             }
             if (para.ParagraphProperties != null)
             {
-                csf(para.ParagraphProperties, &xmlpara, placeHolderType);
+                ApplyParagraphProperties(para.ParagraphProperties, &xmlpara, placeHolderType);
             }
             painter->BeginParagraph(painter, &xmlpara);
             foreach (A.Run run in para.Elements<A.Run>())
             {
                 XMLTextRun xmlrun = default(XMLTextRun);
                 xmlrun.fontSize = 18.0;
-                che(run, &xmlrun, placeHolderType);
+                ApplyInheritedRunProperties(run, &xmlrun, placeHolderType);
                 if (run.RunProperties != null)
                 {
-                    csb(run.RunProperties, &xmlrun);
+                    ApplyRunProperties(run.RunProperties, &xmlrun);
                 }
-                chh(painter, run);
-                chj(painter, run);
+                SetRunFillOrInherited(painter, run);
+                DrawRunOutline(painter, run);
                 DrawRunText(painter, &xmlrun, run.Text?.Text);
             }
             painter->EndParagraph(painter);
@@ -210,8 +210,8 @@ internal partial class Module1
 
     #region TEXT
 
-    /// <summary>Character properties (rPr, defRPr) into the run: size, bold, italic, underline, strike, font (theme fonts through cgu).</summary>
-    internal static unsafe void csb(A.TextCharacterPropertiesType runProps, XMLTextRun* xmlrun)
+    /// <summary>Character properties (rPr, defRPr) into the run: size, bold, italic, underline, strike, font (theme fonts through GetSlideThemeFont).</summary>
+    internal static unsafe void ApplyRunProperties(A.TextCharacterPropertiesType runProps, XMLTextRun* xmlrun)
     {
         if (runProps == null)
         {
@@ -240,12 +240,12 @@ internal partial class Module1
         string typeface = runProps.GetFirstChild<A.LatinFont>()?.Typeface?.Value ?? runProps.GetFirstChild<A.EastAsianFont>()?.Typeface?.Value;
         if (typeface != null)
         {
-            SetRunFontName(xmlrun, typeface.StartsWith("+") ? cgu(typeface, runProps.Language?.Value) : typeface);
+            SetRunFontName(xmlrun, typeface.StartsWith("+") ? GetSlideThemeFont(typeface, runProps.Language?.Value) : typeface);
         }
     }
 
     /// <summary>Paragraph properties (lvl1pPr, defPPr, pPr) into the paragraph: alignment, margins, indent, tab size, spacing.</summary>
-    internal static unsafe bool csf(A.TextParagraphPropertiesType paraProps, XMLTextParagraph* xmlpara, P.PlaceholderValues placeHolderType)
+    internal static unsafe bool ApplyParagraphProperties(A.TextParagraphPropertiesType paraProps, XMLTextParagraph* xmlpara, P.PlaceholderValues placeHolderType)
     {
         if (paraProps == null)
         {
@@ -253,23 +253,23 @@ internal partial class Module1
         }
         if (paraProps.Alignment != null)
         {
-            cho(paraProps.Alignment.Value, (ParaAlign*)xmlpara);
+            GetParagraphAlignment(paraProps.Alignment.Value, (ParaAlign*)xmlpara);
         }
         if (paraProps.LeftMargin != null)
         {
-            chr(paraProps.LeftMargin.Value, &xmlpara->marginLeft);
+            SetSlideLeftMargin(paraProps.LeftMargin.Value, &xmlpara->marginLeft);
         }
         if (paraProps.RightMargin != null)
         {
-            chs(paraProps.RightMargin.Value, &xmlpara->marginRight);
+            SetSlideRightMargin(paraProps.RightMargin.Value, &xmlpara->marginRight);
         }
         if (paraProps.Indent != null)
         {
-            chq(paraProps.Indent.Value, &xmlpara->indent);
+            SetSlideIndent(paraProps.Indent.Value, &xmlpara->indent);
         }
         if (paraProps.DefaultTabSize != null)
         {
-            chp(paraProps.DefaultTabSize.Value, &xmlpara->tabSize);
+            SetSlideTabSize(paraProps.DefaultTabSize.Value, &xmlpara->tabSize);
         }
         calculateLineSpacing(paraProps.LineSpacing, &xmlpara->lineSpacing, placeHolderType);
         calculateSpaceBefore(paraProps.SpaceBefore, &xmlpara->spaceBefore, placeHolderType);
@@ -277,34 +277,33 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool csg(A.DefaultParagraphProperties paraProps, XMLTextParagraph* xmlpara, P.PlaceholderValues placeHolderType) { return csf(paraProps, xmlpara, placeHolderType); }
 
     /// <summary>The font size (points) of a placeholder type's level-1 text style; 18 when it has none.</summary>
-    internal static double chu(P.PlaceholderValues placeHolderType)
+    internal static double GetTextStyleFontSize(P.PlaceholderValues placeHolderType)
     {
         A.Level1ParagraphProperties level1 = null;
-        A.DefaultRunProperties runProps = chc(ref level1, placeHolderType) ? level1.GetFirstChild<A.DefaultRunProperties>() : null;
+        A.DefaultRunProperties runProps = GetLevel1ParagraphProperties(ref level1, placeHolderType) ? level1.GetFirstChild<A.DefaultRunProperties>() : null;
         return runProps?.FontSize != null ? runProps.FontSize.Value / 100.0 : 18.0;
     }
 
     /// <summary>A run's fill when its rPr has none: the paragraph's, the list style's, then the text style's defRPr fill.</summary>
-    internal static unsafe bool chg(XMLDrawingInterface* painter, A.Run run)
+    internal static unsafe bool SetInheritedRunFill(XMLDrawingInterface* painter, A.Run run)
     {
         A.Paragraph para = run.Parent as A.Paragraph;
         A.DefaultRunProperties runProps = null;
-        if (cgw(para, ref runProps) && chl(painter, runProps))
+        if (GetParagraphDefaultRunProperties(para, ref runProps) && SetDefaultRunFill(painter, runProps))
         {
             return true;
         }
         A.DefaultParagraphProperties listProps = null;
-        if (para != null && cgy(para, ref listProps) && chl(painter, listProps.GetFirstChild<A.DefaultRunProperties>()))
+        if (para != null && GetListStyleDefaultParagraphProperties(para, ref listProps) && SetDefaultRunFill(painter, listProps.GetFirstChild<A.DefaultRunProperties>()))
         {
             return true;
         }
         P.PlaceholderShape placeHolder = run.Ancestors<P.Shape>().FirstOrDefault()?.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape;
         A.Level1ParagraphProperties level1 = null;
-        bool hasStyle = placeHolder != null ? chc(ref level1, GetPlaceholderType(placeHolder)) : chc(ref level1);
-        return hasStyle && chl(painter, level1.GetFirstChild<A.DefaultRunProperties>());
+        bool hasStyle = placeHolder != null ? GetLevel1ParagraphProperties(ref level1, GetPlaceholderType(placeHolder)) : GetLevel1ParagraphProperties(ref level1);
+        return hasStyle && SetDefaultRunFill(painter, level1.GetFirstChild<A.DefaultRunProperties>());
     }
 
     #endregion
@@ -312,39 +311,39 @@ internal partial class Module1
     #region FILL AND OUTLINE
 
     /// <summary>The fill of a shape, group, background or run properties element as SetFill(<paramref name="which"/>); false when none.</summary>
-    internal static unsafe bool crv(XMLDrawingInterface* painter, OpenXmlElement properties, FillRef which)
+    internal static unsafe bool SetSlideFill(XMLDrawingInterface* painter, OpenXmlElement properties, FillRef which)
     {
         return SetFillFromProperties(painter, properties, which, true);
     }
 
-    internal static unsafe bool cfm(XMLDrawingInterface* painter, P.ShapeProperties shapeProps) { return crv(painter, shapeProps, FillRef.eShape); }
-    internal static unsafe bool csj(XMLDrawingInterface* painter, P.GroupShapeProperties groupProps, FillRef which) { return crv(painter, groupProps, which); }
-    internal static unsafe bool csm(XMLDrawingInterface* painter, P.BackgroundProperties backgroundProps, FillRef which) { return crv(painter, backgroundProps, which); }
-    internal static unsafe bool csc(XMLDrawingInterface* painter, A.RunProperties runProps, FillRef which) { return crv(painter, runProps, which); }
-    internal static unsafe bool csd(XMLDrawingInterface* painter, A.DefaultRunProperties runProps, FillRef which) { return crv(painter, runProps, which); }
+    internal static unsafe bool SetShapeFill(XMLDrawingInterface* painter, P.ShapeProperties shapeProps) { return SetSlideFill(painter, shapeProps, FillRef.eShape); }
+    internal static unsafe bool SetGroupFill(XMLDrawingInterface* painter, P.GroupShapeProperties groupProps, FillRef which) { return SetSlideFill(painter, groupProps, which); }
+    internal static unsafe bool SetBackgroundFill(XMLDrawingInterface* painter, P.BackgroundProperties backgroundProps, FillRef which) { return SetSlideFill(painter, backgroundProps, which); }
+    internal static unsafe bool SetRunPropertiesFill(XMLDrawingInterface* painter, A.RunProperties runProps, FillRef which) { return SetSlideFill(painter, runProps, which); }
+    internal static unsafe bool SetRunPropertiesFill(XMLDrawingInterface* painter, A.DefaultRunProperties runProps, FillRef which) { return SetSlideFill(painter, runProps, which); }
 
     /// <summary>An a:ln as SetLine(<paramref name="which"/>).</summary>
-    internal static unsafe bool crw(XMLDrawingInterface* painter, A.Outline outline, FillRef which)
+    internal static unsafe bool SetSlideLine(XMLDrawingInterface* painter, A.Outline outline, FillRef which)
     {
         return SetLineFromOutline(painter, outline, which, false, true);
     }
 
-    internal static unsafe bool cfw(XMLDrawingInterface* painter, P.ShapeProperties shapeProps, bool isPicture)
+    internal static unsafe bool SetShapeLine(XMLDrawingInterface* painter, P.ShapeProperties shapeProps, bool isPicture)
     {
         return SetLineFromOutline(painter, shapeProps.GetFirstChild<A.Outline>(), FillRef.eShape, isPicture, true);
     }
 
     /// <summary>A style's lnRef as SetLine(eShape): its colour, and the width and style of the theme's lnStyleLst entry.</summary>
-    internal static unsafe bool cfb(XMLDrawingInterface* painter, XMLFrameProperties* frameProps, A.LineReference lineRef, bool isPicture)
+    internal static unsafe bool DrawSlideLineReference(XMLDrawingInterface* painter, XMLFrameProperties* frameProps, A.LineReference lineRef, bool isPicture)
     {
         if (lineRef.Index == null || lineRef.Index.Value < 1)
         {
             return false; // lnStyleLst is 1-based: 0 is no line
         }
-        crr(&frameProps->color, lineRef);
+        GetSlideColorByColorStructure(&frameProps->color, lineRef);
         A.FormatScheme formatScheme = null;
         OpenXmlElement lineStyle = null;
-        if (cbe(ref formatScheme) && cbf((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
+        if (GetSlideFormatScheme(ref formatScheme) && GetSlideChildElement((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
         {
             ApplyOutlineToFrame(frameProps, lineStyle as A.Outline, isPicture);
         }
@@ -352,13 +351,13 @@ internal partial class Module1
         return true;
     }
 
-    internal static bool cgh(P.ShapeProperties shapeProps) { return shapeProps?.GetFirstChild<A.Scene3DType>() != null; }
-    internal static bool cgi(P.ShapeProperties shapeProps) { return shapeProps?.GetFirstChild<A.Shape3DType>() != null; }
+    internal static bool HasScene3D(P.ShapeProperties shapeProps) { return shapeProps?.GetFirstChild<A.Scene3DType>() != null; }
+    internal static bool HasShape3D(P.ShapeProperties shapeProps) { return shapeProps?.GetFirstChild<A.Shape3DType>() != null; }
 
     /// <summary>The 3D colour of a shape with a scene: its fill as SetFill(e3DRef).</summary>
-    internal static unsafe bool cgm(XMLDrawingInterface* painter, P.ShapeProperties shapeProps, bool isPicture, bool isConnShape)
+    internal static unsafe bool SetShape3DColor(XMLDrawingInterface* painter, P.ShapeProperties shapeProps, bool isPicture, bool isConnShape)
     {
-        return cfl(painter, shapeProps);
+        return SetShape3DFill(painter, shapeProps);
     }
 
     #endregion

@@ -1,10 +1,10 @@
 internal partial class Module1
 {
-    internal static unsafe void cgo(openxmlapi.XMLImage* t)
+    internal static unsafe void FreeImage(openxmlapi.XMLImage* t)
     {
-        ckj((std.cw*)t);
+        FreeVector((std.cw*)t);
     }
-    internal static unsafe int cgq(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeProperties sProps, System.Boolean isPicture, System.Boolean isConnShape)
+    internal static unsafe int GetGeometry(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeProperties sProps, System.Boolean isPicture, System.Boolean isConnShape)
     {
         if (sProps == null)
         {
@@ -12,24 +12,24 @@ internal partial class Module1
         }
         if (!isPicture && !isConnShape)
         {
-            cfm(painter, sProps);
+            SetShapeFill(painter, sProps);
         }
         else
         {
-            ces(painter, (openxmlapi.FillRef)0);
+            SetNoFill(painter, (openxmlapi.FillRef)0);
         }
-        cfw(painter, sProps, isPicture);
-        if (cgk(painter, sProps) != 0)
+        SetShapeLine(painter, sProps, isPicture);
+        if (DrawGeometry(painter, sProps) != 0)
         {
             return 0;
         }
-        if (cgh(sProps) && !isPicture)
+        if (HasScene3D(sProps) && !isPicture)
         {
-            cgm(painter, sProps, false, isConnShape);
+            SetShape3DColor(painter, sProps, false, isConnShape);
         }
         return 0;
     }
-    internal static global::System.String cgs(global::System.String src)
+    internal static global::System.String GetSlideScriptFromLanguage(global::System.String src)
     {
         global::System.String result = null;
         if (src.StartsWith("ja-"))
@@ -58,7 +58,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static global::System.Boolean cgt(global::System.String lang, ref global::System.String themeFont)
+    internal static global::System.Boolean GetSlideMinorThemeFont(global::System.String lang, ref global::System.String themeFont)
     {
         if (openxmlapi.XMLPptRef.GetTheme() is global::DocumentFormat.OpenXml.Drawing.Theme themePart)
         {
@@ -71,12 +71,12 @@ internal partial class Module1
                 return false;
             }
             global::DocumentFormat.OpenXml.Drawing.FontScheme fontScheme = themePart.ThemeElements.FontScheme;
-            cry(fontScheme.MinorFont, lang, ref themeFont);
+            GetSlideSupplementalFont(fontScheme.MinorFont, lang, ref themeFont);
             return themeFont != "";
         }
         return false;
     }
-    internal static global::System.String cgu(global::System.String fontName, global::System.String lang)
+    internal static global::System.String GetSlideThemeFont(global::System.String fontName, global::System.String lang)
     {
         global::System.String result = "Calibri";
         if (openxmlapi.XMLPptRef.GetTheme() is global::DocumentFormat.OpenXml.Drawing.Theme themePart)
@@ -94,16 +94,16 @@ internal partial class Module1
             global::DocumentFormat.OpenXml.Drawing.MinorFont minorFont = fontScheme.MinorFont;
             if (fontName.StartsWith("+mj"))
             {
-                result = crz(majorFont, fontName, lang);
+                result = ResolveThemeFontName(majorFont, fontName, lang);
             }
             else if (fontName.StartsWith("+mn"))
             {
-                result = csa(minorFont, fontName, lang);
+                result = ResolveThemeFontName(minorFont, fontName, lang);
             }
         }
         return result;
     }
-    internal static global::System.Boolean cgw(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defrunProps)
+    internal static global::System.Boolean GetParagraphDefaultRunProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defrunProps)
     {
         if (para == null)
         {
@@ -115,7 +115,7 @@ internal partial class Module1
         }
         return false;
     }
-    internal static unsafe global::System.Boolean cgx(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
+    internal static unsafe global::System.Boolean ApplyParagraphDefaultRunProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
     {
         if (para == null)
         {
@@ -125,13 +125,13 @@ internal partial class Module1
         {
             if (paras.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>() is global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defProps)
             {
-                csb(defProps, xmlrun);
+                ApplyRunProperties(defProps, xmlrun);
                 return true;
             }
         }
         return false;
     }
-    internal static global::System.Boolean cgy(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultParagraphProperties defparaProps)
+    internal static global::System.Boolean GetListStyleDefaultParagraphProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, ref global::DocumentFormat.OpenXml.Drawing.DefaultParagraphProperties defparaProps)
     {
         global::DocumentFormat.OpenXml.Drawing.ListStyle lstStyle;
         if ((lstStyle = para.PreviousSibling<global::DocumentFormat.OpenXml.Drawing.ListStyle>()) == null)
@@ -143,7 +143,7 @@ internal partial class Module1
         }
         return (defparaProps = lstStyle.DefaultParagraphProperties) != null;
     }
-    internal static unsafe global::System.Boolean cgz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
+    internal static unsafe global::System.Boolean ApplyListStyleDefaultRunProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextRun* xmlrun)
     {
         if (para == null)
         {
@@ -167,10 +167,10 @@ internal partial class Module1
         {
             return false;
         }
-        csb(defProps, xmlrun);
+        ApplyRunProperties(defProps, xmlrun);
         return true;
     }
-    internal static global::System.Boolean cha(ref global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle)
+    internal static global::System.Boolean GetDefaultTextStyle(ref global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle)
     {
         if (openxmlapi.XMLPptRef.GetPresentationPart() is global::DocumentFormat.OpenXml.Packaging.PresentationPart pptPart)
         {
@@ -182,10 +182,10 @@ internal partial class Module1
         }
         return false;
     }
-    internal static global::System.Boolean chb(ref global::DocumentFormat.OpenXml.Presentation.TextStyles tStyles)
+    internal static global::System.Boolean GetMasterTextStyles(ref global::DocumentFormat.OpenXml.Presentation.TextStyles tStyles)
     {
         global::DocumentFormat.OpenXml.Packaging.SlideMasterPart masterPart = null;
-        if (cek(ref masterPart))
+        if (GetSlideMasterPart(ref masterPart))
         {
             if (masterPart == null)
             {
@@ -199,10 +199,10 @@ internal partial class Module1
         }
         return false;
     }
-    internal static global::System.Boolean chc(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static global::System.Boolean GetLevel1ParagraphProperties(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         global::DocumentFormat.OpenXml.Presentation.TextStyles tStyles = null;
-        if (chb(ref tStyles))
+        if (GetMasterTextStyles(ref tStyles))
         {
             if (tStyles == null)
             {
@@ -229,10 +229,10 @@ internal partial class Module1
         }
         return false;
     }
-    internal static global::System.Boolean chc(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps)
+    internal static global::System.Boolean GetLevel1ParagraphProperties(ref global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps)
     {
         global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle = null;
-        if (cha(ref tStyle))
+        if (GetDefaultTextStyle(ref tStyle))
         {
             if (tStyle == null)
             {
@@ -242,10 +242,10 @@ internal partial class Module1
         }
         return false;
     }
-    internal static unsafe global::System.Boolean chd(openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static unsafe global::System.Boolean ApplyTextStyleRunProperties(openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps = null;
-        if (chc(ref l1paraProps, placeHolderType))
+        if (GetLevel1ParagraphProperties(ref l1paraProps, placeHolderType))
         {
             if (l1paraProps == null)
             {
@@ -253,23 +253,23 @@ internal partial class Module1
             }
             if (l1paraProps.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties>() is global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties defrunProps)
             {
-                csb(defrunProps, xmlrun);
+                ApplyRunProperties(defrunProps, xmlrun);
                 return true;
             }
         }
         return false;
     }
-    internal static unsafe void che(global::DocumentFormat.OpenXml.Drawing.Run run, openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static unsafe void ApplyInheritedRunProperties(global::DocumentFormat.OpenXml.Drawing.Run run, openxmlapi.XMLTextRun* xmlrun, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         if (run != null)
         {
             global::DocumentFormat.OpenXml.Drawing.Paragraph para = run.Parent as global::DocumentFormat.OpenXml.Drawing.Paragraph;
-            chd(xmlrun, placeHolderType);
-            cgz(para, xmlrun);
-            cgx(para, xmlrun);
+            ApplyTextStyleRunProperties(xmlrun, placeHolderType);
+            ApplyListStyleDefaultRunProperties(para, xmlrun);
+            ApplyParagraphDefaultRunProperties(para, xmlrun);
         }
     }
-    internal static unsafe global::System.Boolean chf(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    internal static unsafe global::System.Boolean SetRunFill(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
     {
         if (run == null)
         {
@@ -277,23 +277,23 @@ internal partial class Module1
         }
         if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties)
         {
-            return csc(painter, runProperties, (openxmlapi.FillRef)3);
+            return SetRunPropertiesFill(painter, runProperties, (openxmlapi.FillRef)3);
         }
         return false;
     }
-    internal static unsafe global::System.Boolean chh(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    internal static unsafe global::System.Boolean SetRunFillOrInherited(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
     {
         if (run == null)
         {
             return false;
         }
-        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && csc(painter, runProperties, (openxmlapi.FillRef)3))
+        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && SetRunPropertiesFill(painter, runProperties, (openxmlapi.FillRef)3))
         {
             return true;
         }
-        return chg(painter, run);
+        return SetInheritedRunFill(painter, run);
     }
-    internal static unsafe global::System.Boolean chi(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    internal static unsafe global::System.Boolean SetRunOutline(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
     {
         if (run == null)
         {
@@ -301,34 +301,34 @@ internal partial class Module1
         }
         if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && runProperties.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
         {
-            return crw(painter, outline, (openxmlapi.FillRef)4);
+            return SetSlideLine(painter, outline, (openxmlapi.FillRef)4);
         }
         return false;
     }
-    internal static unsafe global::System.Boolean chj(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
+    internal static unsafe global::System.Boolean DrawRunOutline(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.Run run)
     {
         if (run == null)
         {
             return false;
         }
-        return chi(painter, run);
+        return SetRunOutline(painter, run);
     }
-    internal static unsafe void chk(global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps, openxmlapi.XMLTextRun* xmlrun)
+    internal static unsafe void ApplyDefaultRunProperties(global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps, openxmlapi.XMLTextRun* xmlrun)
     {
         if (placeHolderRunProps != null)
         {
-            csb(placeHolderRunProps, xmlrun);
+            ApplyRunProperties(placeHolderRunProps, xmlrun);
         }
     }
-    internal static unsafe global::System.Boolean chl(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
+    internal static unsafe global::System.Boolean SetDefaultRunFill(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
     {
         if (placeHolderRunProps == null)
         {
             return false;
         }
-        return csd(painter, placeHolderRunProps, (openxmlapi.FillRef)3);
+        return SetRunPropertiesFill(painter, placeHolderRunProps, (openxmlapi.FillRef)3);
     }
-    internal static unsafe global::System.Boolean chm(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
+    internal static unsafe global::System.Boolean SetDefaultRunOutline(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
     {
         if (placeHolderRunProps == null)
         {
@@ -336,11 +336,11 @@ internal partial class Module1
         }
         if (placeHolderRunProps.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
         {
-            return crw(painter, outline, (openxmlapi.FillRef)4);
+            return SetSlideLine(painter, outline, (openxmlapi.FillRef)4);
         }
         return false;
     }
-    internal static unsafe void cho(global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues textalign, openxmlapi.ParaAlign* align)
+    internal static unsafe void GetParagraphAlignment(global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues textalign, openxmlapi.ParaAlign* align)
     {
         switch (textalign)
         {
@@ -361,37 +361,37 @@ internal partial class Module1
                 return;
         }
     }
-    internal static unsafe void chp(global::System.Int32 tabSize, global::System.Double* paratabSize)
+    internal static unsafe void SetSlideTabSize(global::System.Int32 tabSize, global::System.Double* paratabSize)
     {
-        paratabSize[0] = bza(tabSize);
+        paratabSize[0] = EmuToPoint(tabSize);
     }
-    internal static unsafe void chq(global::System.Int32 indent, global::System.Double* paraindent)
+    internal static unsafe void SetSlideIndent(global::System.Int32 indent, global::System.Double* paraindent)
     {
-        paraindent[0] = bza(indent);
+        paraindent[0] = EmuToPoint(indent);
     }
-    internal static unsafe void chr(global::System.Int32 lMargin, global::System.Double* paramargLeft)
+    internal static unsafe void SetSlideLeftMargin(global::System.Int32 lMargin, global::System.Double* paramargLeft)
     {
-        paramargLeft[0] = bza(lMargin);
+        paramargLeft[0] = EmuToPoint(lMargin);
     }
-    internal static unsafe void chs(global::System.Int32 rMargin, global::System.Double* paramargRight)
+    internal static unsafe void SetSlideRightMargin(global::System.Int32 rMargin, global::System.Double* paramargRight)
     {
-        paramargRight[0] = bza(rMargin);
+        paramargRight[0] = EmuToPoint(rMargin);
     }
-    internal static global::System.Double cht(global::System.Double baseValue, global::System.Double percent)
+    internal static global::System.Double ScaleByPercent(global::System.Double baseValue, global::System.Double percent)
     {
         return baseValue * percent;
     }
-    internal static unsafe global::System.Boolean chv(global::DocumentFormat.OpenXml.Drawing.SpacingPercent sPercent, global::System.Double* spacing, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static unsafe global::System.Boolean GetSpacingFromPercent(global::DocumentFormat.OpenXml.Drawing.SpacingPercent sPercent, global::System.Double* spacing, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         if (sPercent == null)
         {
             return false;
         }
-        global::System.Double fontSize = chu(placeHolderType);
+        global::System.Double fontSize = GetTextStyleFontSize(placeHolderType);
         spacing[0] = (sPercent.Val.Value / 100000.0) * fontSize;
         return true;
     }
-    internal static unsafe global::System.Boolean chw(global::DocumentFormat.OpenXml.Drawing.SpacingPoints sPoints, global::System.Double* spacing)
+    internal static unsafe global::System.Boolean GetSpacingFromPoints(global::DocumentFormat.OpenXml.Drawing.SpacingPoints sPoints, global::System.Double* spacing)
     {
         if (sPoints == null)
         {
@@ -400,29 +400,29 @@ internal partial class Module1
         spacing[0] = sPoints.Val.Value / 100.0;
         return true;
     }
-    internal static unsafe global::System.Boolean chx(openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static unsafe global::System.Boolean ApplyTextStyleParagraphProperties(openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1ParaProps = null;
-        if (chc(ref l1ParaProps, placeHolderType))
+        if (GetLevel1ParagraphProperties(ref l1ParaProps, placeHolderType))
         {
             if (l1ParaProps == null)
             {
                 return false;
             }
-            return csf(l1ParaProps, xmlpara, placeHolderType);
+            return ApplyParagraphProperties(l1ParaProps, xmlpara, placeHolderType);
         }
         return false;
     }
-    internal static unsafe global::System.Boolean chx(openxmlapi.XMLTextParagraph* xmlpara)
+    internal static unsafe global::System.Boolean ApplyTextStyleParagraphProperties(openxmlapi.XMLTextParagraph* xmlpara)
     {
         global::DocumentFormat.OpenXml.Presentation.DefaultTextStyle tStyle = null;
-        if (cha(ref tStyle) && tStyle != null && tStyle.Level1ParagraphProperties is global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1ParaProps)
+        if (GetDefaultTextStyle(ref tStyle) && tStyle != null && tStyle.Level1ParagraphProperties is global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1ParaProps)
         {
-            return csf(l1ParaProps, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
+            return ApplyParagraphProperties(l1ParaProps, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
         }
         return false;
     }
-    internal static unsafe global::System.Boolean chy(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
+    internal static unsafe global::System.Boolean ApplyListStyleParagraphProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
     {
         if (para == null)
         {
@@ -441,9 +441,9 @@ internal partial class Module1
         {
             return false;
         }
-        return csg(paramProperties, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
+        return ApplyParagraphProperties(paramProperties, xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues.Object);
     }
-    internal static unsafe global::System.Boolean chz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
+    internal static unsafe global::System.Boolean ApplyInheritedParagraphProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara, global::DocumentFormat.OpenXml.Presentation.PlaceholderValues placeHolderType)
     {
         global::System.Boolean result;
         global::DocumentFormat.OpenXml.Drawing.Level1ParagraphProperties l1paraProps = null;
@@ -451,7 +451,7 @@ internal partial class Module1
         {
             return false;
         }
-        if (chc(ref l1paraProps, placeHolderType))
+        if (GetLevel1ParagraphProperties(ref l1paraProps, placeHolderType))
         {
             if (l1paraProps == null)
             {
@@ -459,39 +459,39 @@ internal partial class Module1
             }
             else
             {
-                result = csf(l1paraProps, xmlpara, placeHolderType);
+                result = ApplyParagraphProperties(l1paraProps, xmlpara, placeHolderType);
             }
         }
         else
         {
             result = false;
         }
-        return chy(para, xmlpara) | result;
+        return ApplyListStyleParagraphProperties(para, xmlpara) | result;
     }
-    internal static unsafe global::System.Boolean chz(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
+    internal static unsafe global::System.Boolean ApplyInheritedParagraphProperties(global::DocumentFormat.OpenXml.Drawing.Paragraph para, openxmlapi.XMLTextParagraph* xmlpara)
     {
         if (para == null)
         {
             return false;
         }
-        global::System.Boolean result = chx(xmlpara);
-        return chy(para, xmlpara) | result;
+        global::System.Boolean result = ApplyTextStyleParagraphProperties(xmlpara);
+        return ApplyListStyleParagraphProperties(para, xmlpara) | result;
     }
-    internal static unsafe global::System.Boolean cii(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.GroupShapeProperties grpProps, openxmlapi.XMLShapeAttrib* grpattrib)
+    internal static unsafe global::System.Boolean DrawGroupShapeProperties(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.GroupShapeProperties grpProps, openxmlapi.XMLShapeAttrib* grpattrib)
     {
         if (grpProps == null)
         {
             return false;
         }
-        csj(painter, grpProps, (openxmlapi.FillRef)5);
+        SetGroupFill(painter, grpProps, (openxmlapi.FillRef)5);
         if (grpProps.TransformGroup == null)
         {
             return false;
         }
-        cih(grpProps.TransformGroup, grpattrib);
+        GetGroupTransformAttrib(grpProps.TransformGroup, grpattrib);
         return true;
     }
-    internal static unsafe global::System.Int32 cil(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.OpenXmlElement shapeContainer, global::System.Boolean isMaster)
+    internal static unsafe global::System.Int32 DrawShapeContainer(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.OpenXmlElement shapeContainer, global::System.Boolean isMaster)
     {
         System.Int32 result = 0;
         if (shapeContainer == null)
@@ -500,67 +500,67 @@ internal partial class Module1
         }
         foreach (global::DocumentFormat.OpenXml.OpenXmlElement elem in shapeContainer.Elements())
         {
-            result |= cik(painter, elem, isMaster);
+            result |= DrawShapeTreeElement(painter, elem, isMaster);
         }
         return result;
     }
-    internal static unsafe global::System.Int32 cim(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeTree sTree, global::System.Boolean isMaster)
+    internal static unsafe global::System.Int32 DrawShapeTree(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeTree sTree, global::System.Boolean isMaster)
     {
         if (sTree == null)
         {
             return 7;
         }
-        return cil(painter, sTree, isMaster);
+        return DrawShapeContainer(painter, sTree, isMaster);
     }
-    internal static unsafe global::System.Boolean ciq(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.BackgroundProperties bGroundProps)
+    internal static unsafe global::System.Boolean DrawBackgroundProperties(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.BackgroundProperties bGroundProps)
     {
         if (bGroundProps == null)
         {
             return false;
         }
-        return csm(painter, bGroundProps, (openxmlapi.FillRef)2);
+        return SetBackgroundFill(painter, bGroundProps, (openxmlapi.FillRef)2);
     }
-    internal static unsafe void* ciu(PresetInterpreter* t, System.UInt32 A_0)
+    internal static unsafe void* DeletePresetInterpreter(PresetInterpreter* t, System.UInt32 A_0)
     {
-        dpc(t);
+        DestroyPresetInterpreter(t);
         if ((A_0 & 1u) != 0u)
         {
             delete(t);
         }
         return t;
     }
-    internal static unsafe void ciy(std.bu* t)
+    internal static unsafe void DestroyString(std.bu* t)
     {
-        ckc(t, true, 0ul);
+        FreeString(t, true, 0ul);
     }
-    internal static unsafe void cjc(std.cw* t)
+    internal static unsafe void DestroyVector(std.cw* t)
     {
-        ckj(t);
+        FreeVector(t);
     }
-    internal static unsafe void cje(std.dd* t)
+    internal static unsafe void DestroyVector(std.dd* t)
     {
-        cks(t);
+        FreeVector(t);
     }
-    internal static unsafe std.hr* cjf(std.dd* t, std.hr* x)
+    internal static unsafe std.hr* Begin(std.dd* t, std.hr* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe openxmlapi.XMLPoint* cjj(std.dd* t, System.UInt64 _Pos)
+    internal static unsafe openxmlapi.XMLPoint* ElementAt(std.dd* t, System.UInt64 _Pos)
     {
         return (openxmlapi.XMLPoint*)(*(byte**)t + _Pos * 16ul);
     }
-    internal static unsafe void cjr(std.ia* t)
+    internal static unsafe void DestroyVector(std.ia* t)
     {
-        clk(t);
+        FreePaths(t);
     }
-    internal static unsafe openxmlapi.XMLPath* cjt(std.ia* t, System.UInt64 _Pos)
+    internal static unsafe openxmlapi.XMLPath* ElementAt(std.ia* t, System.UInt64 _Pos)
     {
         return (openxmlapi.XMLPath*)(*(byte**)t + _Pos * 72ul);
     }
-    internal static unsafe void cjw(std.ib* t)
+    internal static unsafe void DestroyString(std.ib* t)
     {
-        bwi((std.bj*)t, true, 0ul);
+        FreeString((std.bj*)t, true, 0ul);
     }
     internal static unsafe void cjx(std.ic* t)
     {
@@ -582,7 +582,7 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe void ckk(std.cw* t, System.Byte* A_0, System.Byte* A_1)
+    internal static unsafe void OrphanRange(std.cw* t, System.Byte* A_0, System.Byte* A_1)
     {
     }
     internal static unsafe std.dv* ckl(std.dv* t)
@@ -593,15 +593,15 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe std.hs* cjf(std.dd* t, std.hs* x)
+    internal static unsafe std.hs* Begin(std.dd* t, std.hs* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe void ckp(std.dd* t, openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last)
+    internal static unsafe void DestroyRange(std.dd* t, openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last)
     {
     }
-    internal static unsafe void ckt(std.dd* t, openxmlapi.XMLPoint* A_0, openxmlapi.XMLPoint* A_1)
+    internal static unsafe void OrphanRange(std.dd* t, openxmlapi.XMLPoint* A_0, openxmlapi.XMLPoint* A_1)
     {
     }
     internal static unsafe std.eb* cku(std.eb* t)
@@ -616,12 +616,12 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe std.hr* cky(std.hr* t, openxmlapi.XMLPoint* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.hr* ConstructIterator(std.hr* t, openxmlapi.XMLPoint* _Parg, std._Container_base0* _Pvector)
     {
         *(openxmlapi.XMLPoint**)t = _Parg;
         return t;
     }
-    internal static unsafe openxmlapi.XMLPoint* ckz(std.hr* t)
+    internal static unsafe openxmlapi.XMLPoint* Unwrap(std.hr* t)
     {
         return *(openxmlapi.XMLPoint**)t;
     }
@@ -630,14 +630,14 @@ internal partial class Module1
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe std.ii* cld(std.hz* t, std.ii* x, std.bj* _Keyval)
+    internal static unsafe std.ii* Find(std.hz* t, std.ii* x, std.bj* _Keyval)
     {
-        *(void**)x = cnb(t, _Keyval);
+        *(void**)x = FindMapNode(t, _Keyval);
         return x;
     }
-    internal static unsafe global::System.Boolean clg(std.ig* t, std.bj* _Left, std.bj* _Right)
+    internal static unsafe global::System.Boolean IsKeyLess(std.ig* t, std.bj* _Left, std.bj* _Right)
     {
-        return cte(_Left, _Right);
+        return IsStringLess(_Left, _Right);
     }
     internal static unsafe std.ig* clh(std.ic* t, std.ig* x)
     {
@@ -655,22 +655,22 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe void clp(std.hy* t, openxmlapi.XMLGradientStop* A_0, openxmlapi.XMLGradientStop* A_1)
+    internal static unsafe void OrphanRange(std.hy* t, openxmlapi.XMLGradientStop* A_0, openxmlapi.XMLGradientStop* A_1)
     {
     }
     internal static unsafe std.ip* clq(std.io* t, std.ip* x)
     {
         return x;
     }
-    internal static unsafe std.it* clr(std.ii* t)
+    internal static unsafe std.it* Dereference(std.ii* t)
     {
         return (std.it*)(*(byte**)t + 32);
     }
-    internal static unsafe global::System.Boolean cls(std.hu* t, std.hu* _Right)
+    internal static unsafe global::System.Boolean IteratorEquals(std.hu* t, std.hu* _Right)
     {
         return *(ulong*)t == *(ulong*)_Right;
     }
-    internal static unsafe std.ij* clt(std.iu* t)
+    internal static unsafe std.ij* Unwrap(std.iu* t)
     {
         return *(std.ij**)t;
     }
@@ -682,7 +682,7 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe void clz(std.dr* t, char* _Ptr, System.UInt64 _Count)
+    internal static unsafe void Deallocate(std.dr* t, char* _Ptr, System.UInt64 _Count)
     {
         delete(_Ptr);
     }
@@ -690,22 +690,22 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe System.UInt64 cme(std.cw* t)
+    internal static unsafe System.UInt64 MaxSize(std.cw* t)
     {
         return 18446744073709551615ul;
     }
-    internal static unsafe void cmf(std.cw* t, System.Byte* _First, System.Byte* _Last)
+    internal static unsafe void DestroyRange(std.cw* t, System.Byte* _First, System.Byte* _Last)
     {
     }
     internal static unsafe std.ef* cmj(std.ef* t)
     {
         return t;
     }
-    internal static unsafe void cmk(std.ef* t, System.Byte* _Ptr, System.UInt64 _Count)
+    internal static unsafe void Deallocate(std.ef* t, System.Byte* _Ptr, System.UInt64 _Count)
     {
         delete(_Ptr);
     }
-    internal static unsafe System.UInt64 cmn(std.dd* t)
+    internal static unsafe System.UInt64 MaxSize(std.dd* t)
     {
         return 1152921504606846975ul;
     }
@@ -717,20 +717,20 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe openxmlapi.XMLPoint* cms(std.ej* t, System.UInt64 _Count)
+    internal static unsafe openxmlapi.XMLPoint* Allocate(std.ej* t, System.UInt64 _Count)
     {
         void* result = null;
         if (_Count != 0ul)
         {
             if (1152921504606846975ul < _Count || (result = @new(_Count * 16ul)) == null)
             {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (openxmlapi.XMLPoint*)result;
     }
-    internal static unsafe void cmt(std.ej* t, openxmlapi.XMLPoint* _Ptr, System.UInt64 _Count)
+    internal static unsafe void Deallocate(std.ej* t, openxmlapi.XMLPoint* _Ptr, System.UInt64 _Count)
     {
         delete(_Ptr);
     }

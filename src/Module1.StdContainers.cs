@@ -51,23 +51,20 @@ internal partial class Module1
         return (ulong)(bounds[1] - bounds[0]) / elementSize;
     }
 
-    internal static unsafe void cks(std.dd* t) { FreeVector(t); }
-    internal static unsafe void ckj(std.cw* t) { FreeVector(t); }
-    internal static unsafe void cuf(std.hy* t) { FreeVector(t); }
 
     /// <summary>Frees a vector of paths, each path's points first.</summary>
-    internal static unsafe void clk(std.ia* t)
+    internal static unsafe void FreePaths(std.ia* t)
     {
         ulong count = GetVectorCount(t, 72UL);
         for (ulong i = 0UL; i < count; i++)
         {
-            cdw(cjt(t, i));
+            FreePath(ElementAt(t, i));
         }
         FreeVector(t);
     }
 
     /// <summary>std::string's _Tidy: frees a heap buffer, then leaves an empty string of <paramref name="newSize"/>.</summary>
-    internal static unsafe void bwi(std.bj* t, bool built, ulong newSize)
+    internal static unsafe void FreeString(std.bj* t, bool built, ulong newSize)
     {
         if (built && t->_Myres >= 16UL)
         {
@@ -78,8 +75,8 @@ internal partial class Module1
         t->_Buf[newSize] = 0;
     }
 
-    /// <summary>std::wstring's _Tidy, as bwi over wchar_t.</summary>
-    internal static unsafe void ckc(std.bu* t, bool built, ulong newSize)
+    /// <summary>std::wstring's _Tidy, as FreeString over wchar_t.</summary>
+    internal static unsafe void FreeString(std.bu* t, bool built, ulong newSize)
     {
         if (built && t->_Myres >= 8UL)
         {
@@ -117,7 +114,7 @@ internal partial class Module1
     }
 
     /// <summary>std::string operator&lt;: byte-wise, then the shorter first.</summary>
-    internal static unsafe bool cte(std.bj* left, std.bj* right)
+    internal static unsafe bool IsStringLess(std.bj* left, std.bj* right)
     {
         sbyte* l = GetStdStringData(left);
         sbyte* r = GetStdStringData(right);
@@ -133,12 +130,12 @@ internal partial class Module1
     }
 
     /// <summary>The map node whose key equals <paramref name="key"/>, or null.</summary>
-    internal static unsafe std.ij* cnb(std.hz* t, std.bj* key)
+    internal static unsafe std.ij* FindMapNode(std.hz* t, std.bj* key)
     {
         for (std.ij* node = t->_Myhead; node != null; node = node->_Right)
         {
-            std.bj* nodeKey = cti(&node->_Myval);
-            if (!cte(nodeKey, key) && !cte(key, nodeKey))
+            std.bj* nodeKey = GetKey(&node->_Myval);
+            if (!IsStringLess(nodeKey, key) && !IsStringLess(key, nodeKey))
             {
                 return node;
             }
@@ -151,10 +148,10 @@ internal partial class Module1
     {
         std.bj key = default(std.bj);
         AssignStdString(&key, name);
-        std.ij* node = cnb((std.hz*)adjValues, &key);
+        std.ij* node = FindMapNode((std.hz*)adjValues, &key);
         if (node != null)
         {
-            bwi(&key, true, 0UL);
+            FreeString(&key, true, 0UL);
         }
         else
         {
@@ -175,7 +172,7 @@ internal partial class Module1
         while (node != null)
         {
             std.ij* next = node->_Right;
-            ctq(null, &node->_Myval);
+            Destroy(null, &node->_Myval);
             delete(node);
             node = next;
         }

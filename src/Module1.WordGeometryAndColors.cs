@@ -8,7 +8,7 @@ using ColorSchemeIndexValues = DocumentFormat.OpenXml.Wordprocessing.ColorScheme
 
 internal partial class Module1
 {
-	internal unsafe static int ddx(CubicBezierCurveTo curveTo, dd* drawPoints, DocumentFormat.OpenXml.Drawing.Offset offset, DocumentFormat.OpenXml.Drawing.Point lastPoint, openxmlapi.DrawMode mode)
+	internal unsafe static int AddCubicBezierTo(CubicBezierCurveTo curveTo, dd* drawPoints, DocumentFormat.OpenXml.Drawing.Offset offset, DocumentFormat.OpenXml.Drawing.Point lastPoint, openxmlapi.DrawMode mode)
 	{
 		int num;
 		if (curveTo == null)
@@ -53,7 +53,7 @@ internal partial class Module1
 						}
 						else
 						{
-							num = Module1.ddc(first, second, third, drawPoints, offset, lastPoint);
+							num = Module1.AddCubicPoints(first, second, third, drawPoints, offset, lastPoint);
 						}
 					}
 				}
@@ -62,7 +62,7 @@ internal partial class Module1
 		return num;
 	}
 
-	internal unsafe static int dee(openxmlapi.XMLDrawingInterface* painter, CustomGeometry cGeo, Transform2D trans2D)
+	internal unsafe static int DrawCustomGeometry(openxmlapi.XMLDrawingInterface* painter, CustomGeometry cGeo, Transform2D trans2D)
 	{
 		int result;
 		int num;
@@ -95,7 +95,7 @@ internal partial class Module1
 					while (enumerator.MoveNext())
 					{
 						DocumentFormat.OpenXml.Drawing.Path current = enumerator.Current;
-						num |= Module1.ded(painter, current, trans2D, lastPoint);
+						num |= Module1.DrawCustomPath(painter, current, trans2D, lastPoint);
 					}
 				}
 				finally
@@ -111,7 +111,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void dei(AdjustValueList adjList, hx* adjValues)
+	internal unsafe static void LoadAdjustValues(AdjustValueList adjList, hx* adjValues)
 	{
 		if (adjList != null)
 		{
@@ -120,7 +120,7 @@ internal partial class Module1
 			{
 				while (enumerator.MoveNext())
 				{
-					Module1.deh(enumerator.Current, adjValues);
+					Module1.LoadAdjustValue(enumerator.Current, adjValues);
 				}
 			}
 			finally
@@ -133,12 +133,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static bool dej(string preset)
+	internal static bool IsCompoundPreset(string preset)
 	{
 		return preset == "frame" || preset == "donut" || preset == "noSmoking";
 	}
 
-	internal unsafe static void der(openxmlapi.XMLRGBAColor* rgbColors, RedModulation redMod)
+	internal unsafe static void ApplyRedModulation(openxmlapi.XMLRGBAColor* rgbColors, RedModulation redMod)
 	{
 		float num2 = (float)redMod.Val / 100000f;
 		int num = (int)((double)(uint)(*(byte*)rgbColors) * (double)num2);
@@ -153,7 +153,7 @@ internal partial class Module1
 		*(sbyte*)rgbColors = (sbyte)num;
 	}
 
-	internal unsafe static void det(openxmlapi.XMLRGBAColor* rgbColors, RedOffset redOffset)
+	internal unsafe static void ApplyRedOffset(openxmlapi.XMLRGBAColor* rgbColors, RedOffset redOffset)
 	{
 		float num2 = (float)redOffset.Val / 100000f;
 		int num = (int)(num2 * 255.0 + (double)((ulong)(*(byte*)rgbColors)));
@@ -168,12 +168,12 @@ internal partial class Module1
 		*(sbyte*)rgbColors = (sbyte)num;
 	}
 
-	internal unsafe static void deu(openxmlapi.XMLRGBAColor* rgbColors)
+	internal unsafe static void ApplyRedInverse(openxmlapi.XMLRGBAColor* rgbColors)
 	{
 		*(sbyte*)rgbColors = (sbyte)(255 - *(byte*)rgbColors);
 	}
 
-	internal unsafe static bool dfg(openxmlapi.XMLRGBAColor* rgbColors, PresetColor presetColor)
+	internal unsafe static bool GetPresetColor(openxmlapi.XMLRGBAColor* rgbColors, PresetColor presetColor)
 	{
 		bool result;
 		if (presetColor == null)
@@ -184,9 +184,9 @@ internal partial class Module1
 		{
 			EnumValue<PresetColorValues> val = presetColor.Val;
 			PresetColorValues value = val.Value;
-			if (Module1.dff(rgbColors, value))
+			if (Module1.GetPresetColorValue(rgbColors, value))
 			{
-				Module1.dja(presetColor, rgbColors);
+				Module1.ApplyColorAndAlphaTransforms(presetColor, rgbColors);
 				result = true;
 			}
 			else
@@ -197,7 +197,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool dfi(openxmlapi.XMLRGBAColor* rgbColors, SystemColor sColor)
+	internal unsafe static bool GetSystemColor(openxmlapi.XMLRGBAColor* rgbColors, SystemColor sColor)
 	{
 		bool result;
 		if (sColor == null)
@@ -212,10 +212,10 @@ internal partial class Module1
 			{
 				result = false;
 			}
-			else if (Module1.dbh(rgbColors, value))
+			else if (Module1.GetHexColor(rgbColors, value))
 			{
-				Module1.djd(sColor, rgbColors);
-				Module1.dje(sColor, rgbColors);
+				Module1.ApplyColorTransforms(sColor, rgbColors);
+				Module1.ApplyAlphaTransforms(sColor, rgbColors);
 				result = true;
 			}
 			else
@@ -226,7 +226,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static bool dfj(ColorScheme cScheme)
+	internal static bool IsColorSchemeComplete(ColorScheme cScheme)
 	{
 		Dark1Color dark1Color = cScheme.Dark1Color;
 		Dark2Color dark2Color = cScheme.Dark2Color;
@@ -243,7 +243,7 @@ internal partial class Module1
 		return dark1Color != null && dark2Color != null && light1Color != null && light2Color != null && accent1Color != null && accent2Color != null && accent3Color != null && accent4Color != null && accent5Color != null && accent6Color != null && hyperlink != null && followedHyperlinkColor != null;
 	}
 
-	internal static bool dfk(ref DocumentSettingsPart docSettingsPart)
+	internal static bool GetDocumentSettingsPart(ref DocumentSettingsPart docSettingsPart)
 	{
 		MainDocumentPart mainDocumentPart = openxmlapi.XMLWordRef.GetMainDocumentPart();
 		bool result;
@@ -264,11 +264,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static bool dfl(ThemeColorValues themeValue, ref ColorSchemeIndexValues cSColorValue)
+	internal static bool GetMappedColorSchemeIndex(ThemeColorValues themeValue, ref ColorSchemeIndexValues cSColorValue)
 	{
 		DocumentSettingsPart documentSettingsPart = null;
 		bool result;
-		if (!Module1.dfk(ref documentSettingsPart))
+		if (!Module1.GetDocumentSettingsPart(ref documentSettingsPart))
 		{
 			result = false;
 		}
@@ -348,11 +348,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static bool dfl(SchemeColorValues sColorValue, ref ColorSchemeIndexValues cSColorValue)
+	internal static bool GetMappedColorSchemeIndex(SchemeColorValues sColorValue, ref ColorSchemeIndexValues cSColorValue)
 	{
 		DocumentSettingsPart documentSettingsPart = null;
 		bool result;
-		if (!Module1.dfk(ref documentSettingsPart))
+		if (!Module1.GetDocumentSettingsPart(ref documentSettingsPart))
 		{
 			result = false;
 		}
@@ -432,7 +432,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool dfm(openxmlapi.XMLRGBAColor* theColor, ThemeColorValues themeColorValue)
+	internal unsafe static bool GetThemeColor(openxmlapi.XMLRGBAColor* theColor, ThemeColorValues themeColorValue)
 	{
 		Theme theme = openxmlapi.XMLWordRef.GetTheme();
 		bool result;
@@ -469,11 +469,11 @@ internal partial class Module1
 				else
 				{
 					ColorSchemeIndexValues value = default(ColorSchemeIndexValues);
-					if (!Module1.dfl(themeColorValue, ref value))
+					if (!Module1.GetMappedColorSchemeIndex(themeColorValue, ref value))
 					{
 						result = false;
 					}
-					else if (!Module1.dfj(colorScheme))
+					else if (!Module1.IsColorSchemeComplete(colorScheme))
 					{
 						result = false;
 					}
@@ -484,7 +484,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Dark1:
 							if (dark1Color != null)
 							{
-								if (Module1.dlq(theColor, dark1Color))
+								if (Module1.calculateDark1Color(theColor, dark1Color))
 								{
 									return true;
 								}
@@ -493,7 +493,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Light1:
 							if (light1Color != null)
 							{
-								if (Module1.dlo(theColor, light1Color))
+								if (Module1.calculateLight1Color(theColor, light1Color))
 								{
 									return true;
 								}
@@ -502,7 +502,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Dark2:
 							if (dark2Color != null)
 							{
-								if (Module1.dlr(theColor, dark2Color))
+								if (Module1.calculateDark2Color(theColor, dark2Color))
 								{
 									return true;
 								}
@@ -511,7 +511,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Light2:
 							if (light2Color != null)
 							{
-								if (Module1.dlp(theColor, light2Color))
+								if (Module1.calculateLight2Color(theColor, light2Color))
 								{
 									return true;
 								}
@@ -520,7 +520,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent1:
 							if (accent1Color != null)
 							{
-								if (Module1.dli(theColor, accent1Color))
+								if (Module1.GetColorByColorStructure(theColor, accent1Color))
 								{
 									return true;
 								}
@@ -529,7 +529,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent2:
 							if (accent2Color != null)
 							{
-								if (Module1.dlj(theColor, accent2Color))
+								if (Module1.GetColorByColorStructure(theColor, accent2Color))
 								{
 									return true;
 								}
@@ -538,7 +538,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent3:
 							if (accent3Color != null)
 							{
-								if (Module1.dlk(theColor, accent3Color))
+								if (Module1.GetColorByColorStructure(theColor, accent3Color))
 								{
 									return true;
 								}
@@ -547,7 +547,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent4:
 							if (accent4Color != null)
 							{
-								if (Module1.dll(theColor, accent4Color))
+								if (Module1.GetColorByColorStructure(theColor, accent4Color))
 								{
 									return true;
 								}
@@ -556,7 +556,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent5:
 							if (accent5Color != null)
 							{
-								if (Module1.dlm(theColor, accent5Color))
+								if (Module1.GetColorByColorStructure(theColor, accent5Color))
 								{
 									return true;
 								}
@@ -565,7 +565,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent6:
 							if (accent6Color != null)
 							{
-								if (Module1.dln(theColor, accent6Color))
+								if (Module1.GetColorByColorStructure(theColor, accent6Color))
 								{
 									return true;
 								}
@@ -574,7 +574,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Hyperlink:
 							if (hyperlink != null)
 							{
-								if (Module1.dls(theColor, hyperlink))
+								if (Module1.calculateHyperlink(theColor, hyperlink))
 								{
 									return true;
 								}
@@ -583,7 +583,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.FollowedHyperlink:
 							if (followedHyperlinkColor != null)
 							{
-								if (Module1.dlt(theColor, followedHyperlinkColor))
+								if (Module1.calculateFollowedHyperlinkColor(theColor, followedHyperlinkColor))
 								{
 									return true;
 								}
@@ -598,7 +598,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool dfn(openxmlapi.XMLRGBAColor* theColor, SchemeColorValues schemeColorValue)
+	internal unsafe static bool GetThemeColor(openxmlapi.XMLRGBAColor* theColor, SchemeColorValues schemeColorValue)
 	{
 		Theme theme = openxmlapi.XMLWordRef.GetTheme();
 		bool result;
@@ -635,11 +635,11 @@ internal partial class Module1
 				else
 				{
 					ColorSchemeIndexValues value = default(ColorSchemeIndexValues);
-					if (!Module1.dfl(schemeColorValue, ref value))
+					if (!Module1.GetMappedColorSchemeIndex(schemeColorValue, ref value))
 					{
 						result = false;
 					}
-					else if (!Module1.dfj(colorScheme))
+					else if (!Module1.IsColorSchemeComplete(colorScheme))
 					{
 						result = false;
 					}
@@ -650,7 +650,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Dark1:
 							if (dark1Color != null)
 							{
-								if (Module1.dlq(theColor, dark1Color))
+								if (Module1.calculateDark1Color(theColor, dark1Color))
 								{
 									return true;
 								}
@@ -659,7 +659,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Light1:
 							if (light1Color != null)
 							{
-								if (Module1.dlo(theColor, light1Color))
+								if (Module1.calculateLight1Color(theColor, light1Color))
 								{
 									return true;
 								}
@@ -668,7 +668,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Dark2:
 							if (dark2Color != null)
 							{
-								if (Module1.dlr(theColor, dark2Color))
+								if (Module1.calculateDark2Color(theColor, dark2Color))
 								{
 									return true;
 								}
@@ -677,7 +677,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Light2:
 							if (light2Color != null)
 							{
-								if (Module1.dlp(theColor, light2Color))
+								if (Module1.calculateLight2Color(theColor, light2Color))
 								{
 									return true;
 								}
@@ -686,7 +686,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent1:
 							if (accent1Color != null)
 							{
-								if (Module1.dli(theColor, accent1Color))
+								if (Module1.GetColorByColorStructure(theColor, accent1Color))
 								{
 									return true;
 								}
@@ -695,7 +695,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent2:
 							if (accent2Color != null)
 							{
-								if (Module1.dlj(theColor, accent2Color))
+								if (Module1.GetColorByColorStructure(theColor, accent2Color))
 								{
 									return true;
 								}
@@ -704,7 +704,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent3:
 							if (accent3Color != null)
 							{
-								if (Module1.dlk(theColor, accent3Color))
+								if (Module1.GetColorByColorStructure(theColor, accent3Color))
 								{
 									return true;
 								}
@@ -713,7 +713,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent4:
 							if (accent4Color != null)
 							{
-								if (Module1.dll(theColor, accent4Color))
+								if (Module1.GetColorByColorStructure(theColor, accent4Color))
 								{
 									return true;
 								}
@@ -722,7 +722,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent5:
 							if (accent5Color != null)
 							{
-								if (Module1.dlm(theColor, accent5Color))
+								if (Module1.GetColorByColorStructure(theColor, accent5Color))
 								{
 									return true;
 								}
@@ -731,7 +731,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Accent6:
 							if (accent6Color != null)
 							{
-								if (Module1.dln(theColor, accent6Color))
+								if (Module1.GetColorByColorStructure(theColor, accent6Color))
 								{
 									return true;
 								}
@@ -740,7 +740,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.Hyperlink:
 							if (hyperlink != null)
 							{
-								if (Module1.dls(theColor, hyperlink))
+								if (Module1.calculateHyperlink(theColor, hyperlink))
 								{
 									return true;
 								}
@@ -749,7 +749,7 @@ internal partial class Module1
 						case ColorSchemeIndexValues.FollowedHyperlink:
 							if (followedHyperlinkColor != null)
 							{
-								if (Module1.dlt(theColor, followedHyperlinkColor))
+								if (Module1.calculateFollowedHyperlinkColor(theColor, followedHyperlinkColor))
 								{
 									return true;
 								}
@@ -764,7 +764,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool dfo(openxmlapi.XMLRGBAColor* rgbColors, SchemeColor sColor)
+	internal unsafe static bool GetSchemeColor(openxmlapi.XMLRGBAColor* rgbColors, SchemeColor sColor)
 	{
 		bool result;
 		if (sColor == null)
@@ -774,10 +774,10 @@ internal partial class Module1
 		else
 		{
 			SchemeColorValues schemeColorValues = (SchemeColorValues)sColor.Val;
-			if (Module1.dfn(rgbColors, schemeColorValues))
+			if (Module1.GetThemeColor(rgbColors, schemeColorValues))
 			{
-				Module1.djr(sColor, rgbColors);
-				Module1.djs(sColor, rgbColors);
+				Module1.ApplyColorTransforms(sColor, rgbColors);
+				Module1.ApplyAlphaTransforms(sColor, rgbColors);
 				result = true;
 			}
 			else
@@ -788,7 +788,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static bool dfp(openxmlapi.XMLRGBAColor* rgbColors, RgbColorModelHex rgbHex)
+	internal unsafe static bool GetRgbHexColor(openxmlapi.XMLRGBAColor* rgbColors, RgbColorModelHex rgbHex)
 	{
 		bool result;
 		if (rgbHex == null)
@@ -803,10 +803,10 @@ internal partial class Module1
 			{
 				result = false;
 			}
-			else if (Module1.dbh(rgbColors, value))
+			else if (Module1.GetHexColor(rgbColors, value))
 			{
-				Module1.djt(rgbHex, rgbColors);
-				Module1.dju(rgbHex, rgbColors);
+				Module1.ApplyColorTransforms(rgbHex, rgbColors);
+				Module1.ApplyAlphaTransforms(rgbHex, rgbColors);
 				result = true;
 			}
 			else
@@ -817,7 +817,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static bool dfs(string blipEmbed, ref ImagePart imagePart)
+	internal static bool GetWordImagePart(string blipEmbed, ref ImagePart imagePart)
 	{
 		ImagePart imagePart2 = openxmlapi.XMLWordRef.GetMainDocumentPart().GetPartById(blipEmbed) as ImagePart;
 		imagePart = imagePart2;

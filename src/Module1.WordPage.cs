@@ -21,12 +21,12 @@ internal partial class Module1
         {
             return 7;
         }
-        bool doesBodyContainText = dca(body);
+        bool doesBodyContainText = ContainsText(body);
         List<OpenXmlElement> behind = new List<OpenXmlElement>();
         List<OpenXmlElement> front = new List<OpenXmlElement>();
         foreach (OpenXmlElement element in body.Elements())
         {
-            dir(element, behind, front);
+            SortFloatingDrawings(element, behind, front);
         }
         int hr = 0;
         foreach (OpenXmlElement alternateContent in behind)
@@ -35,7 +35,7 @@ internal partial class Module1
         }
         foreach (OpenXmlElement element in body.Elements())
         {
-            hr |= din(painter, element, doesBodyContainText);
+            hr |= DrawBodyElement(painter, element, doesBodyContainText);
         }
         foreach (OpenXmlElement alternateContent in front)
         {
@@ -45,7 +45,7 @@ internal partial class Module1
     }
 
     /// <summary>Sorts each mc:AlternateContent of a paragraph's run into behind (behindDoc) or front.</summary>
-    internal static unsafe bool diq(OpenXmlElement paragraphChild, List<OpenXmlElement> behind, List<OpenXmlElement> front)
+    internal static unsafe bool SortAlternateContent(OpenXmlElement paragraphChild, List<OpenXmlElement> behind, List<OpenXmlElement> front)
     {
         if (!(paragraphChild is W.Run run))
         {
@@ -54,7 +54,7 @@ internal partial class Module1
         foreach (AlternateContent alternateContent in run.Elements<AlternateContent>())
         {
             bool behindDoc = false;
-            dio(alternateContent, &behindDoc);
+            GetBehindDoc(alternateContent, &behindDoc);
             (behindDoc ? behind : front).Add(alternateContent);
         }
         return true;
@@ -63,7 +63,7 @@ internal partial class Module1
     #region TEXT
 
     /// <summary>A paragraph: its properties (doc defaults, style chain, own pPr, page margins) then each run.</summary>
-    internal static unsafe int dik(XMLDrawingInterface* painter, W.Paragraph para, bool doesUseMargins, bool doesBodyContainText)
+    internal static unsafe int DrawParagraph(XMLDrawingInterface* painter, W.Paragraph para, bool doesUseMargins, bool doesBodyContainText)
     {
         if (para == null)
         {
@@ -73,54 +73,52 @@ internal partial class Module1
         double fontSize = 10.0;
         W.ParagraphProperties paraProps = para.ParagraphProperties;
         W.ParagraphStyleId paraStyleID = paraProps?.ParagraphStyleId;
-        dif(&fontSize);
-        dic(&xmlpara, fontSize);
-        dii(paraStyleID, &xmlpara, &fontSize);
-        die(paraProps, &fontSize);
+        GetDocDefaultFontSize(&fontSize);
+        ApplyDocDefaultParagraphProperties(&xmlpara, fontSize);
+        ApplyParagraphStyle(paraStyleID, &xmlpara, &fontSize);
+        GetParagraphMarkFontSize(paraProps, &fontSize);
         ApplyParagraphProperties(paraProps, &xmlpara, fontSize);
         if (doesUseMargins)
         {
             double left = 0.0, right = 0.0, top = 0.0, bottom = 0.0;
-            dcg(&left, &right, &top, &bottom);
+            GetPageMargins(&left, &right, &top, &bottom);
             xmlpara.marginLeft += left;
             xmlpara.marginRight += right;
         }
         painter->BeginParagraph(painter, &xmlpara);
-        bool doesParaContainText = dbx(para);
+        bool doesParaContainText = ContainsText(para);
         int hr = 0;
         foreach (OpenXmlElement child in para.Elements())
         {
-            hr |= dij(painter, child, paraStyleID, doesParaContainText, doesBodyContainText);
+            hr |= DrawParagraphElement(painter, child, paraStyleID, doesParaContainText, doesBodyContainText);
         }
         painter->EndParagraph(painter);
         return hr;
     }
 
     /// <summary>The basedOn chain of a paragraph style: the farthest ancestor's properties first.</summary>
-    internal static unsafe bool dih(W.BasedOn basedOnStyle, XMLTextParagraph* xmlpara, double fontSize)
+    internal static unsafe bool ApplyBasedOnParagraphProperties(W.BasedOn basedOnStyle, XMLTextParagraph* xmlpara, double fontSize)
     {
         W.Style basedOn = null;
-        if (basedOnStyle == null || !dbn(basedOnStyle, ref basedOn))
+        if (basedOnStyle == null || !FindStyle(basedOnStyle, ref basedOn))
         {
             return false;
         }
         if (basedOn.BasedOn != null)
         {
-            dih(basedOn.BasedOn, xmlpara, fontSize);
+            ApplyBasedOnParagraphProperties(basedOn.BasedOn, xmlpara, fontSize);
         }
         if (basedOn.StyleParagraphProperties == null)
         {
             return false;
         }
-        dky(basedOn.StyleParagraphProperties, xmlpara, fontSize);
+        ApplyParagraphProperties(basedOn.StyleParagraphProperties, xmlpara, fontSize);
         return true;
     }
 
-    internal static unsafe void dkx(W.ParagraphPropertiesBaseStyle paraProps, XMLTextParagraph* xmlpara, double fontSize) { ApplyParagraphProperties(paraProps, xmlpara, fontSize); }
-    internal static unsafe void dky(W.StyleParagraphProperties paraProps, XMLTextParagraph* xmlpara, double fontSize) { ApplyParagraphProperties(paraProps, xmlpara, fontSize); }
 
     /// <summary>w:jc to the paragraph's alignment.</summary>
-    internal static unsafe void dhz(W.Justification justification, ParaAlign* align)
+    internal static unsafe void GetParagraphAlignment(W.Justification justification, ParaAlign* align)
     {
         if (justification.Val == null)
         {
@@ -146,48 +144,48 @@ internal partial class Module1
     }
 
     /// <summary>w:ind (twips) to indent and margins in points; a hanging indent is a negative indent.</summary>
-    internal static unsafe void dia(W.Indentation indentation, XMLTextParagraph* xmlpara)
+    internal static unsafe void ApplyIndentation(W.Indentation indentation, XMLTextParagraph* xmlpara)
     {
         StringValue left = indentation.Left ?? indentation.Start;
         StringValue right = indentation.Right ?? indentation.End;
         if (left != null)
         {
-            dba(ReadTwips(left), &xmlpara->marginLeft);
+            SetIndentFromTwips(ReadTwips(left), &xmlpara->marginLeft);
         }
         if (right != null)
         {
-            dba(ReadTwips(right), &xmlpara->marginRight);
+            SetIndentFromTwips(ReadTwips(right), &xmlpara->marginRight);
         }
         if (indentation.FirstLine != null)
         {
-            dba(ReadTwips(indentation.FirstLine), &xmlpara->indent);
+            SetIndentFromTwips(ReadTwips(indentation.FirstLine), &xmlpara->indent);
         }
         if (indentation.Hanging != null)
         {
-            dba(-ReadTwips(indentation.Hanging), &xmlpara->indent);
+            SetIndentFromTwips(-ReadTwips(indentation.Hanging), &xmlpara->indent);
         }
     }
 
     /// <summary>w:spacing: before and after in points; line auto in 240ths of a line times the font size, else in points.</summary>
-    internal static unsafe void dib(W.SpacingBetweenLines spacing, XMLTextParagraph* xmlpara, double fontSize)
+    internal static unsafe void ApplySpacing(W.SpacingBetweenLines spacing, XMLTextParagraph* xmlpara, double fontSize)
     {
         if (spacing.Before != null)
         {
-            dbd(ReadTwips(spacing.Before), &xmlpara->spaceBefore);
+            SetSpacingFromTwips(ReadTwips(spacing.Before), &xmlpara->spaceBefore);
         }
         if (spacing.After != null)
         {
-            dbd(ReadTwips(spacing.After), &xmlpara->spaceAfter);
+            SetSpacingFromTwips(ReadTwips(spacing.After), &xmlpara->spaceAfter);
         }
         if (spacing.Line != null)
         {
             if (spacing.LineRule == null || spacing.LineRule.Value == W.LineSpacingRuleValues.Auto)
             {
-                dbf(ReadTwips(spacing.Line), 240.0, &xmlpara->lineSpacing, fontSize);
+                SetSpacingFromLineUnits(ReadTwips(spacing.Line), 240.0, &xmlpara->lineSpacing, fontSize);
             }
             else
             {
-                dbd(ReadTwips(spacing.Line), &xmlpara->lineSpacing);
+                SetSpacingFromTwips(ReadTwips(spacing.Line), &xmlpara->lineSpacing);
             }
         }
     }
@@ -198,7 +196,7 @@ internal partial class Module1
     }
 
     /// <summary>A run: doc defaults, paragraph style chain, own rPr; its colour as SetFill(eText); its text and inline drawings.</summary>
-    internal static unsafe int dhw(XMLDrawingInterface* painter, W.Run run, W.ParagraphStyleId paraStyleID, bool doesParaContainText, bool doesBodyContainText)
+    internal static unsafe int DrawRun(XMLDrawingInterface* painter, W.Run run, W.ParagraphStyleId paraStyleID, bool doesParaContainText, bool doesBodyContainText)
     {
         if (run == null)
         {
@@ -206,8 +204,8 @@ internal partial class Module1
         }
         XMLTextRun xmlrun = default(XMLTextRun);
         xmlrun.fontSize = 10.0;
-        dht(&xmlrun);
-        dhv(paraStyleID, &xmlrun);
+        ApplyDocDefaultRunProperties(&xmlrun);
+        ApplyParagraphStyleRunProperties(paraStyleID, &xmlrun);
         ApplyWordRunProperties(run.RunProperties, &xmlrun);
         DrawRunColor(painter, run);
         int hr = 0;
@@ -277,21 +275,19 @@ internal partial class Module1
         W.Highlight highlight = runProps.GetFirstChild<W.Highlight>();
         if (highlight != null)
         {
-            xmlrun->hasHighlight = (byte)(dhs(highlight, &xmlrun->highlight) ? 1 : 0);
+            xmlrun->hasHighlight = (byte)(GetHighlightColor(highlight, &xmlrun->highlight) ? 1 : 0);
         }
     }
 
-    internal static unsafe void dkt(W.RunPropertiesBaseStyle runProps, XMLTextRun* xmlrun) { ApplyWordRunProperties(runProps, xmlrun); }
-    internal static unsafe void dku(W.StyleRunProperties runProps, XMLTextRun* xmlrun) { ApplyWordRunProperties(runProps, xmlrun); }
 
-    /// <summary>w:color as SetFill(eText): a theme colour through dfm, else hex; auto sets nothing.</summary>
-    internal static unsafe bool dhj(XMLDrawingInterface* painter, W.Color color)
+    /// <summary>w:color as SetFill(eText): a theme colour through GetThemeColor, else hex; auto sets nothing.</summary>
+    internal static unsafe bool SetRunColor(XMLDrawingInterface* painter, W.Color color)
     {
         XMLRGBAColor rgb = default(XMLRGBAColor);
         bool found;
         if (color.ThemeColor != null)
         {
-            found = dfm(&rgb, color.ThemeColor.Value);
+            found = GetThemeColor(&rgb, color.ThemeColor.Value);
         }
         else if (color.Val == null || color.Val.Value == "auto")
         {
@@ -299,7 +295,7 @@ internal partial class Module1
         }
         else
         {
-            found = dbh(&rgb, color.Val.Value);
+            found = GetHexColor(&rgb, color.Val.Value);
         }
         if (found)
         {
@@ -308,26 +304,23 @@ internal partial class Module1
         return found;
     }
 
-    internal static string dhm(string src) { return GetScriptFromLanguage(src); }
-    internal static void dkl(A.MinorFont fontContainer, string src, ref string des) { GetSupplementalFont(fontContainer, src, ref des); }
-    internal static void dkp(A.MajorFont fontContainer, string src, ref string des) { GetSupplementalFont(fontContainer, src, ref des); }
 
     #endregion
 
     #region DRAWINGS
 
     /// <summary>An anchored drawing: a group at its position whose child space is the graphic's size.</summary>
-    internal static unsafe int dhe(XMLDrawingInterface* painter, DW.Anchor anchor)
+    internal static unsafe int DrawAnchor(XMLDrawingInterface* painter, DW.Anchor anchor)
     {
         XMLPoint position = default(XMLPoint);
-        ddo(anchor, &position);
+        GetAnchorOffset(anchor, &position);
         XMLShapeAttrib attrib = default(XMLShapeAttrib);
         attrib.x = position.x;
         attrib.y = position.y;
         if (anchor.Extent != null)
         {
-            attrib.width = attrib.childWidth = bza(anchor.Extent.Cx.Value);
-            attrib.height = attrib.childHeight = bza(anchor.Extent.Cy.Value);
+            attrib.width = attrib.childWidth = EmuToPoint(anchor.Extent.Cx.Value);
+            attrib.height = attrib.childHeight = EmuToPoint(anchor.Extent.Cy.Value);
         }
         painter->BeginGroup(painter, &attrib);
         int hr = DrawGraphic(painter, anchor.GetFirstChild<A.Graphic>());
@@ -336,35 +329,35 @@ internal partial class Module1
     }
 
     /// <summary>An inline drawing: its graphic where the text puts it.</summary>
-    internal static unsafe int dhf(XMLDrawingInterface* painter, DW.Inline inline)
+    internal static unsafe int DrawInline(XMLDrawingInterface* painter, DW.Inline inline)
     {
         return DrawGraphic(painter, inline.GetFirstChild<A.Graphic>());
     }
 
     /// <summary>wp:simplePos in EMU to points.</summary>
-    internal static unsafe bool ddm(DW.SimplePosition simplePos, XMLPoint* offset)
+    internal static unsafe bool GetAnchorOffset(DW.SimplePosition simplePos, XMLPoint* offset)
     {
-        offset->x = bza(simplePos.X.Value);
-        offset->y = bza(simplePos.Y.Value);
+        offset->x = EmuToPoint(simplePos.X.Value);
+        offset->y = EmuToPoint(simplePos.Y.Value);
         return true;
     }
 
     /// <summary>wp:positionH and wp:positionV offsets in EMU to points.</summary>
-    internal static unsafe bool ddm(DW.HorizontalPosition horzPos, DW.VerticalPosition vertPos, XMLPoint* offset)
+    internal static unsafe bool GetAnchorOffset(DW.HorizontalPosition horzPos, DW.VerticalPosition vertPos, XMLPoint* offset)
     {
         if (horzPos?.PositionOffset != null)
         {
-            offset->x = bza(long.Parse(horzPos.PositionOffset.Text, CultureInfo.InvariantCulture));
+            offset->x = EmuToPoint(long.Parse(horzPos.PositionOffset.Text, CultureInfo.InvariantCulture));
         }
         if (vertPos?.PositionOffset != null)
         {
-            offset->y = bza(long.Parse(vertPos.PositionOffset.Text, CultureInfo.InvariantCulture));
+            offset->y = EmuToPoint(long.Parse(vertPos.PositionOffset.Text, CultureInfo.InvariantCulture));
         }
         return horzPos != null && vertPos != null;
     }
 
     /// <summary>A wps shape: its transform, style fill and line, own fill, outline and geometry, then its text box.</summary>
-    internal static unsafe int dgv(XMLDrawingInterface* painter, Wps.WordprocessingShape shape, bool isConnShape)
+    internal static unsafe int DrawWordShape(XMLDrawingInterface* painter, Wps.WordprocessingShape shape, bool isConnShape)
     {
         if (shape == null)
         {
@@ -373,7 +366,7 @@ internal partial class Module1
         Wps.ShapeProperties shapeProps = shape.GetFirstChild<Wps.ShapeProperties>();
         Wps.ShapeStyle shapeStyle = shape.GetFirstChild<Wps.ShapeStyle>();
         XMLShapeAttrib attrib = default(XMLShapeAttrib);
-        ddl(shapeProps?.Transform2D, &attrib, 1.0, 1.0);
+        GetTransformAttrib(shapeProps?.Transform2D, &attrib, 1.0, 1.0);
         painter->BeginShape(painter, &attrib);
         XMLRGBAColor fill = default(XMLRGBAColor);
         if (GetFillReferenceColor(&fill, shapeStyle))
@@ -395,9 +388,9 @@ internal partial class Module1
     }
 
     /// <summary>A style's lnRef as SetLine(eShape): its colour, and the width and style of the theme's lnStyleLst entry.</summary>
-    internal static unsafe bool dfz(XMLDrawingInterface* painter, XMLFrameProperties* frameProps, A.LineReference lineRef, bool isPicture)
+    internal static unsafe bool DrawWordLineReference(XMLDrawingInterface* painter, XMLFrameProperties* frameProps, A.LineReference lineRef, bool isPicture)
     {
-        dkb(&frameProps->color, lineRef);
+        GetColorByColorStructure(&frameProps->color, lineRef);
         A.FormatScheme formatScheme = null;
         OpenXmlElement lineStyle = null;
         if (lineRef.Index != null && calculateTheme(ref formatScheme) && calculateColorScheme((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
@@ -409,10 +402,10 @@ internal partial class Module1
     }
 
     /// <summary>A text box's content between BeginTextBody and EndTextBody.</summary>
-    internal static unsafe bool dgt(XMLDrawingInterface* painter, W.TextBoxContent textBoxContent, XMLTextBody textbody)
+    internal static unsafe bool DrawTextBoxContent(XMLDrawingInterface* painter, W.TextBoxContent textBoxContent, XMLTextBody textbody)
     {
         painter->BeginTextBody(painter, &textbody);
-        bool doesBodyContainText = dcb(textBoxContent);
+        bool doesBodyContainText = ContainsText(textBoxContent);
         bool result = true;
         foreach (OpenXmlElement element in textBoxContent.Elements())
         {
@@ -423,7 +416,7 @@ internal partial class Module1
     }
 
     /// <summary>A picture: its image bytes and size, then its outline when it has one.</summary>
-    internal static unsafe int dha(XMLDrawingInterface* painter, Pic.Picture picture)
+    internal static unsafe int DrawPicture(XMLDrawingInterface* painter, Pic.Picture picture)
     {
         if (picture == null)
         {
@@ -438,7 +431,7 @@ internal partial class Module1
         image.height = height;
         ImagePart imagePart = null;
         StringValue embed = picture.BlipFill?.Blip?.Embed;
-        if (embed != null && dfs(embed.Value, ref imagePart))
+        if (embed != null && GetWordImagePart(embed.Value, ref imagePart))
         {
             ReadImagePart(imagePart, &image);
         }
@@ -448,7 +441,7 @@ internal partial class Module1
         {
             hr = GetGeometry(painter, shapeProps, true, false);
         }
-        cgo(&image);
+        FreeImage(&image);
         return hr;
     }
 
@@ -467,14 +460,12 @@ internal partial class Module1
         return hr;
     }
 
-    internal static unsafe int dkj(XMLDrawingInterface* painter, Wpg.WordprocessingGroup group) { return DrawWordGroup(painter, group); }
-    internal static unsafe int dkk(XMLDrawingInterface* painter, Wpg.GroupShape group) { return DrawWordGroup(painter, group); }
 
-    internal static unsafe bool dlu(XMLDrawingInterface* painter, Wps.ShapeProperties shapeProps) { return SetFillFromProperties(painter, shapeProps, FillRef.eShape, false); }
-    internal static unsafe bool dlx(XMLDrawingInterface* painter, Pic.ShapeProperties shapeProps) { return SetFillFromProperties(painter, shapeProps, FillRef.eShape, false); }
-    internal static unsafe bool dkg(XMLDrawingInterface* painter, Wpg.GroupShapeProperties groupProps, FillRef which) { return SetFillFromProperties(painter, groupProps, which, false); }
-    internal static unsafe bool dlv(XMLDrawingInterface* painter, Wps.ShapeProperties shapeProps, bool isPicture) { return SetLineFromOutline(painter, shapeProps.GetFirstChild<A.Outline>(), FillRef.eShape, isPicture, false); }
-    internal static unsafe bool dly(XMLDrawingInterface* painter, Pic.ShapeProperties shapeProps, bool isPicture) { return SetLineFromOutline(painter, shapeProps.GetFirstChild<A.Outline>(), FillRef.eShape, isPicture, false); }
+    internal static unsafe bool SetShapeFill(XMLDrawingInterface* painter, Wps.ShapeProperties shapeProps) { return SetFillFromProperties(painter, shapeProps, FillRef.eShape, false); }
+    internal static unsafe bool SetShapeFill(XMLDrawingInterface* painter, Pic.ShapeProperties shapeProps) { return SetFillFromProperties(painter, shapeProps, FillRef.eShape, false); }
+    internal static unsafe bool SetGroupFill(XMLDrawingInterface* painter, Wpg.GroupShapeProperties groupProps, FillRef which) { return SetFillFromProperties(painter, groupProps, which, false); }
+    internal static unsafe bool SetShapeLine(XMLDrawingInterface* painter, Wps.ShapeProperties shapeProps, bool isPicture) { return SetLineFromOutline(painter, shapeProps.GetFirstChild<A.Outline>(), FillRef.eShape, isPicture, false); }
+    internal static unsafe bool SetShapeLine(XMLDrawingInterface* painter, Pic.ShapeProperties shapeProps, bool isPicture) { return SetLineFromOutline(painter, shapeProps.GetFirstChild<A.Outline>(), FillRef.eShape, isPicture, false); }
 
     #endregion
 }

@@ -22,27 +22,27 @@ internal partial class Module1
             HslColor firstChild6 = colorStructure.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -70,27 +70,27 @@ internal partial class Module1
             HslColor firstChild6 = openXmlElement.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -118,27 +118,27 @@ internal partial class Module1
             HslColor firstChild6 = openXmlElement.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -166,27 +166,27 @@ internal partial class Module1
             HslColor firstChild6 = openXmlElement.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -214,27 +214,27 @@ internal partial class Module1
             HslColor firstChild6 = openXmlElement.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -255,18 +255,18 @@ internal partial class Module1
         {
             if (!isPicture && !isConnShape)
             {
-                dlu(painter, sProps);
+                SetShapeFill(painter, sProps);
             }
             else
             {
-                dfr(painter, default(FillRef));
+                SetNoFill(painter, default(FillRef));
             }
-            dlv(painter, sProps, isPicture);
+            SetShapeLine(painter, sProps, isPicture);
             Transform2D transform2D = sProps.Transform2D;
             OpenXmlElement openXmlElement = sProps;
             CustomGeometry firstChild = openXmlElement.GetFirstChild<CustomGeometry>();
             PresetGeometry firstChild2 = openXmlElement.GetFirstChild<PresetGeometry>();
-            result = ((firstChild == null) ? ((firstChild2 == null) ? 0 : dek(painter, firstChild2, transform2D)) : dee(painter, firstChild, transform2D));
+            result = ((firstChild == null) ? ((firstChild2 == null) ? 0 : DrawPresetGeometry(painter, firstChild2, transform2D)) : DrawCustomGeometry(painter, firstChild, transform2D));
         }
         return result;
     }
@@ -282,25 +282,25 @@ internal partial class Module1
         {
             if (!isPicture && !isConnShape)
             {
-                dlx(painter, sProps);
+                SetShapeFill(painter, sProps);
             }
             else
             {
-                dfr(painter, default(FillRef));
+                SetNoFill(painter, default(FillRef));
             }
-            dly(painter, sProps, isPicture);
+            SetShapeLine(painter, sProps, isPicture);
             Transform2D transform2D = sProps.Transform2D;
             OpenXmlElement openXmlElement = sProps;
             CustomGeometry firstChild = openXmlElement.GetFirstChild<CustomGeometry>();
             PresetGeometry firstChild2 = openXmlElement.GetFirstChild<PresetGeometry>();
-            result = ((firstChild == null) ? ((firstChild2 == null) ? 0 : dek(painter, firstChild2, transform2D)) : dee(painter, firstChild, transform2D));
+            result = ((firstChild == null) ? ((firstChild2 == null) ? 0 : DrawPresetGeometry(painter, firstChild2, transform2D)) : DrawCustomGeometry(painter, firstChild, transform2D));
         }
         return result;
     }
 
     internal static void GetSupplementalFont(MinorFont fontContainer, string src, ref string des)
     {
-        string text = dhm(src);
+        string text = GetScriptFromLanguage(src);
         for (SupplementalFont supplementalFont = ((OpenXmlElement)fontContainer).GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)((OpenXmlElement)supplementalFont).NextSibling())
         {
             if (text == supplementalFont.Script.Value)
@@ -358,7 +358,7 @@ internal partial class Module1
 
     internal static void GetSupplementalFont(MajorFont fontContainer, string src, ref string des)
     {
-        string text = dhm(src);
+        string text = GetScriptFromLanguage(src);
         for (SupplementalFont supplementalFont = ((OpenXmlElement)fontContainer).GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)((OpenXmlElement)supplementalFont).NextSibling())
         {
             if (text == supplementalFont.Script.Value)
@@ -420,15 +420,15 @@ internal partial class Module1
         {
             if (paraProps.Justification != null)
             {
-                dhz(paraProps.Justification, (ParaAlign*)xmlpara);
+                GetParagraphAlignment(paraProps.Justification, (ParaAlign*)xmlpara);
             }
             if (paraProps.Indentation != null)
             {
-                dia(paraProps.Indentation, xmlpara);
+                ApplyIndentation(paraProps.Indentation, xmlpara);
             }
             if (paraProps.SpacingBetweenLines != null)
             {
-                dib(paraProps.SpacingBetweenLines, xmlpara, fontSize);
+                ApplySpacing(paraProps.SpacingBetweenLines, xmlpara, fontSize);
             }
         }
     }
@@ -439,15 +439,15 @@ internal partial class Module1
         {
             if (paraProps.Justification != null)
             {
-                dhz(paraProps.Justification, (ParaAlign*)xmlpara);
+                GetParagraphAlignment(paraProps.Justification, (ParaAlign*)xmlpara);
             }
             if (paraProps.Indentation != null)
             {
-                dia(paraProps.Indentation, xmlpara);
+                ApplyIndentation(paraProps.Indentation, xmlpara);
             }
             if (paraProps.SpacingBetweenLines != null)
             {
-                dib(paraProps.SpacingBetweenLines, xmlpara, fontSize);
+                ApplySpacing(paraProps.SpacingBetweenLines, xmlpara, fontSize);
             }
         }
     }
@@ -458,15 +458,15 @@ internal partial class Module1
         {
             if (paraProps.Justification != null)
             {
-                dhz(paraProps.Justification, (ParaAlign*)xmlpara);
+                GetParagraphAlignment(paraProps.Justification, (ParaAlign*)xmlpara);
             }
             if (paraProps.Indentation != null)
             {
-                dia(paraProps.Indentation, xmlpara);
+                ApplyIndentation(paraProps.Indentation, xmlpara);
             }
             if (paraProps.SpacingBetweenLines != null)
             {
-                dib(paraProps.SpacingBetweenLines, xmlpara, fontSize);
+                ApplySpacing(paraProps.SpacingBetweenLines, xmlpara, fontSize);
             }
         }
     }
@@ -526,27 +526,27 @@ internal partial class Module1
             HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -573,27 +573,27 @@ internal partial class Module1
             HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -620,27 +620,27 @@ internal partial class Module1
             HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {
@@ -667,27 +667,27 @@ internal partial class Module1
             HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
             if (firstChild != null)
             {
-                result = dfp(rgbcolors, firstChild);
+                result = GetRgbHexColor(rgbcolors, firstChild);
             }
             else if (firstChild2 != null)
             {
-                result = dfq(rgbcolors, firstChild2);
+                result = GetScRgbColor(rgbcolors, firstChild2);
             }
             else if (firstChild3 != null)
             {
-                result = dfo(rgbcolors, firstChild3);
+                result = GetSchemeColor(rgbcolors, firstChild3);
             }
             else if (firstChild4 != null)
             {
-                result = dfi(rgbcolors, firstChild4);
+                result = GetSystemColor(rgbcolors, firstChild4);
             }
             else if (firstChild5 != null)
             {
-                result = dfg(rgbcolors, firstChild5);
+                result = GetPresetColor(rgbcolors, firstChild5);
             }
             else if (firstChild6 != null)
             {
-                result = dfh(rgbcolors, firstChild6);
+                result = GetHslColor(rgbcolors, firstChild6);
             }
             else
             {

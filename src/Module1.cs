@@ -13,7 +13,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }
@@ -24,7 +24,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }
@@ -35,7 +35,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }
@@ -46,7 +46,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }
@@ -57,7 +57,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }
@@ -68,7 +68,7 @@ internal partial class Module1
         {
             foreach (OpenXmlElement element in colorStructure.ChildElements)
             {
-                GetXml_OChrm(ref rgbColors, element);
+                ApplyColorTransform(ref rgbColors, element);
             }
         }
     }

@@ -8,41 +8,41 @@ using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 
 partial class Module1
 {
-    unsafe internal static void daz(double* pageWidth, double* pageHeight)
+    unsafe internal static void SetDefaultPageSize(double* pageWidth, double* pageHeight)
     {
         *pageWidth = 8.5;
         *pageHeight = 11;
     }
-    unsafe internal static void dba(Int32 indent, double* paraindent)
+    unsafe internal static void SetIndentFromTwips(Int32 indent, double* paraindent)
     {
         *paraindent = indent / 20d;
     }
-    unsafe internal static void dbb(Int32 lMargin, double* paramargLeft)
+    unsafe internal static void SetLeftMargin(Int32 lMargin, double* paramargLeft)
     {
-        *paramargLeft = bza(lMargin);
+        *paramargLeft = EmuToPoint(lMargin);
     }
-    unsafe internal static void dbc(Int32 rMargin, double* paramargRight)
+    unsafe internal static void SetRightMargin(Int32 rMargin, double* paramargRight)
     {
-        *paramargRight = bza(rMargin);
+        *paramargRight = EmuToPoint(rMargin);
     }
-    unsafe internal static void dbd(Int32 spacing, double* xmlspacing)
+    unsafe internal static void SetSpacingFromTwips(Int32 spacing, double* xmlspacing)
     {
         *xmlspacing = spacing / 20d;
     }
-    unsafe internal static void dbe(Int32 spacing, double* xmlspacing, double fontSize)
+    unsafe internal static void SetSpacingInFontSizes(Int32 spacing, double* xmlspacing, double fontSize)
     {
         *xmlspacing = spacing / 20d / fontSize;
     }
-    unsafe internal static void dbf(Int32 spacing, double spacingUnits, double* xmlspacing, double fontSize)
+    unsafe internal static void SetSpacingFromLineUnits(Int32 spacing, double spacingUnits, double* xmlspacing, double fontSize)
     {
         *xmlspacing = spacing / spacingUnits * fontSize;
     }
-    unsafe internal static void dbg(Int32 spacing, double spacingUnits, double* xmlspacing)
+    unsafe internal static void SetSpacingFromUnits(Int32 spacing, double spacingUnits, double* xmlspacing)
     {
         *xmlspacing = spacing / spacingUnits;
     }
 
-    unsafe internal static bool dbi(ref Styles styles)
+    unsafe internal static bool GetStyles(ref Styles styles)
     {
         var styleDefPart = XMLWordRef.GetMainDocumentPart().StyleDefinitionsPart;
 
@@ -58,11 +58,11 @@ partial class Module1
         return temp != null;
     }
 
-    unsafe static internal bool dbj(ref DocDefaults docDefaults)
+    unsafe static internal bool GetDocDefaults(ref DocDefaults docDefaults)
     {
         Styles styles = null;
 
-        if (!dbi(ref styles))
+        if (!GetStyles(ref styles))
         {
             return false;
         }
@@ -74,7 +74,7 @@ partial class Module1
         return tempDocDefaults != null;
     }
 
-    unsafe static internal bool dbk(ParagraphStyleId paraStyleID, Style style)
+    unsafe static internal bool IsStyleOf(ParagraphStyleId paraStyleID, Style style)
     {
         string styleId = null;
         string val = null;
@@ -95,7 +95,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbl(BasedOn basedOnStyle, Style style)
+    unsafe static internal bool IsStyleOf(BasedOn basedOnStyle, Style style)
     {
         string styleId = null;
         string val = null;
@@ -117,7 +117,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbm(ParagraphStyleId paraStyleID, ref Style paraStyle)
+    unsafe static internal bool FindStyle(ParagraphStyleId paraStyleID, ref Style paraStyle)
     {
         if (paraStyleID == null)
         {
@@ -126,14 +126,14 @@ partial class Module1
 
         Styles styles = null;
 
-        if (!dbi(ref styles))
+        if (!GetStyles(ref styles))
         {
             return false;
         }
 
         foreach (var style in styles.Elements<Style>())
         {
-            if (dbk(paraStyleID, style))
+            if (IsStyleOf(paraStyleID, style))
             {
                 paraStyle = style;
                 return true;
@@ -143,7 +143,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbn(BasedOn basedOnStyle, ref Style paraStyle)
+    unsafe static internal bool FindStyle(BasedOn basedOnStyle, ref Style paraStyle)
     {
         if (basedOnStyle == null)
         {
@@ -152,14 +152,14 @@ partial class Module1
 
         Styles styles = null;
 
-        if (!dbi(ref styles))
+        if (!GetStyles(ref styles))
         {
             return false;
         }
 
         foreach (var style in styles.Elements<Style>())
         {
-            if (dbl(basedOnStyle, style))
+            if (IsStyleOf(basedOnStyle, style))
             {
                 paraStyle = style;
                 return true;
@@ -169,7 +169,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbo(WordprocessingShape shape)
+    unsafe static internal bool ContainsText(WordprocessingShape shape)
     {
         if (shape == null)
         {
@@ -186,7 +186,7 @@ partial class Module1
         TextBoxContent txtboxContent = textbox.TextBoxContent;
         if (txtboxContent != null)
         {
-            if (dcb(txtboxContent))
+            if (ContainsText(txtboxContent))
             {
                 return true;
             }
@@ -195,7 +195,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbp(OpenXmlElement element)
+    unsafe static internal bool ShapeElementContainsText(OpenXmlElement element)
     {
         if (element == null)
         {
@@ -206,14 +206,14 @@ partial class Module1
 
         switch (localName)
         {
-            case "wsp": return dbo(element as WordprocessingShape);
-            case "wgp": return diy(element as DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup);
-            case "grpSp": return diz(element as DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape);
+            case "wsp": return ContainsText(element as WordprocessingShape);
+            case "wgp": return ContainsText(element as DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup);
+            case "grpSp": return ContainsText(element as DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape);
             default: return false;
         }
     }
 
-    unsafe static internal bool dbq(A.Graphic graphic)
+    unsafe static internal bool ContainsText(A.Graphic graphic)
     {
         if (graphic == null)
         {
@@ -229,7 +229,7 @@ partial class Module1
 
         foreach (var child in graphicData.Elements())
         {
-            if (dbp(child))
+            if (ShapeElementContainsText(child))
             {
                 return true;
             }
@@ -238,7 +238,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbr(DW.Inline inlineContent)
+    unsafe static internal bool ContainsText(DW.Inline inlineContent)
     {
         if (inlineContent == null)
         {
@@ -249,7 +249,7 @@ partial class Module1
 
         if (graphic != null)
         {
-            if (dbq(graphic))
+            if (ContainsText(graphic))
             {
                 return true;
             }
@@ -258,7 +258,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbs(DW.Anchor anchorContent)
+    unsafe static internal bool ContainsText(DW.Anchor anchorContent)
     {
         if (anchorContent == null)
         {
@@ -269,7 +269,7 @@ partial class Module1
 
         if (graphic != null)
         {
-            if (dbq(graphic))
+            if (ContainsText(graphic))
             {
                 return true;
             }
@@ -278,7 +278,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbt(Drawing drawing)
+    unsafe static internal bool ContainsText(Drawing drawing)
     {
         if (drawing == null)
         {
@@ -293,7 +293,7 @@ partial class Module1
 
             if (graphic != null)
             {
-                if (dbq(graphic))
+                if (ContainsText(graphic))
                 {
                     return true;
                 }
@@ -307,7 +307,7 @@ partial class Module1
 
             if (graphic != null)
             {
-                if (dbq(graphic))
+                if (ContainsText(graphic))
                 {
                     return true;
                 }
@@ -317,7 +317,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbu(AlternateContent alternateContent)
+    unsafe static internal bool ContainsText(AlternateContent alternateContent)
     {
         if (alternateContent == null)
         {
@@ -332,10 +332,10 @@ partial class Module1
 
         Drawing drawing = choice.GetFirstChild<Drawing>();
 
-        return dbt(drawing);
+        return ContainsText(drawing);
     }
 
-    unsafe static internal bool dbv(Run run)
+    unsafe static internal bool ContainsText(Run run)
     {
         if (run == null)
         {
@@ -350,7 +350,7 @@ partial class Module1
         AlternateContent alternateContent = run.GetFirstChild<AlternateContent>();
         if (alternateContent != null)
         {
-            if (dbu(alternateContent))
+            if (ContainsText(alternateContent))
             {
                 return true;
             }
@@ -359,7 +359,7 @@ partial class Module1
         Drawing drawing = run.GetFirstChild<Drawing>();
         if (drawing != null)
         {
-            if (dbt(drawing))
+            if (ContainsText(drawing))
             {
                 return true;
             }
@@ -368,7 +368,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dbw(SdtRun sdtrun)
+    unsafe static internal bool ContainsText(SdtRun sdtrun)
     {
         if (sdtrun == null)
         {
@@ -385,7 +385,7 @@ partial class Module1
         var sdtrunChild = sdtContentRun.GetFirstChild<SdtRun>();
         if (sdtrunChild != null)
         {
-            if (dbw(sdtrunChild))
+            if (ContainsText(sdtrunChild))
             {
                 return true;
             }
@@ -400,7 +400,7 @@ partial class Module1
         return (run.GetFirstChild<Text>() != null);
     }
 
-    unsafe static internal bool dbx(Paragraph para)
+    unsafe static internal bool ContainsText(Paragraph para)
     {
         if (para == null)
         {
@@ -409,7 +409,7 @@ partial class Module1
 
         foreach (var item in para.Elements<Run>())
         {
-            if (dbv(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -417,7 +417,7 @@ partial class Module1
 
         foreach (var item in para.Elements<SdtRun>())
         {
-            if (dbw(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -426,7 +426,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dby(OpenXmlElement blockElement)
+    unsafe static internal bool BlockContainsText(OpenXmlElement blockElement)
     {
         if (blockElement == null)
         {
@@ -441,13 +441,13 @@ partial class Module1
         }
         switch (type)
         {
-            case "p": return dbx(blockElement as Paragraph);
-            case "sdt": return dbz(blockElement as SdtBlock);
+            case "p": return ContainsText(blockElement as Paragraph);
+            case "sdt": return ContainsText(blockElement as SdtBlock);
             default: return false;
         }
     }
 
-    unsafe static internal bool dbz(SdtBlock block)
+    unsafe static internal bool ContainsText(SdtBlock block)
     {
         if (block == null || block.SdtContentBlock == null)
         {
@@ -456,7 +456,7 @@ partial class Module1
 
         foreach (var item in block.SdtContentBlock.Elements())
         {
-            if (dby(item))
+            if (BlockContainsText(item))
             {
                 return true;
             }
@@ -465,7 +465,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dca(Body body)
+    unsafe static internal bool ContainsText(Body body)
     {
         if (body == null)
         {
@@ -474,7 +474,7 @@ partial class Module1
 
         foreach (var item in body.Elements<Paragraph>())
         {
-            if (dbx(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -482,7 +482,7 @@ partial class Module1
 
         foreach (var item in body.Elements<SdtBlock>())
         {
-            if (dbz(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -491,7 +491,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dcb(TextBoxContent textBoxContent)
+    unsafe static internal bool ContainsText(TextBoxContent textBoxContent)
     {
         if (textBoxContent == null)
         {
@@ -499,7 +499,7 @@ partial class Module1
         }
         foreach (var item in textBoxContent.Elements<Paragraph>())
         {
-            if (dbx(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -507,7 +507,7 @@ partial class Module1
 
         foreach (var item in textBoxContent.Elements<SdtBlock>())
         {
-            if (dbz(item))
+            if (ContainsText(item))
             {
                 return true;
             }
@@ -516,7 +516,7 @@ partial class Module1
         return false;
     }
 
-    unsafe static internal bool dcc(PageSize pageSize, double* pageWidth, double* pageHeight)
+    unsafe static internal bool GetPageSizeInInches(PageSize pageSize, double* pageWidth, double* pageHeight)
     {
         if (pageSize == null)
         {
@@ -536,7 +536,7 @@ partial class Module1
         return true;
     }
 
-    unsafe static internal bool dcd(ref SectionProperties sectionProps)
+    unsafe static internal bool GetSectionProperties(ref SectionProperties sectionProps)
     {
         var doc = XMLWordRef.GetMainDocumentPart();
 
@@ -566,11 +566,11 @@ partial class Module1
         return sectionTemp != null;
     }
 
-    unsafe static internal bool dce(double* inchpageWidth, double* inchpageHeight)
+    unsafe static internal bool GetPageSizeInInches(double* inchpageWidth, double* inchpageHeight)
     {
         SectionProperties sectionProps = null;
 
-        dcd(ref sectionProps);
+        GetSectionProperties(ref sectionProps);
 
         if (sectionProps == null)
         {
@@ -581,10 +581,10 @@ partial class Module1
         {
             return false;
         }
-        return dcc(pageSize, inchpageWidth, inchpageHeight);
+        return GetPageSizeInInches(pageSize, inchpageWidth, inchpageHeight);
     }
 
-    unsafe static internal bool dcf(PageMargin pageMargin, double* ptLeftMargin, double* ptRightMargin, double* ptTopMargin, double* ptBottomMargin)
+    unsafe static internal bool GetPageMargins(PageMargin pageMargin, double* ptLeftMargin, double* ptRightMargin, double* ptTopMargin, double* ptBottomMargin)
     {
         if (pageMargin == null)
         {
@@ -611,11 +611,11 @@ partial class Module1
         return true;
     }
 
-    unsafe static internal bool dcg(double* ptLeftMargin, double* ptRightMargin, double* ptTopMargin, double* ptBottomMargin)
+    unsafe static internal bool GetPageMargins(double* ptLeftMargin, double* ptRightMargin, double* ptTopMargin, double* ptBottomMargin)
     {
         SectionProperties sectionProps = null;
 
-        dcd(ref sectionProps);
+        GetSectionProperties(ref sectionProps);
 
         if (sectionProps == null)
         {
@@ -624,10 +624,10 @@ partial class Module1
 
         PageMargin pageMargin = sectionProps.GetFirstChild<PageMargin>();
 
-        return dcf(pageMargin, ptLeftMargin, ptRightMargin, ptTopMargin, ptBottomMargin);
+        return GetPageMargins(pageMargin, ptLeftMargin, ptRightMargin, ptTopMargin, ptBottomMargin);
     }
 
-    unsafe internal static int dcj(XMLDrawingInterface* painter, SectionProperties sectionProps, double* pageWidth, double* pageHeight)
+    unsafe internal static int GetSectionPageSize(XMLDrawingInterface* painter, SectionProperties sectionProps, double* pageWidth, double* pageHeight)
     {
         *pageWidth = 8.5;
         *pageHeight = 11;
@@ -637,7 +637,7 @@ partial class Module1
         PageSize pageSize = sectionProps.GetFirstChild<PageSize>();
         if (pageSize != null)
         {
-            if (!dcc(pageSize, pageWidth, pageHeight))
+            if (!GetPageSizeInInches(pageSize, pageWidth, pageHeight))
             {
                 *pageWidth = 8.5;
                 *pageHeight = 11;
@@ -647,7 +647,7 @@ partial class Module1
         return 0;
     }
 
-    unsafe internal static int dco(DrawMode* mode, A.Path path)
+    unsafe internal static int GetDrawMode(DrawMode* mode, A.Path path)
     {
         if (path == null) { return 16; }
 
@@ -678,7 +678,7 @@ partial class Module1
         return 0;
     }
 
-    internal static int dcr(A.Point lastPoint, A.Point drawPoint)
+    internal static int SetLastPoint(A.Point lastPoint, A.Point drawPoint)
     {
         if (lastPoint != null && drawPoint != null)
         {
@@ -692,16 +692,16 @@ partial class Module1
         return 0;
     }
 
-    internal static int dcx(A.Point point, A.Point lastPoint)
+    internal static int AdvanceLastPoint(A.Point point, A.Point lastPoint)
     {
         if (point != null && lastPoint != null)
         {
-            return dcr(lastPoint, point);
+            return SetLastPoint(lastPoint, point);
         }
         return 19;
     }
 
-    unsafe static internal bool ddo(DW.Anchor anchor, XMLPoint* offset)
+    unsafe static internal bool GetAnchorOffset(DW.Anchor anchor, XMLPoint* offset)
     {
         DW.SimplePosition simplepos = anchor.SimplePosition;
 
@@ -709,11 +709,11 @@ partial class Module1
 
         DW.VerticalPosition vertpos = anchor.VerticalPosition;
 
-        return anchor.SimplePos.Value && simplepos != null ? ddm(simplepos, offset) :
-                                                             ddm(horzpos, vertpos, offset);
+        return anchor.SimplePos.Value && simplepos != null ? GetAnchorOffset(simplepos, offset) :
+                                                             GetAnchorOffset(horzpos, vertpos, offset);
     }
 
-    unsafe internal static int ddu(A.MoveTo moveTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    unsafe internal static int AddMoveTo(A.MoveTo moveTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (moveTo == null) { return 18; }
 
@@ -728,11 +728,11 @@ partial class Module1
             return 19;
         }
 
-        return (mode == DrawMode.Line ? dcw(point, drawPoints, offset, lastPoint)
-                                      : dcr(lastPoint, point));
+        return (mode == DrawMode.Line ? AddPolylineStart(point, drawPoints, offset, lastPoint)
+                                      : SetLastPoint(lastPoint, point));
     }
 
-    unsafe internal static int ddv(A.LineTo lineTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    unsafe internal static int AddLineTo(A.LineTo lineTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (lineTo == null) { return 18; }
 
@@ -745,15 +745,15 @@ partial class Module1
         switch (mode)
         {
             case DrawMode.Line:
-                return dcy(spPt, drawPoints, offset, lastPoint);
+                return AddPolylinePoint(spPt, drawPoints, offset, lastPoint);
             case DrawMode.Move:
-                return dcz(spPt, drawPoints, offset, lastPoint);
+                return AddLineAsCubic(spPt, drawPoints, offset, lastPoint);
             default:
                 return 17;
         }
     }
 
-    unsafe internal static int ddw(A.QuadraticBezierCurveTo quadTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
+    unsafe internal static int AddQuadraticBezierTo(A.QuadraticBezierCurveTo quadTo, ViewPoints* drawPoints, A.Offset offset, A.Point lastPoint, DrawMode mode)
     {
         if (quadTo == null) { return 18; }
 
@@ -776,9 +776,9 @@ partial class Module1
         switch (mode)
         {
             case DrawMode.Quadratic:
-                return dda(curveA, curveB, drawPoints, offset, lastPoint);
+                return AddQuadraticPoints(curveA, curveB, drawPoints, offset, lastPoint);
             case DrawMode.Move:
-                return ddb(curveA, curveB, drawPoints, offset, lastPoint);
+                return AddQuadraticAsCubic(curveA, curveB, drawPoints, offset, lastPoint);
             default:
                 return 17;
         }

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 using openxmlapi;
 using A = DocumentFormat.OpenXml.Drawing;
 
-/// <summary>The preset geometry interpreter: a GCHandle to the parsed presetShapeDefinitions (see Module1.dpb).</summary>
+/// <summary>The preset geometry interpreter: a GCHandle to the parsed presetShapeDefinitions (see Module1.ConstructPresetInterpreter).</summary>
 internal unsafe struct PresetInterpreter
 {
     public void* definitions;
@@ -16,7 +16,7 @@ internal unsafe struct PresetInterpreter
 internal partial class Module1
 {
     /// <summary>PresetInterpreter constructor: loads the embedded presetShapeDefinitions.xml.</summary>
-    internal static unsafe PresetInterpreter* dpb(PresetInterpreter* t)
+    internal static unsafe PresetInterpreter* ConstructPresetInterpreter(PresetInterpreter* t)
     {
         using (System.IO.Stream stream = typeof(PresetInterpreter).Assembly.GetManifestResourceStream("presetShapeDefinitions.xml"))
         {
@@ -27,7 +27,7 @@ internal partial class Module1
     }
 
     /// <summary>PresetInterpreter destructor: releases the definitions.</summary>
-    internal static unsafe void dpc(PresetInterpreter* t)
+    internal static unsafe void DestroyPresetInterpreter(PresetInterpreter* t)
     {
         if (t->definitions != null)
         {
@@ -42,7 +42,7 @@ internal partial class Module1
     /// sub-path appended to <paramref name="paths"/> as one XMLPath. False for an unknown preset.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpd(PresetInterpreter* t, std.ia* paths, sbyte* preset, XMLPoint offset, double width, double height, XMLHashMap* adjValues)
+    internal static unsafe bool AppendPresetPaths(PresetInterpreter* t, std.ia* paths, sbyte* preset, XMLPoint offset, double width, double height, XMLHashMap* adjValues)
     {
         XElement definitions = (XElement)GCHandle.FromIntPtr((IntPtr)t->definitions).Target;
         string name = new string(preset);
@@ -56,8 +56,8 @@ internal partial class Module1
         {
             std.bj key = default(std.bj);
             AssignStdString(&key, (string)guide.Attribute("name"));
-            std.ij* adjusted = cnb((std.hz*)adjValues, &key);
-            bwi(&key, true, 0UL);
+            std.ij* adjusted = FindMapNode((std.hz*)adjValues, &key);
+            FreeString(&key, true, 0UL);
             guides[(string)guide.Attribute("name")] = adjusted != null ? adjusted->_Myval.second : EvaluateGuideFormula((string)guide.Attribute("fmla"), guides);
         }
         foreach (XElement guide in GetPresetChildren(shape, "gdLst"))

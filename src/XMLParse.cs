@@ -21,11 +21,11 @@ internal partial class Module1
 
         if (foreground != null)
         {
-            return djx(rgbColors, foreground);
+            return GetColorByColorStructure(rgbColors, foreground);
         }
         else if (background != null)
         {
-            return djy(rgbColors, background);
+            return GetColorByColorStructure(rgbColors, background);
         }
         else
         {
@@ -57,7 +57,7 @@ internal partial class Module1
 
         stop = gradStopList.GetFirstChild<global::DocumentFormat.OpenXml.Drawing.GradientStop>();
 
-        return stop != null ? djz(rgbColors, stop) : false;
+        return stop != null ? GetColorByColorStructure(rgbColors, stop) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -67,7 +67,7 @@ internal partial class Module1
         {
             return false;
         }
-        return dka(rgbcolors, sFill);
+        return GetColorByColorStructure(rgbcolors, sFill);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -80,7 +80,7 @@ internal partial class Module1
 
         global::DocumentFormat.OpenXml.Drawing.LineReference lineRef = sStyle.LineReference;
 
-        return (lineRef != null) ? dkb(rgbcolors, lineRef) : false;
+        return (lineRef != null) ? GetColorByColorStructure(rgbcolors, lineRef) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -93,7 +93,7 @@ internal partial class Module1
 
         global::DocumentFormat.OpenXml.Drawing.FillReference fillRef = sStyle.FillReference;
 
-        return (fillRef != null) ? dkc(rgbcolors, fillRef) : false;
+        return (fillRef != null) ? GetColorByColorStructure(rgbcolors, fillRef) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -106,7 +106,7 @@ internal partial class Module1
 
         global::DocumentFormat.OpenXml.Drawing.EffectReference effectRef = sStyle.EffectReference;
 
-        return (effectRef != null) ? dkd(rgbcolors, effectRef) : false;
+        return (effectRef != null) ? GetColorByColorStructure(rgbcolors, effectRef) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -119,7 +119,7 @@ internal partial class Module1
 
         global::DocumentFormat.OpenXml.Drawing.FontReference fontRef = sStyle.FontReference;
 
-        return (fontRef != null) ? dke(rgbcolors, fontRef) : false;
+        return (fontRef != null) ? GetColorByColorStructure(rgbcolors, fontRef) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -206,8 +206,8 @@ internal partial class Module1
         }
         else
         {
-            *xmlheight = bza((double)(extents.Cy.Value));
-            *xmlwidth = bza((double)(extents.Cx.Value));
+            *xmlheight = EmuToPoint((double)(extents.Cy.Value));
+            *xmlwidth = EmuToPoint((double)(extents.Cx.Value));
         }
 
         return true;
@@ -219,7 +219,7 @@ internal partial class Module1
         global::DocumentFormat.OpenXml.Wordprocessing.SectionProperties sectionProps = null;
         global::DocumentFormat.OpenXml.Wordprocessing.PageSize pageSize;
 
-        dcd(ref sectionProps);
+        GetSectionProperties(ref sectionProps);
 
         if (sectionProps != null)
         {
@@ -227,7 +227,7 @@ internal partial class Module1
 
             if (pageSize != null)
             {
-                if (!dcc(pageSize, xmlwidth, xmlheight))
+                if (!GetPageSizeInInches(pageSize, xmlwidth, xmlheight))
                 {
                     return false;
                 }
@@ -279,7 +279,7 @@ internal partial class Module1
             if (outline.Width != null)
             {
                 int w = outline.Width.Value;
-                *lnWidth = bza(w);
+                *lnWidth = EmuToPoint(w);
             }
         }
     }
@@ -398,7 +398,7 @@ internal partial class Module1
 
         global::DocumentFormat.OpenXml.Drawing.LineReference lineRef = shapeStyle.LineReference;
 
-        return (lineRef != null) ? dfz(painter, frameProps, lineRef, isPicture) : false;
+        return (lineRef != null) ? DrawWordLineReference(painter, frameProps, lineRef, isPicture) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -417,11 +417,11 @@ internal partial class Module1
         {
             if (localName == "p")
             {
-                return dik(painter, textBoxElement as global::DocumentFormat.OpenXml.Wordprocessing.Paragraph, false, doesBodyContainText) == 0;
+                return DrawParagraph(painter, textBoxElement as global::DocumentFormat.OpenXml.Wordprocessing.Paragraph, false, doesBodyContainText) == 0;
             }
             else if (localName == "sdt")
             {
-                return dim(painter, textBoxElement as global::DocumentFormat.OpenXml.Wordprocessing.SdtBlock, false, doesBodyContainText) == 0;
+                return DrawSdtBlock(painter, textBoxElement as global::DocumentFormat.OpenXml.Wordprocessing.SdtBlock, false, doesBodyContainText) == 0;
             }
             else
             {
@@ -446,7 +446,7 @@ internal partial class Module1
 
         textBoxContent = textBoxInfo.TextBoxContent;
 
-        return (textBoxContent != null) ? dgt(painter, textBoxContent, textbody) : false;
+        return (textBoxContent != null) ? DrawTextBoxContent(painter, textBoxContent, textbody) : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -474,8 +474,8 @@ internal partial class Module1
             *xmlheight = (double)(extents.Cy.Value);
             *xmlwidth = (double)(extents.Cx.Value);
 
-            *xmlheight = bza(*xmlheight);
-            *xmlwidth = bza(*xmlwidth);
+            *xmlheight = EmuToPoint(*xmlheight);
+            *xmlwidth = EmuToPoint(*xmlwidth);
         }
         else
         {
@@ -483,7 +483,7 @@ internal partial class Module1
             * xmlwidth = -1;
         }
 
-        ddl(transform, attrib, 1.0, 1.0);
+        GetTransformAttrib(transform, attrib, 1.0, 1.0);
 
         return true;
     }
@@ -498,7 +498,7 @@ internal partial class Module1
             return false;
         }
 
-        dkg(painter, grpProps, openxmlapi.FillRef.grpShape);
+        SetGroupFill(painter, grpProps, openxmlapi.FillRef.grpShape);
 
         transform = grpProps.TransformGroup;
 
@@ -507,7 +507,7 @@ internal partial class Module1
             return false;
         }
 
-        dgx(transform, grpattrib);
+        GetGroupTransformAttrib(transform, grpattrib);
 
         return true;
     }
@@ -536,19 +536,19 @@ internal partial class Module1
 
         if (localName == "wsp")
         {
-            dgv(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingShape.WordprocessingShape, false);
+            DrawWordShape(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingShape.WordprocessingShape, false);
         }
         else if (localName == "pic")
         {
-            dha(painter, element as global::DocumentFormat.OpenXml.Drawing.Pictures.Picture);
+            DrawPicture(painter, element as global::DocumentFormat.OpenXml.Drawing.Pictures.Picture);
         }
         else if (localName == "wgp")
         {
-            dkj(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup);
+            DrawWordGroup(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.WordprocessingGroup);
         }
         else if (localName == "grpSp")
         {
-            dkk(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape);
+            DrawWordGroup(painter, element as global::DocumentFormat.OpenXml.Office2010.Word.DrawingGroup.GroupShape);
         }
 
         return 0;
@@ -664,11 +664,11 @@ internal partial class Module1
 
         if (anchor != null)
         {
-            num = dhe(painter, anchor);
+            num = DrawAnchor(painter, anchor);
         }
         else if (inline != null)
         {
-            num = dhf(painter, inline);
+            num = DrawInline(painter, inline);
         }
 
         return num;
@@ -716,7 +716,7 @@ internal partial class Module1
 
         color = props.Color;
 
-        return (color != null) ? dhj(painter, color) : false;
+        return (color != null) ? SetRunColor(painter, color) : false;
     }
 
     internal static string GetScriptFromLanguage(string src)
@@ -778,7 +778,7 @@ internal partial class Module1
             return false;
         }
 
-        dkl(fontScheme.MinorFont, lang, ref themeFont);
+        GetSupplementalFont(fontScheme.MinorFont, lang, ref themeFont);
 
         return !(themeFont == "");
     }
@@ -835,7 +835,7 @@ internal partial class Module1
                             // Handling exception case (JPN), if Typeface name empty
                             if (typeFace == "" && eaLang != null)
                             {
-                                dkp(majorFont, eaLang, ref themeFont);
+                                GetSupplementalFont(majorFont, eaLang, ref themeFont);
                             }
 
                             return themeFont != null;
@@ -885,7 +885,7 @@ internal partial class Module1
                             // Handling exception case (JPN), if Typeface name empty
                             if (typeFace == "" && eaLang != null)
                             {
-                                dkl(minorFont, eaLang, ref themeFont);
+                                GetSupplementalFont(minorFont, eaLang, ref themeFont);
                             }
 
                             return themeFont != null;

@@ -8,7 +8,7 @@ using DocumentFormat.OpenXml.Presentation;
 
 internal partial class Module1
 {
-	internal static bool cey(string blipEmbed, ref DocumentFormat.OpenXml.Packaging.ImagePart imagePart)
+	internal static bool GetSlideImagePart(string blipEmbed, ref DocumentFormat.OpenXml.Packaging.ImagePart imagePart)
 	{
 		ImagePart imagePart2, imagePart1;
 
@@ -18,7 +18,7 @@ internal partial class Module1
         if (currentSlideId == null)
         {
             SlideMasterPart slideMasterPart = null;
-            if (!cek(ref slideMasterPart))
+            if (!GetSlideMasterPart(ref slideMasterPart))
             {
                 return false;
             }
@@ -36,7 +36,7 @@ internal partial class Module1
         }
     }
 
-	internal unsafe static bool cfa(A.Transform2D trans2D, openxmlapi.XMLShapeAttrib* attrib, double* xmlheight, double* xmlwidth)
+	internal unsafe static bool GetShapeSize(A.Transform2D trans2D, openxmlapi.XMLShapeAttrib* attrib, double* xmlheight, double* xmlwidth)
 	{
 		if (trans2D == null)
 		{
@@ -46,8 +46,8 @@ internal partial class Module1
 		var extents = trans2D.Extents;
 		if (extents != null)
 		{
-			*xmlheight = bza(extents.Cy.Value);
-			*xmlwidth = bza(extents.Cx.Value);
+			*xmlheight = EmuToPoint(extents.Cy.Value);
+			*xmlwidth = EmuToPoint(extents.Cx.Value);
 		}
 		else
 		{
@@ -55,10 +55,10 @@ internal partial class Module1
 			*xmlwidth = -1.0;
 		}
 
-		return ccf(trans2D, attrib, 1.0, 1.0);
+		return GetTransformAttrib(trans2D, attrib, 1.0, 1.0);
 	}
 
-	internal unsafe static bool cfa(ShapeProperties sProps, openxmlapi.XMLShapeAttrib* attrib, double* xmlheight, double* xmlwidth)
+	internal unsafe static bool GetShapeSize(ShapeProperties sProps, openxmlapi.XMLShapeAttrib* attrib, double* xmlheight, double* xmlwidth)
 	{
 		if (sProps == null)
 		{
@@ -74,8 +74,8 @@ internal partial class Module1
 		var extents = trans2D.Extents;
 		if (extents != null)
 		{
-			*xmlheight = bza(extents.Cy.Value);
-			*xmlwidth = bza(extents.Cx.Value);
+			*xmlheight = EmuToPoint(extents.Cy.Value);
+			*xmlwidth = EmuToPoint(extents.Cx.Value);
 		}
 		else
 		{
@@ -83,10 +83,10 @@ internal partial class Module1
 			*xmlwidth = -1.0;
 		}
 
-		return ccf(trans2D, attrib, 1.0, 1.0);
+		return GetTransformAttrib(trans2D, attrib, 1.0, 1.0);
 	}
 
-	internal unsafe static bool cfb(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
+	internal unsafe static bool GetLineReferenceColor(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
 	{
 		if (sStyle == null)
 		{
@@ -98,10 +98,10 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return crr(rgbcolors, lineRef);
+		return GetSlideColorByColorStructure(rgbcolors, lineRef);
 	}
 
-	internal unsafe static bool cfc(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
+	internal unsafe static bool GetFillReferenceColor(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
 	{
 		if (sStyle == null)
 		{
@@ -113,10 +113,10 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return crs(rgbcolors, fillRef);
+		return GetSlideColorByColorStructure(rgbcolors, fillRef);
 	}
 
-	internal unsafe static bool cfd(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
+	internal unsafe static bool GetEffectReferenceColor(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
 	{
 		if (sStyle == null)
 		{
@@ -128,10 +128,10 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return crt(rgbcolors, effectRef);
+		return GetSlideColorByColorStructure(rgbcolors, effectRef);
 	}
 
-	internal unsafe static bool cfe(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
+	internal unsafe static bool GetFontReferenceColor(openxmlapi.XMLRGBAColor* rgbcolors, ShapeStyle sStyle)
 	{
 		if (sStyle == null)
 		{
@@ -143,10 +143,10 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return cru(rgbcolors, fontRef);
+		return GetSlideColorByColorStructure(rgbcolors, fontRef);
 	}
 
-	internal static bool cff(ShapeStyle sStyle, ref A.FillReference fillRef)
+	internal static bool TryGetFillReference(ShapeStyle sStyle, ref A.FillReference fillRef)
 	{
 		if (sStyle == null)
 		{
@@ -157,7 +157,7 @@ internal partial class Module1
 		return (fRef == null) ? false : true;
 	}
 
-	internal static bool cfg(ShapeStyle sStyle, ref A.FontReference fontRef)
+	internal static bool TryGetFontReference(ShapeStyle sStyle, ref A.FontReference fontRef)
 	{
 		if (sStyle == null)
 		{
@@ -168,7 +168,7 @@ internal partial class Module1
 		return (fRef == null) ? false : true;
 	}
 
-	internal static bool cfh(ShapeStyle sStyle, ref A.LineReference lineRef)
+	internal static bool TryGetLineReference(ShapeStyle sStyle, ref A.LineReference lineRef)
 	{
 		if (sStyle == null)
 		{
@@ -179,7 +179,7 @@ internal partial class Module1
 		return (lRef == null) ? false : true;
 	}
 
-	internal static bool cfi(ShapeStyle sStyle, ref A.EffectReference effectRef)
+	internal static bool TryGetEffectReference(ShapeStyle sStyle, ref A.EffectReference effectRef)
 	{
 		if (sStyle == null)
 		{
@@ -190,7 +190,7 @@ internal partial class Module1
 		return (eRef == null) ? false : true;
 	}
 
-	internal unsafe static bool cfj(A.BlipFill bFill, double* xmlheight, double* xmlwidth)
+	internal unsafe static bool GetSlideBlipFillSize(A.BlipFill bFill, double* xmlheight, double* xmlwidth)
 	{
 		if (bFill == null)
 		{
@@ -211,36 +211,36 @@ internal partial class Module1
 		var extents = xfrm.Extents;
 		if (extents != null)
 		{
-			*xmlheight = bza(extents.Cy.Value);
-			*xmlwidth = bza(extents.Cx.Value);
+			*xmlheight = EmuToPoint(extents.Cy.Value);
+			*xmlwidth = EmuToPoint(extents.Cx.Value);
 			return (true);
 		}
 		return (false);
 	}
 
-	internal unsafe static bool cfk(double* xmlheight, double* xmlwidth)
+	internal unsafe static bool GetSlideSizeInPoints(double* xmlheight, double* xmlwidth)
 	{
 		var presentationPart = openxmlapi.XMLPptRef.GetPresentationPart();
 		if (presentationPart == null)
 		{
 			return (false);
 		}
-		cbg(presentationPart, xmlwidth, xmlheight);
+		GetSlideSizeInInches(presentationPart, xmlwidth, xmlheight);
 		*xmlwidth = *xmlwidth * 72.0;
 		*xmlheight = *xmlheight * 72.0;
 		return (true);
 	}
 
-	internal static unsafe bool cfl(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps)
+	internal static unsafe bool SetShape3DFill(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps)
 	{
 		if (sProps == null)
 		{
 			return false;
 		}
-		return (((crv(painter, sProps, openxmlapi.FillRef.e3DRef)) == false) ? false : true);
+		return (((SetSlideFill(painter, sProps, openxmlapi.FillRef.e3DRef)) == false) ? false : true);
 	}
 
-	internal unsafe static void cfn(openxmlapi.CapType* cap, A.Outline outline)
+	internal unsafe static void GetOutlineCapType(openxmlapi.CapType* cap, A.Outline outline)
 	{
 		if (outline != null)
 		{
@@ -264,19 +264,19 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void cfo(double* lnWidth, A.Outline outline)
+	internal static unsafe void GetOutlineWidth(double* lnWidth, A.Outline outline)
 	{
 		if (outline != null)
 		{
 			if (outline.Width != null)
 			{
 				int width = outline.Width.Value;
-				*lnWidth = bza(width);
+				*lnWidth = EmuToPoint(width);
 			}
 		}
 	}
 
-	internal static unsafe void cfp(openxmlapi.JoinType* join, double* miterLimit, A.Outline outline)
+	internal static unsafe void GetOutlineJoinType(openxmlapi.JoinType* join, double* miterLimit, A.Outline outline)
 	{
 		if (outline != null)
 		{
@@ -303,7 +303,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cfq(double* offset, double lnWidth, A.Outline outline, bool isPicture)
+	internal unsafe static void GetOutlinePenOffset(double* offset, double lnWidth, A.Outline outline, bool isPicture)
 	{
 		if (outline != null)
 		{
@@ -333,7 +333,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cfr(openxmlapi.DashType* dash, A.Outline outline)
+	internal unsafe static void GetOutlineDashType(openxmlapi.DashType* dash, A.Outline outline)
 	{
 		if (outline != null)
 		{
@@ -383,7 +383,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static bool cfv(openxmlapi.XMLDrawingInterface* painter, ShapeStyle shapeStyle, openxmlapi.XMLFrameProperties* frameProps, bool isPicture)
+	internal unsafe static bool DrawShapeStyleLine(openxmlapi.XMLDrawingInterface* painter, ShapeStyle shapeStyle, openxmlapi.XMLFrameProperties* frameProps, bool isPicture)
 	{
 		if (shapeStyle == null)
 		{
@@ -396,10 +396,10 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return cfb(painter, frameProps, lineRef, isPicture);
+		return DrawSlideLineReference(painter, frameProps, lineRef, isPicture);
 	}
 
-	internal static unsafe bool cfx(NonVisualShapeProperties nonVisualShapeProps, ref PlaceholderShape placeHolderShape, uint* elementID)
+	internal static unsafe bool GetPlaceholderShape(NonVisualShapeProperties nonVisualShapeProps, ref PlaceholderShape placeHolderShape, uint* elementID)
 	{
 		if (nonVisualShapeProps == null)
 		{
@@ -426,7 +426,7 @@ internal partial class Module1
 		return (false);
 	}
 
-	internal static unsafe bool cfx(NonVisualPictureProperties nonVisualPictureProps, ref PlaceholderShape placeHolderShape, uint* elementID)
+	internal static unsafe bool GetPlaceholderShape(NonVisualPictureProperties nonVisualPictureProps, ref PlaceholderShape placeHolderShape, uint* elementID)
 	{
 		if (nonVisualPictureProps == null)
 		{
@@ -453,7 +453,7 @@ internal partial class Module1
 		return (false);
 	}
 
-	internal static bool cfy(Shape shape, int elementIndex)
+	internal static bool HasPlaceholderIndex(Shape shape, int elementIndex)
 	{
 		if (shape == null)
 		{
@@ -482,7 +482,7 @@ internal partial class Module1
 		return (false);
 	}
 
-	internal static bool cfz(Shape shape, PlaceholderValues placeHolderValue)
+	internal static bool HasPlaceholderType(Shape shape, PlaceholderValues placeHolderValue)
 	{
 		if (shape == null)
 		{
@@ -511,7 +511,7 @@ internal partial class Module1
 		return (false);
 	}
 
-	internal static bool cga(Shape shape, int elementID)
+	internal static bool HasShapeId(Shape shape, int elementID)
 	{
 		if (shape == null)
 		{
@@ -531,7 +531,7 @@ internal partial class Module1
 		return ((int)cNVDP.Id.Value == elementID) ? true : false;
 	}
 
-	internal static Shape cgb(ShapeTree shapeTree, int elementID)
+	internal static Shape FindShapeById(ShapeTree shapeTree, int elementID)
 	{
 		if (shapeTree == null)
 		{
@@ -542,7 +542,7 @@ internal partial class Module1
 			while (e.MoveNext())
 			{
 				var item = e.Current;
-				if (cga(item, elementID))
+				if (HasShapeId(item, elementID))
 				{
 					return (item);
 				}
@@ -551,7 +551,7 @@ internal partial class Module1
 		return (null);
 	}
 
-	internal static Shape cgc(ShapeTree shapeTree, int elementIndex)
+	internal static Shape FindShapeByPlaceholderIndex(ShapeTree shapeTree, int elementIndex)
 	{
 		if (shapeTree == null)
 		{
@@ -562,7 +562,7 @@ internal partial class Module1
 			while (e.MoveNext())
 			{
 				var item = e.Current;
-				if (cfy(item, elementIndex))
+				if (HasPlaceholderIndex(item, elementIndex))
 				{
 					return (item);
 				}
@@ -571,7 +571,7 @@ internal partial class Module1
 		return (null);
 	}
 
-	internal static Shape cgd(ShapeTree shapeTree, PlaceholderValues placeHolderValue)
+	internal static Shape FindShapeByPlaceholderType(ShapeTree shapeTree, PlaceholderValues placeHolderValue)
 	{
 		if (shapeTree == null)
 		{
@@ -582,7 +582,7 @@ internal partial class Module1
 			while (e.MoveNext())
 			{
 				var item = e.Current;
-				if (cfz(item, placeHolderValue))
+				if (HasPlaceholderType(item, placeHolderValue))
 				{
 					return (item);
 				}
@@ -591,7 +591,7 @@ internal partial class Module1
 		return (null);
 	}
 
-	internal static bool cge(ref SlideLayout slideLayout)
+	internal static bool GetCurrentSlideLayout(ref SlideLayout slideLayout)
 	{
 		var presentationPart = openxmlapi.XMLPptRef.GetPresentationPart();
 		if (presentationPart == null)
@@ -626,7 +626,7 @@ internal partial class Module1
 		return (sLout == null) ? false : true;
 	}
 
-	internal static bool cgf(PlaceholderShape placeHolderShape, int elementID, ref ShapeProperties placeHolderShapeProps)
+	internal static bool GetMasterPlaceholderShapeProperties(PlaceholderShape placeHolderShape, int elementID, ref ShapeProperties placeHolderShapeProps)
 	{
 		Shape shape = null;
 
@@ -635,7 +635,7 @@ internal partial class Module1
 			return (false);
 		}
 		SlideMasterPart slideMasterPart = null;
-		if (!cek(ref slideMasterPart))
+		if (!GetSlideMasterPart(ref slideMasterPart))
 		{
 			return (false);
 		}
@@ -662,18 +662,18 @@ internal partial class Module1
 
 		if (placeHolderShape.Index != null)
 		{
-			shape = cgc(sTree, (int)placeHolderShape.Index.Value);
+			shape = FindShapeByPlaceholderIndex(sTree, (int)placeHolderShape.Index.Value);
 		}
 		if (shape == null)
 		{
 			if (placeHolderShape.Type != null)
 			{
-				shape = cgd(sTree, placeHolderShape.Type.Value);
+				shape = FindShapeByPlaceholderType(sTree, placeHolderShape.Type.Value);
 			}
 
 			if (shape == null)
 			{
-				shape = cgb(sTree, elementID);
+				shape = FindShapeById(sTree, elementID);
 				if (shape == null)
 				{
 					return (false);
@@ -686,7 +686,7 @@ internal partial class Module1
 		return (mStapDProps != null) ? true : false;
 	}
 
-	internal static bool cgg(PlaceholderShape placeHolderShape, int elementID, ref A.Transform2D placeHolderTransform)
+	internal static bool GetLayoutPlaceholderTransform(PlaceholderShape placeHolderShape, int elementID, ref A.Transform2D placeHolderTransform)
 	{
 		Shape shape = null;
 
@@ -695,7 +695,7 @@ internal partial class Module1
 			return (false);
 		}
 		SlideLayout slideLayout = null;
-		if (!cge(ref slideLayout))
+		if (!GetCurrentSlideLayout(ref slideLayout))
 		{
 			return (false);
 		}
@@ -713,18 +713,18 @@ internal partial class Module1
 
 		if (placeHolderShape.Index != null)
 		{
-			shape = cgc(sTree, (int)placeHolderShape.Index.Value);
+			shape = FindShapeByPlaceholderIndex(sTree, (int)placeHolderShape.Index.Value);
 		}
 		if (shape == null)
 		{
 			if (placeHolderShape.Type != null)
 			{
-				shape = cgd(sTree, placeHolderShape.Type.Value);
+				shape = FindShapeByPlaceholderType(sTree, placeHolderShape.Type.Value);
 			}
 
 			if (shape == null)
 			{
-				shape = cgb(sTree, elementID);
+				shape = FindShapeById(sTree, elementID);
 				if (shape == null)
 				{
 					return (false);
@@ -743,17 +743,17 @@ internal partial class Module1
 		return (xfrm == null) ? false : true;
 	}
 
-	internal static bool cgj(ShapeProperties sProps)
+	internal static bool Has3D(ShapeProperties sProps)
 	{
 		if (sProps == null)
 		{
 			return (false);
 		}
 
-		return ((cgh(sProps) || cgi(sProps)) ? true : false);
+		return ((HasScene3D(sProps) || HasShape3D(sProps)) ? true : false);
 	}
 
-	internal static unsafe int cgk(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps)
+	internal static unsafe int DrawGeometry(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps)
 	{
 		int retVal = 0;
 
@@ -763,16 +763,16 @@ internal partial class Module1
 
 		if (custGeom != null)
 		{
-			retVal = cdx(painter, custGeom, xfrm);
+			retVal = DrawSlideCustomGeometry(painter, custGeom, xfrm);
 		}
 		else if (presetGeom != null)
 		{
-			retVal = ced(painter, presetGeom, xfrm);
+			retVal = DrawPresetGeometry(painter, presetGeom, xfrm);
 		}
 		return retVal;
 	}
 
-	internal static unsafe int cgk(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps, A.Transform2D trans2D)
+	internal static unsafe int DrawGeometry(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps, A.Transform2D trans2D)
 	{
 		int retVal = 0;
 
@@ -780,16 +780,16 @@ internal partial class Module1
 		var presetGeom = sProps.GetFirstChild<A.PresetGeometry>();
 		if (custGeom != null)
 		{
-			retVal = cdx(painter, custGeom, trans2D);
+			retVal = DrawSlideCustomGeometry(painter, custGeom, trans2D);
 		}
 		else if (presetGeom != null)
 		{
-			retVal = ced(painter, presetGeom, trans2D);
+			retVal = DrawPresetGeometry(painter, presetGeom, trans2D);
 		}
 		return retVal;
 	}
 
-	internal static bool cgl(ShapeProperties sProps)
+	internal static bool HasOutline(ShapeProperties sProps)
 	{
 		if (sProps == null)
 		{

@@ -1,6 +1,6 @@
 internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool crs(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.FillReference colorStructure) {
+    internal static unsafe bool GetSlideColorByColorStructure(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.FillReference colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -18,34 +18,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool crt(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.EffectReference colorStructure) {
+    internal static unsafe bool GetSlideColorByColorStructure(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.EffectReference colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -63,34 +63,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cru(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.FontReference colorStructure) {
+    internal static unsafe bool GetSlideColorByColorStructure(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.FontReference colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -108,34 +108,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
-    internal static void cry(DocumentFormat.OpenXml.Drawing.MinorFont fontContainer, string src, ref string des) {
-        string scriptName = cgs(src);
+    internal static void GetSlideSupplementalFont(DocumentFormat.OpenXml.Drawing.MinorFont fontContainer, string src, ref string des) {
+        string scriptName = GetSlideScriptFromLanguage(src);
         DocumentFormat.OpenXml.Drawing.SupplementalFont font;
         font = fontContainer.GetFirstChild<DocumentFormat.OpenXml.Drawing.SupplementalFont>();
         while ((font != null)) {
@@ -148,7 +148,7 @@ internal partial class Module1 {
         }
     }
     
-    internal static string crz(DocumentFormat.OpenXml.Drawing.MajorFont Font, string fontName, string lang) {
+    internal static string ResolveThemeFontName(DocumentFormat.OpenXml.Drawing.MajorFont Font, string fontName, string lang) {
         string eastAsianFont = null;
         if ((Font == null)) {
             return "Calibri";
@@ -163,14 +163,14 @@ internal partial class Module1 {
             return "Calibri";
         }
         
-        if ((fontName.EndsWith("-ea") && ((lang != null) && cgt(lang, ref eastAsianFont)))) {
+        if ((fontName.EndsWith("-ea") && ((lang != null) && GetSlideMinorThemeFont(lang, ref eastAsianFont)))) {
             return eastAsianFont;
         }
         
         return "Calibri";
     }
     
-    internal static string csa(DocumentFormat.OpenXml.Drawing.MinorFont Font, string fontName, string lang) {
+    internal static string ResolveThemeFontName(DocumentFormat.OpenXml.Drawing.MinorFont Font, string fontName, string lang) {
         string eastAsianFont = null;
         if ((Font == null)) {
             return "Calibri";
@@ -185,7 +185,7 @@ internal partial class Module1 {
             return "Calibri";
         }
         
-        if ((fontName.EndsWith("-ea") && ((lang != null) && cgt(lang, ref eastAsianFont)))) {
+        if ((fontName.EndsWith("-ea") && ((lang != null) && GetSlideMinorThemeFont(lang, ref eastAsianFont)))) {
             return eastAsianFont;
         }
         
@@ -193,7 +193,7 @@ internal partial class Module1 {
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool csl(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Presentation.BackgroundStyleReference colorStructure) {
+    internal static unsafe bool GetSlideColorByColorStructure(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Presentation.BackgroundStyleReference colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -211,37 +211,37 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
-    internal static unsafe std.bj* csn(std.bj* _Arg) {
+    internal static unsafe std.bj* Forward(std.bj* _Arg) {
         return _Arg;
     }
     
-    internal static unsafe byte* cso(byte* _Val) {
+    internal static unsafe byte* AddressOf(byte* _Val) {
         return _Val;
     }
     
@@ -267,15 +267,15 @@ internal partial class Module1 {
         }
     }
     
-    internal static unsafe openxmlapi.XMLPoint* css(openxmlapi.XMLPoint* _Val) {
+    internal static unsafe openxmlapi.XMLPoint* AddressOf(openxmlapi.XMLPoint* _Val) {
         return _Val;
     }
     
-    internal static unsafe openxmlapi.XMLGradientStop* csx(openxmlapi.XMLGradientStop* _Val) {
+    internal static unsafe openxmlapi.XMLGradientStop* AddressOf(openxmlapi.XMLGradientStop* _Val) {
         return _Val;
     }
     
-    internal static unsafe void cta(std.dr* _Al, char* * _Ptr, char* * _Val) {
+    internal static unsafe void ConstructGuarded(std.dr* _Al, char* * _Ptr, char* * _Val) {
         char* * place;
         place = _Ptr;
         var constructed = false;
@@ -293,45 +293,45 @@ internal partial class Module1 {
         }
     }
     
-    internal static unsafe void ctb(std.dr* _Al, char* * _Ptr) {
+    internal static unsafe void Destroy(std.dr* _Al, char* * _Ptr) {
     }
     
-    internal static unsafe char* ctc(char* _Val) {
+    internal static unsafe char* AddressOf(char* _Val) {
         return _Val;
     }
     
-    internal static unsafe void ctd(openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last, std.ej* _Al) {
+    internal static unsafe void DestroyRange(openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last, std.ej* _Al) {
     }
     
-    internal static unsafe void ctf(byte* _First, byte* _Last, std.ef* _Al) {
+    internal static unsafe void DestroyRange(byte* _First, byte* _Last, std.ef* _Al) {
     }
     
-    internal static unsafe std.bj* cti(std.it* _Val) {
+    internal static unsafe std.bj* GetKey(std.it* _Val) {
         return ((std.bj*)(_Val));
     }
     
-    internal static unsafe std.ij* * ctj(std.ij* * _Val) {
+    internal static unsafe std.ij* * AddressOf(std.ij* * _Val) {
         return _Val;
     }
     
-    internal static unsafe void ctk(std.jb* _Al, std.ij* * _Ptr) {
+    internal static unsafe void Destroy(std.jb* _Al, std.ij* * _Ptr) {
     }
     
-    internal static unsafe std.it* ctn(std.it* _Val) {
+    internal static unsafe std.it* AddressOf(std.it* _Val) {
         return _Val;
     }
     
-    internal static unsafe openxmlapi.XMLPoint* cto(ulong _Count, openxmlapi.XMLPoint* hint) {
+    internal static unsafe openxmlapi.XMLPoint* Allocate(ulong _Count, openxmlapi.XMLPoint* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((1152921504606846975 < _Count)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
             
             block = @new((_Count * 16));
             if ((block == null)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -339,31 +339,31 @@ internal partial class Module1 {
         return ((openxmlapi.XMLPoint*)(block));
     }
     
-    internal static unsafe void ctp(sbyte* _Left, sbyte* _Right) {
+    internal static unsafe void Swap(sbyte* _Left, sbyte* _Right) {
         sbyte temp;
         temp = *(_Left);
         *(_Left) = *(_Right);
         *(_Right) = temp;
     }
     
-    internal static unsafe void ctq(std.jb* _Al, std.it* _Ptr) {
-        bwi(((std.bj*)(_Ptr)), true, 0);
+    internal static unsafe void Destroy(std.jb* _Al, std.it* _Ptr) {
+        FreeString(((std.bj*)(_Ptr)), true, 0);
     }
     
-    internal static unsafe void ctr(openxmlapi.XMLGradientStop* _First, openxmlapi.XMLGradientStop* _Last, std.ip* _Al) {
+    internal static unsafe void DestroyRange(openxmlapi.XMLGradientStop* _First, openxmlapi.XMLGradientStop* _Last, std.ip* _Al) {
     }
     
-    internal static unsafe byte* cts(ulong _Count, byte* hint) {
+    internal static unsafe byte* Allocate(ulong _Count, byte* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((ulong.MaxValue < _Count)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
             
             block = @new(_Count);
             if ((block == null)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -371,17 +371,17 @@ internal partial class Module1 {
         return ((byte*)(block));
     }
     
-    internal static unsafe openxmlapi.XMLGradientStop* ctt(ulong _Count, openxmlapi.XMLGradientStop* hint) {
+    internal static unsafe openxmlapi.XMLGradientStop* Allocate(ulong _Count, openxmlapi.XMLGradientStop* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((1152921504606846975 < _Count)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
             
             block = @new((_Count * 16));
             if ((block == null)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -389,17 +389,17 @@ internal partial class Module1 {
         return ((openxmlapi.XMLGradientStop*)(block));
     }
     
-    internal static unsafe char* ctu(ulong _Count, char* hint) {
+    internal static unsafe char* Allocate(ulong _Count, char* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((9223372036854775807 < _Count)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
             
             block = @new((_Count * 2));
             if ((block == null)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -407,7 +407,7 @@ internal partial class Module1 {
         return ((char*)(block));
     }
     
-    internal static unsafe void ctv(std.jb* _Al, std.ij* * _Ptr, std.ij* * _Val) {
+    internal static unsafe void ConstructGuarded(std.jb* _Al, std.ij* * _Ptr, std.ij* * _Val) {
         std.ij* * place;
         place = _Ptr;
         var constructed = false;
@@ -425,17 +425,17 @@ internal partial class Module1 {
         }
     }
     
-    internal static unsafe std.ij* ctw(ulong _Count, std.ij* hint) {
+    internal static unsafe std.ij* Allocate(ulong _Count, std.ij* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((256204778801521550 < _Count)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
             
             block = @new((_Count * 72));
             if ((block == null)) {
-                dox();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -443,11 +443,11 @@ internal partial class Module1 {
         return ((std.ij*)(block));
     }
     
-    internal static unsafe void cuc(std.hy* t) {
-        cuf(t);
+    internal static unsafe void DestroyVector(std.hy* t) {
+        FreeVector(t);
     }
     
-    internal static unsafe openxmlapi.XMLGradientStop* cud(std.hy* t, ulong _Pos) {
+    internal static unsafe openxmlapi.XMLGradientStop* ElementAt(std.hy* t, ulong _Pos) {
         return *((openxmlapi.XMLGradientStop**)(t)) + _Pos;
     }
     
@@ -472,7 +472,7 @@ internal partial class Module1 {
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cuo(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent1Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent1Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -490,34 +490,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cup(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent2Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent2Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -535,34 +535,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cuq(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent3Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent3Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -580,34 +580,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cur(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent4Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent4Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -625,34 +625,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cus(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent5Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent5Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -670,34 +670,34 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cut(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent6Color colorStructure) {
+    internal static unsafe bool GetSlideThemeSlotColor(openxmlapi.XMLRGBAColor* rgbcolors, DocumentFormat.OpenXml.Drawing.Accent6Color colorStructure) {
         if ((colorStructure == null)) {
             return false;
         }
@@ -715,27 +715,27 @@ internal partial class Module1 {
         presetColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.PresetColor>();
         hslColor = colorStructure.GetFirstChild<DocumentFormat.OpenXml.Drawing.HslColor>();
         if ((hexColor != null)) {
-            return ceq(rgbcolors, hexColor);
+            return GetSlideRgbHexColor(rgbcolors, hexColor);
         }
         
         if ((percentColor != null)) {
-            return cer(rgbcolors, percentColor);
+            return GetScRgbColor(rgbcolors, percentColor);
         }
         
         if ((schemeColor != null)) {
-            return cep(rgbcolors, schemeColor);
+            return GetSlideSchemeColor(rgbcolors, schemeColor);
         }
         
         if ((systemColor != null)) {
-            return cen(rgbcolors, systemColor);
+            return GetSlideSystemColor(rgbcolors, systemColor);
         }
         
         if ((presetColor != null)) {
-            return ceh(rgbcolors, presetColor);
+            return GetSlidePresetColor(rgbcolors, presetColor);
         }
         
         if ((hslColor != null)) {
-            return cej(rgbcolors, hslColor);
+            return GetHslColor(rgbcolors, hslColor);
         }
         
         return false;

@@ -1,5 +1,5 @@
 // Stand-in for msclr's gcroot holders (msclr::auto_gcroot<XMLPptRef^> and <XMLWordRef^>, and the
-// gcroot<T> inside them): each is one pointer that holds a GCHandle, as Module1's bvy/bwc/bwr/bww
+// gcroot<T> inside them): each is one pointer that holds a GCHandle, as Module1's ConstructHolder and GetRootTarget
 // read and write it. The real ones come from Visual C++'s msclr headers, which C# cannot include.
 namespace msclr
 {

@@ -5,7 +5,7 @@ public unsafe class ApiTests
 {
     private static int GetPageSize(string path, out double width, out double height)
     {
-        IOpenXMLAPI* api = Module1.byk();
+        IOpenXMLAPI* api = Module1.CreateOpenXMLAPI();
         try
         {
             int status = TestDocuments.Load(api, path);

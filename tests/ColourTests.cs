@@ -17,11 +17,11 @@ public unsafe class ColourTests
         return Module1.GetSolidFillColor(&rgb, Fill(color)) ? Hex(rgb) : null;
     }
 
-    /// <summary>The colour through the PowerPoint family (cew), or null when it does not resolve.</summary>
+    /// <summary>The colour through the PowerPoint family (GetSlideSolidFillColor), or null when it does not resolve.</summary>
     private static string Presentation(string color)
     {
         XMLRGBAColor rgb = default(XMLRGBAColor);
-        return Module1.cew(&rgb, Fill(color)) ? Hex(rgb) : null;
+        return Module1.GetSlideSolidFillColor(&rgb, Fill(color)) ? Hex(rgb) : null;
     }
 
     private static string Hex(XMLRGBAColor c) => $"{(byte)c.R:X2}{(byte)c.G:X2}{(byte)c.B:X2}{(byte)c.A:X2}";
@@ -75,10 +75,10 @@ public unsafe class ColourTests
         foreach (A.PresetColorValues preset in Enum.GetValues(typeof(A.PresetColorValues)))
         {
             XMLRGBAColor rgb = default(XMLRGBAColor);
-            Assert.True(Module1.dff(&rgb, preset), preset.ToString());
+            Assert.True(Module1.GetPresetColorValue(&rgb, preset), preset.ToString());
         }
         XMLRGBAColor system = default(XMLRGBAColor);
-        Assert.False(Module1.cen(&system, new A.SystemColor { Val = A.SystemColorValues.WindowText }));
+        Assert.False(Module1.GetSlideSystemColor(&system, new A.SystemColor { Val = A.SystemColorValues.WindowText }));
         XMLRGBAColor byRef = default(XMLRGBAColor);
         Assert.True(Module1.GetXML_Color(ref byRef, Fill("<a:hslClr hue=\"0\" sat=\"100000\" lum=\"50000\"><a:alpha val=\"50000\"/></a:hslClr>")));
         Assert.Equal("FF000080", Hex(byRef));
@@ -117,7 +117,7 @@ public unsafe class ColourTests
                 Assert.Equal(expected[i] + "FF", Word($"<a:schemeClr val=\"{slots[i]}\"/>"));
             }
             XMLRGBAColor text = default(XMLRGBAColor);
-            Assert.True(Module1.dfm(&text, DocumentFormat.OpenXml.Wordprocessing.ThemeColorValues.Accent6));
+            Assert.True(Module1.GetThemeColor(&text, DocumentFormat.OpenXml.Wordprocessing.ThemeColorValues.Accent6));
             Assert.Equal("70AD47FF", Hex(text));
             XMLRGBAColor byRef = default(XMLRGBAColor);
             Assert.True(Module1.GetXML_PrstClrCrMap(ref byRef, XMLWordRef.GetTheme().ThemeElements.ColorScheme.Accent5Color));
@@ -141,13 +141,13 @@ public unsafe class ColourTests
                 Assert.Equal(expected[i] + "FF", Presentation($"<a:schemeClr val=\"{slots[i]}\"/>"));
             }
             XMLRGBAColor rgb = default(XMLRGBAColor);
-            Assert.True(Module1.crs(&rgb, new A.FillReference($"<a:fillRef {Ns} idx=\"1\"><a:schemeClr val=\"accent1\"/></a:fillRef>")));
+            Assert.True(Module1.GetSlideColorByColorStructure(&rgb, new A.FillReference($"<a:fillRef {Ns} idx=\"1\"><a:schemeClr val=\"accent1\"/></a:fillRef>")));
             Assert.Equal("4472C4FF", Hex(rgb));
-            Assert.True(Module1.cet(&rgb, new A.PatternFill($"<a:pattFill {Ns}><a:bgClr><a:srgbClr val=\"00FF00\"/></a:bgClr></a:pattFill>")));
+            Assert.True(Module1.GetSlidePatternFillColor(&rgb, new A.PatternFill($"<a:pattFill {Ns}><a:bgClr><a:srgbClr val=\"00FF00\"/></a:bgClr></a:pattFill>")));
             Assert.Equal("00FF00FF", Hex(rgb));
-            Assert.True(Module1.cev(&rgb, new A.GradientFill($"<a:gradFill {Ns}><a:gsLst><a:gs pos=\"0\"><a:schemeClr val=\"accent3\"/></a:gs><a:gs pos=\"100000\"><a:srgbClr val=\"000000\"/></a:gs></a:gsLst></a:gradFill>")));
+            Assert.True(Module1.GetSlideGradientFillColor(&rgb, new A.GradientFill($"<a:gradFill {Ns}><a:gsLst><a:gs pos=\"0\"><a:schemeClr val=\"accent3\"/></a:gs><a:gs pos=\"100000\"><a:srgbClr val=\"000000\"/></a:gs></a:gsLst></a:gradFill>")));
             Assert.Equal("A5A5A5FF", Hex(rgb));
-            Assert.True(Module1.csl(&rgb, new DocumentFormat.OpenXml.Presentation.BackgroundStyleReference($"<p:bgRef xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\" {Ns} idx=\"1001\"><a:schemeClr val=\"bg2\"/></p:bgRef>")));
+            Assert.True(Module1.GetSlideColorByColorStructure(&rgb, new DocumentFormat.OpenXml.Presentation.BackgroundStyleReference($"<p:bgRef xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\" {Ns} idx=\"1001\"><a:schemeClr val=\"bg2\"/></p:bgRef>")));
             Assert.Equal("E7E6E6FF", Hex(rgb));
         });
     }

@@ -15,9 +15,9 @@ public unsafe class GeometryTests
 
     private static P.ShapeProperties ShapeProperties(string content) => new P.ShapeProperties($"<p:spPr {Ns}>{content}</p:spPr>");
 
-    /// <summary>The DrawPath lines cgk hands the painter for a PowerPoint spPr.</summary>
+    /// <summary>The DrawPath lines DrawGeometry hands the painter for a PowerPoint spPr.</summary>
     private static List<string> Paths(string content) =>
-        TestDocuments.Paint(painter => Module1.cgk(painter, ShapeProperties(content))).Where(line => line.StartsWith("DrawPath")).ToList();
+        TestDocuments.Paint(painter => Module1.DrawGeometry(painter, ShapeProperties(content))).Where(line => line.StartsWith("DrawPath")).ToList();
 
     private static List<double[]> Points(string drawPath) =>
         drawPath.Split(' ').Where(part => part.Contains(',')).Select(part => part.Split(',').Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray()).ToList();
@@ -100,13 +100,13 @@ public unsafe class GeometryTests
         A.Point lastPoint = new A.Point { X = "0", Y = "0" };
         A.Offset offset = new A.Offset { X = 0, Y = 0 };
         std.dd points = default(std.dd);
-        Assert.Equal(14, Module1.cdx(null, null, new A.Transform2D()));
-        Assert.Equal(15, Module1.cdx(null, new A.CustomGeometry(), new A.Transform2D()));
+        Assert.Equal(14, Module1.DrawSlideCustomGeometry(null, null, new A.Transform2D()));
+        Assert.Equal(15, Module1.DrawSlideCustomGeometry(null, new A.CustomGeometry(), new A.Transform2D()));
         DrawMode mode = DrawMode.Start;
-        Assert.Equal(16, Module1.dco(&mode, null));
-        Assert.Equal(17, Module1.ddv(new A.LineTo(new A.Point { X = "1", Y = "1" }), &points, offset, lastPoint, DrawMode.Cubic));
-        Assert.Equal(18, Module1.ddu(null, &points, offset, lastPoint, DrawMode.Line));
-        Assert.Equal(19, Module1.ddu(new A.MoveTo(), &points, offset, lastPoint, DrawMode.Line));
+        Assert.Equal(16, Module1.GetDrawMode(&mode, null));
+        Assert.Equal(17, Module1.AddLineTo(new A.LineTo(new A.Point { X = "1", Y = "1" }), &points, offset, lastPoint, DrawMode.Cubic));
+        Assert.Equal(18, Module1.AddMoveTo(null, &points, offset, lastPoint, DrawMode.Line));
+        Assert.Equal(19, Module1.AddMoveTo(new A.MoveTo(), &points, offset, lastPoint, DrawMode.Line));
         Assert.Equal(9, Module1.GetGeometry(null, (Wps.ShapeProperties)null, false, false));
     }
 
@@ -114,10 +114,10 @@ public unsafe class GeometryTests
     public void TransformsBecomeShapeAttributes()
     {
         XMLShapeAttrib attrib = default(XMLShapeAttrib);
-        Assert.True(Module1.ccf(new A.Transform2D($"<a:xfrm {Ns} rot=\"5400000\" flipH=\"1\"><a:off x=\"914400\" y=\"457200\"/><a:ext cx=\"1828800\" cy=\"914400\"/></a:xfrm>"), &attrib, 1.0, 1.0));
+        Assert.True(Module1.GetTransformAttrib(new A.Transform2D($"<a:xfrm {Ns} rot=\"5400000\" flipH=\"1\"><a:off x=\"914400\" y=\"457200\"/><a:ext cx=\"1828800\" cy=\"914400\"/></a:xfrm>"), &attrib, 1.0, 1.0));
         Assert.Equal((72.0, 36.0, 144.0, 72.0, 90.0, (byte)1, (byte)0), (attrib.x, attrib.y, attrib.width, attrib.height, attrib.rotation, attrib.flipH, attrib.flipV));
         XMLShapeAttrib group = default(XMLShapeAttrib);
-        Assert.True(Module1.cih(new A.TransformGroup($"<a:xfrm {Ns} flipV=\"1\"><a:off x=\"0\" y=\"0\"/><a:ext cx=\"914400\" cy=\"914400\"/><a:chOff x=\"457200\" y=\"0\"/><a:chExt cx=\"1828800\" cy=\"3657600\"/></a:xfrm>"), &group));
+        Assert.True(Module1.GetGroupTransformAttrib(new A.TransformGroup($"<a:xfrm {Ns} flipV=\"1\"><a:off x=\"0\" y=\"0\"/><a:ext cx=\"914400\" cy=\"914400\"/><a:chOff x=\"457200\" y=\"0\"/><a:chExt cx=\"1828800\" cy=\"3657600\"/></a:xfrm>"), &group));
         Assert.Equal((72.0, 72.0, (byte)1, 36.0, 0.0, 144.0, 288.0), (group.width, group.height, group.flipV, group.childX, group.childY, group.childWidth, group.childHeight));
     }
 }

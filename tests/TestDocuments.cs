@@ -145,7 +145,7 @@ internal static unsafe class TestDocuments
     /// <summary>Loads the file by its extension, then draws page <paramref name="index"/>; the painter's lines, the status last.</summary>
     public static List<string> Draw(string path, int index = 0)
     {
-        IOpenXMLAPI* api = Module1.byk();
+        IOpenXMLAPI* api = Module1.CreateOpenXMLAPI();
         try
         {
             Load(api, path);

@@ -148,8 +148,8 @@ public class WordPageTests
     [Fact]
     public unsafe void MissingPartsComeBackAsTheirCodes()
     {
-        Assert.Equal(27, Module1.dik(null, null, true, true));
-        Assert.Equal(28, Module1.dhx(null, null, null, true, true));
+        Assert.Equal(27, Module1.DrawParagraph(null, null, true, true));
+        Assert.Equal(28, Module1.DrawSdtElement(null, null, null, true, true));
         Assert.Equal(32, Module1.DrawDrawing(null, null));
         Assert.Equal(new[] { "status 7" }, TestDocuments.Draw(TestDocuments.Word("<w:p/>"), 1));
     }

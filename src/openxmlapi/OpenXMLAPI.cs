@@ -15,7 +15,7 @@ namespace openxmlapi
         }
     }
 
-    /// <summary>The object behind IOpenXMLAPI (24 bytes, as Module1.byk allocates): the table and the two document holders.</summary>
+    /// <summary>The object behind IOpenXMLAPI (24 bytes, as Module1.CreateOpenXMLAPI allocates): the table and the two document holders.</summary>
     internal struct OpenXMLAPI
     {
         public IOpenXMLAPI @base;

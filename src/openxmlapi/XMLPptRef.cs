@@ -40,7 +40,7 @@ namespace openxmlapi
         public static A.Theme GetTheme()
         {
             SlideMasterPart master = null;
-            return Module1.cek(ref master) ? master.ThemePart?.Theme : null;
+            return Module1.GetSlideMasterPart(ref master) ? master.ThemePart?.Theme : null;
         }
 
         public void Dispose()
