@@ -249,7 +249,7 @@ internal partial class Module1
         LoadAdjustValues(presetGeom.AdjustValueList, &adjValues);
         PresetInterpreter* interpreter = (PresetInterpreter*)@new((ulong)sizeof(PresetInterpreter));
         ConstructPresetInterpreter(interpreter);
-        std.ia paths = default(std.ia);
+        std.vector_XMLPath paths = default(std.vector_XMLPath);
         XMLPoint offset;
         offset.x = trans2D.Offset.X.Value;
         offset.y = trans2D.Offset.Y.Value;

@@ -92,8 +92,8 @@ internal partial class Module1
         OpenXMLAPI* t = (OpenXMLAPI*)api;
         ResetHolder(&t->ppt, null);
         ResetHolder(&t->word, null);
-        FreeRoot((ed*)&t->ppt);
-        FreeRoot((ee*)&t->word);
+        FreeRoot((gcroot_XMLPptRef*)&t->ppt);
+        FreeRoot((gcroot_XMLWordRef*)&t->word);
         delete(t);
     }
 }

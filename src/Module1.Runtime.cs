@@ -163,16 +163,16 @@ internal partial class Module1
    internal static extern void terminate();
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
-   internal static b.Progress.State bpi;
+   internal static CrtImplementationDetails.Progress.State bpi;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
    internal static bool bpk;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
-   internal static b.Progress.State bpn;
+   internal static CrtImplementationDetails.Progress.State bpn;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
-   internal static b.Progress.State bpq;
+   internal static CrtImplementationDetails.Progress.State bpq;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
    internal static int bpt;
@@ -181,7 +181,7 @@ internal partial class Module1
    internal static int bpv;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
-   internal static b.Progress.State bpy;
+   internal static CrtImplementationDetails.Progress.State bpy;
    
    [System.Runtime.CompilerServices.FixedAddressValueType]
    internal static ulong __exit_list_size_app_domain;
@@ -292,12 +292,12 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe void DestroyString(std.bj* t)
+   internal static unsafe void DestroyString(std.basic_string_char* t)
    {
-      Module1.FreeString((std.bj*)t, true, 0UL);
+      Module1.FreeString((std.basic_string_char*)t, true, 0UL);
    }
    
-   internal static unsafe msclr.de* ConstructHolder(msclr.de* t, openxmlapi.XMLPptRef _ptr)
+   internal static unsafe msclr.auto_gcroot_XMLPptRef* ConstructHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _ptr)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -306,19 +306,19 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe msclr.de* AttachHolder(msclr.de* t, openxmlapi.XMLPptRef _right)
+   internal static unsafe msclr.auto_gcroot_XMLPptRef* AttachHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.ResetHolder((msclr.de*)t, _right);
+      Module1.ResetHolder((msclr.auto_gcroot_XMLPptRef*)t, _right);
       
       return t;
    }
    
-   internal static unsafe openxmlapi.XMLPptRef GetHeldReference(msclr.de* t)
+   internal static unsafe openxmlapi.XMLPptRef GetHeldReference(msclr.auto_gcroot_XMLPptRef* t)
    {
-      return Module1.GetRootTarget((ed*)t);
+      return Module1.GetRootTarget((gcroot_XMLPptRef*)t);
    }
    
-   internal static unsafe msclr.df* ConstructHolder(msclr.df* t, openxmlapi.XMLWordRef _ptr)
+   internal static unsafe msclr.auto_gcroot_XMLWordRef* ConstructHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _ptr)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -327,16 +327,16 @@ internal partial class Module1
       return t;
    }
    
-   internal static unsafe msclr.df* AttachHolder(msclr.df* t, openxmlapi.XMLWordRef _right)
+   internal static unsafe msclr.auto_gcroot_XMLWordRef* AttachHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.ResetHolder((msclr.df*)t, _right);
+      Module1.ResetHolder((msclr.auto_gcroot_XMLWordRef*)t, _right);
       
       return t;
    }
    
-   internal static unsafe openxmlapi.XMLWordRef GetHeldReference(msclr.df* t)
+   internal static unsafe openxmlapi.XMLWordRef GetHeldReference(msclr.auto_gcroot_XMLWordRef* t)
    {
-      return Module1.GetRootTarget((ee*)t);
+      return Module1.GetRootTarget((gcroot_XMLWordRef*)t);
    }
    
    internal static unsafe std.dg* bwj(std.dg* t)
@@ -349,20 +349,20 @@ internal partial class Module1
       return (std.di*)x;
    }
    
-   internal static unsafe msclr.de* AssignHolder(msclr.de* t, openxmlapi.XMLPptRef _right)
+   internal static unsafe msclr.auto_gcroot_XMLPptRef* AssignHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.ResetHolder((msclr.de*)t, _right);
+      Module1.ResetHolder((msclr.auto_gcroot_XMLPptRef*)t, _right);
       
       return t;
    }
    
    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-   internal static unsafe bool HoldsReference(msclr.de* t)
+   internal static unsafe bool HoldsReference(msclr.auto_gcroot_XMLPptRef* t)
    {
-      return Module1.GetRootTarget((ed*)t) != null;
+      return Module1.GetRootTarget((gcroot_XMLPptRef*)t) != null;
    }
    
-   internal static unsafe ed* ConstructRoot(ed* x, openxmlapi.XMLPptRef t)
+   internal static unsafe gcroot_XMLPptRef* ConstructRoot(gcroot_XMLPptRef* x, openxmlapi.XMLPptRef t)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -373,7 +373,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe void FreeRoot(ed* t)
+   internal static unsafe void FreeRoot(gcroot_XMLPptRef* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -383,27 +383,27 @@ internal partial class Module1
    }
    
    [System.Security.SecuritySafeCritical]
-   internal static unsafe openxmlapi.XMLPptRef GetRootTarget(ed* t)
+   internal static unsafe openxmlapi.XMLPptRef GetRootTarget(gcroot_XMLPptRef* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
       return (openxmlapi.XMLPptRef)((System.Runtime.InteropServices.GCHandle)valuePointerAsPtr).Target;
    }
    
-   internal static unsafe msclr.df* AssignHolder(msclr.df* t, openxmlapi.XMLWordRef _right)
+   internal static unsafe msclr.auto_gcroot_XMLWordRef* AssignHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.ResetHolder((msclr.df*)t, _right);
+      Module1.ResetHolder((msclr.auto_gcroot_XMLWordRef*)t, _right);
       
       return t;
    }
    
    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-   internal static unsafe bool HoldsReference(msclr.df* t)
+   internal static unsafe bool HoldsReference(msclr.auto_gcroot_XMLWordRef* t)
    {
-      return Module1.GetRootTarget((ee*)t) != null;
+      return Module1.GetRootTarget((gcroot_XMLWordRef*)t) != null;
    }
    
-   internal static unsafe ee* ConstructRoot(ee* x, openxmlapi.XMLWordRef t)
+   internal static unsafe gcroot_XMLWordRef* ConstructRoot(gcroot_XMLWordRef* x, openxmlapi.XMLWordRef t)
    {
       System.IntPtr h = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t, System.Runtime.InteropServices.GCHandleType.Normal);
       
@@ -414,7 +414,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe void FreeRoot(ee* t)
+   internal static unsafe void FreeRoot(gcroot_XMLWordRef* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -424,7 +424,7 @@ internal partial class Module1
    }
    
    [System.Security.SecuritySafeCritical]
-   internal static unsafe openxmlapi.XMLWordRef GetRootTarget(ee* t)
+   internal static unsafe openxmlapi.XMLWordRef GetRootTarget(gcroot_XMLWordRef* t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)t);
       
@@ -441,37 +441,37 @@ internal partial class Module1
       Module1.delete((void*)_Ptr);
    }
    
-   internal static unsafe void ResetHolder(msclr.de* t, openxmlapi.XMLPptRef _new_ptr)
+   internal static unsafe void ResetHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _new_ptr)
    {
-      if ((object)Module1.GetRootTarget((ed*)t) != (object)_new_ptr)
+      if ((object)Module1.GetRootTarget((gcroot_XMLPptRef*)t) != (object)_new_ptr)
       {
-         if (Module1.GetRootTarget((ed*)t) != null)
+         if (Module1.GetRootTarget((gcroot_XMLPptRef*)t) != null)
          {
-            System.IDisposable x = Module1.GetRootTarget((ed*)t);
+            System.IDisposable x = Module1.GetRootTarget((gcroot_XMLPptRef*)t);
             
             if (x != null)
             {
                x.Dispose();
             }
          }
-         Module1.SetRootTarget((ed*)t, _new_ptr);
+         Module1.SetRootTarget((gcroot_XMLPptRef*)t, _new_ptr);
       }
    }
    
-   internal static unsafe void ResetHolder(msclr.df* t, openxmlapi.XMLWordRef _new_ptr)
+   internal static unsafe void ResetHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _new_ptr)
    {
-      if ((object)Module1.GetRootTarget((ee*)t) != (object)_new_ptr)
+      if ((object)Module1.GetRootTarget((gcroot_XMLWordRef*)t) != (object)_new_ptr)
       {
-         if (Module1.GetRootTarget((ee*)t) != null)
+         if (Module1.GetRootTarget((gcroot_XMLWordRef*)t) != null)
          {
-            System.IDisposable x = Module1.GetRootTarget((ee*)t);
+            System.IDisposable x = Module1.GetRootTarget((gcroot_XMLWordRef*)t);
             
             if (x != null)
             {
                x.Dispose();
             }
          }
-         Module1.SetRootTarget((ee*)t, _new_ptr);
+         Module1.SetRootTarget((gcroot_XMLWordRef*)t, _new_ptr);
       }
    }
    
@@ -494,7 +494,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe ed* SetRootTarget(ed* x, openxmlapi.XMLPptRef t)
+   internal static unsafe gcroot_XMLPptRef* SetRootTarget(gcroot_XMLPptRef* x, openxmlapi.XMLPptRef t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)x);
       System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)valuePointerAsPtr;
@@ -505,7 +505,7 @@ internal partial class Module1
    
    [System.Diagnostics.DebuggerStepThrough]
    [System.Security.SecurityCritical]
-   internal static unsafe ee* SetRootTarget(ee* x, openxmlapi.XMLWordRef t)
+   internal static unsafe gcroot_XMLWordRef* SetRootTarget(gcroot_XMLWordRef* x, openxmlapi.XMLWordRef t)
    {
       System.IntPtr valuePointerAsPtr = new System.IntPtr(*(void**)x);
       System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)valuePointerAsPtr;
@@ -514,7 +514,7 @@ internal partial class Module1
       return x;
    }
    
-   internal static unsafe ulong MaxSize(std.bj* t)
+   internal static unsafe ulong MaxSize(std.basic_string_char* t)
    {
       return 18446744073709551614UL;
    }

@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void FreeImage(openxmlapi.XMLImage* t)
     {
-        FreeVector((std.cw*)t);
+        FreeVector((std.vector_uchar*)t);
     }
     internal static unsafe int GetGeometry(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Presentation.ShapeProperties sProps, System.Boolean isPicture, System.Boolean isConnShape)
     {
@@ -529,38 +529,38 @@ internal partial class Module1
         }
         return t;
     }
-    internal static unsafe void DestroyString(std.bu* t)
+    internal static unsafe void DestroyString(std.basic_string_wchar* t)
     {
         FreeString(t, true, 0ul);
     }
-    internal static unsafe void DestroyVector(std.cw* t)
+    internal static unsafe void DestroyVector(std.vector_uchar* t)
     {
         FreeVector(t);
     }
-    internal static unsafe void DestroyVector(std.dd* t)
+    internal static unsafe void DestroyVector(std.vector_XMLPoint* t)
     {
         FreeVector(t);
     }
-    internal static unsafe std.hr* Begin(std.dd* t, std.hr* x)
+    internal static unsafe std.vector_iterator_XMLPoint* Begin(std.vector_XMLPoint* t, std.vector_iterator_XMLPoint* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe openxmlapi.XMLPoint* ElementAt(std.dd* t, System.UInt64 _Pos)
+    internal static unsafe openxmlapi.XMLPoint* ElementAt(std.vector_XMLPoint* t, System.UInt64 _Pos)
     {
         return (openxmlapi.XMLPoint*)(*(byte**)t + _Pos * 16ul);
     }
-    internal static unsafe void DestroyVector(std.ia* t)
+    internal static unsafe void DestroyVector(std.vector_XMLPath* t)
     {
         FreePaths(t);
     }
-    internal static unsafe openxmlapi.XMLPath* ElementAt(std.ia* t, System.UInt64 _Pos)
+    internal static unsafe openxmlapi.XMLPath* ElementAt(std.vector_XMLPath* t, System.UInt64 _Pos)
     {
         return (openxmlapi.XMLPath*)(*(byte**)t + _Pos * 72ul);
     }
     internal static unsafe void DestroyString(std.ib* t)
     {
-        FreeString((std.bj*)t, true, 0ul);
+        FreeString((std.basic_string_char*)t, true, 0ul);
     }
     internal static unsafe void cjx(std.ic* t)
     {
@@ -582,7 +582,7 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe void OrphanRange(std.cw* t, System.Byte* A_0, System.Byte* A_1)
+    internal static unsafe void OrphanRange(std.vector_uchar* t, System.Byte* A_0, System.Byte* A_1)
     {
     }
     internal static unsafe std.dv* ckl(std.dv* t)
@@ -593,15 +593,15 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe std.hs* Begin(std.dd* t, std.hs* x)
+    internal static unsafe std.hs* Begin(std.vector_XMLPoint* t, std.hs* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe void DestroyRange(std.dd* t, openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last)
+    internal static unsafe void DestroyRange(std.vector_XMLPoint* t, openxmlapi.XMLPoint* _First, openxmlapi.XMLPoint* _Last)
     {
     }
-    internal static unsafe void OrphanRange(std.dd* t, openxmlapi.XMLPoint* A_0, openxmlapi.XMLPoint* A_1)
+    internal static unsafe void OrphanRange(std.vector_XMLPoint* t, openxmlapi.XMLPoint* A_0, openxmlapi.XMLPoint* A_1)
     {
     }
     internal static unsafe std.eb* cku(std.eb* t)
@@ -616,26 +616,26 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe std.hr* ConstructIterator(std.hr* t, openxmlapi.XMLPoint* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_iterator_XMLPoint* ConstructIterator(std.vector_iterator_XMLPoint* t, openxmlapi.XMLPoint* _Parg, std._Container_base0* _Pvector)
     {
         *(openxmlapi.XMLPoint**)t = _Parg;
         return t;
     }
-    internal static unsafe openxmlapi.XMLPoint* Unwrap(std.hr* t)
+    internal static unsafe openxmlapi.XMLPoint* Unwrap(std.vector_iterator_XMLPoint* t)
     {
         return *(openxmlapi.XMLPoint**)t;
     }
-    internal static unsafe std.ii* clc(std.hz* t, std.ii* x)
+    internal static unsafe std.map_iterator_string_double* clc(std.tree_string_double* t, std.map_iterator_string_double* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
     }
-    internal static unsafe std.ii* Find(std.hz* t, std.ii* x, std.bj* _Keyval)
+    internal static unsafe std.map_iterator_string_double* Find(std.tree_string_double* t, std.map_iterator_string_double* x, std.basic_string_char* _Keyval)
     {
         *(void**)x = FindMapNode(t, _Keyval);
         return x;
     }
-    internal static unsafe global::System.Boolean IsKeyLess(std.ig* t, std.bj* _Left, std.bj* _Right)
+    internal static unsafe global::System.Boolean IsKeyLess(std.ig* t, std.basic_string_char* _Left, std.basic_string_char* _Right)
     {
         return IsStringLess(_Left, _Right);
     }
@@ -655,24 +655,24 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe void OrphanRange(std.hy* t, openxmlapi.XMLGradientStop* A_0, openxmlapi.XMLGradientStop* A_1)
+    internal static unsafe void OrphanRange(std.vector_XMLGradientStop* t, openxmlapi.XMLGradientStop* A_0, openxmlapi.XMLGradientStop* A_1)
     {
     }
     internal static unsafe std.ip* clq(std.io* t, std.ip* x)
     {
         return x;
     }
-    internal static unsafe std.it* Dereference(std.ii* t)
+    internal static unsafe std.pair_string_double* Dereference(std.map_iterator_string_double* t)
     {
-        return (std.it*)(*(byte**)t + 32);
+        return (std.pair_string_double*)(*(byte**)t + 32);
     }
     internal static unsafe global::System.Boolean IteratorEquals(std.hu* t, std.hu* _Right)
     {
         return *(ulong*)t == *(ulong*)_Right;
     }
-    internal static unsafe std.ij* Unwrap(std.iu* t)
+    internal static unsafe std.tree_node_string_double* Unwrap(std.iu* t)
     {
-        return *(std.ij**)t;
+        return *(std.tree_node_string_double**)t;
     }
     internal static unsafe std.dr* cly(std.dr* t)
     {
@@ -690,11 +690,11 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe System.UInt64 MaxSize(std.cw* t)
+    internal static unsafe System.UInt64 MaxSize(std.vector_uchar* t)
     {
         return 18446744073709551615ul;
     }
-    internal static unsafe void DestroyRange(std.cw* t, System.Byte* _First, System.Byte* _Last)
+    internal static unsafe void DestroyRange(std.vector_uchar* t, System.Byte* _First, System.Byte* _Last)
     {
     }
     internal static unsafe std.ef* cmj(std.ef* t)
@@ -705,7 +705,7 @@ internal partial class Module1
     {
         delete(_Ptr);
     }
-    internal static unsafe System.UInt64 MaxSize(std.dd* t)
+    internal static unsafe System.UInt64 MaxSize(std.vector_XMLPoint* t)
     {
         return 1152921504606846975ul;
     }

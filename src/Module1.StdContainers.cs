@@ -53,7 +53,7 @@ internal partial class Module1
 
 
     /// <summary>Frees a vector of paths, each path's points first.</summary>
-    internal static unsafe void FreePaths(std.ia* t)
+    internal static unsafe void FreePaths(std.vector_XMLPath* t)
     {
         ulong count = GetVectorCount(t, 72UL);
         for (ulong i = 0UL; i < count; i++)
@@ -64,7 +64,7 @@ internal partial class Module1
     }
 
     /// <summary>std::string's _Tidy: frees a heap buffer, then leaves an empty string of <paramref name="newSize"/>.</summary>
-    internal static unsafe void FreeString(std.bj* t, bool built, ulong newSize)
+    internal static unsafe void FreeString(std.basic_string_char* t, bool built, ulong newSize)
     {
         if (built && t->_Myres >= 16UL)
         {
@@ -76,7 +76,7 @@ internal partial class Module1
     }
 
     /// <summary>std::wstring's _Tidy, as FreeString over wchar_t.</summary>
-    internal static unsafe void FreeString(std.bu* t, bool built, ulong newSize)
+    internal static unsafe void FreeString(std.basic_string_wchar* t, bool built, ulong newSize)
     {
         if (built && t->_Myres >= 8UL)
         {
@@ -87,13 +87,13 @@ internal partial class Module1
         t->_Buf[newSize] = '\0';
     }
 
-    internal static unsafe sbyte* GetStdStringData(std.bj* s)
+    internal static unsafe sbyte* GetStdStringData(std.basic_string_char* s)
     {
         return s->_Myres >= 16UL ? *(sbyte**)s->_Buf : s->_Buf;
     }
 
     /// <summary>Builds a std::string holding <paramref name="value"/> (as bytes).</summary>
-    internal static unsafe void AssignStdString(std.bj* s, string value)
+    internal static unsafe void AssignStdString(std.basic_string_char* s, string value)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(value);
         ulong length = (ulong)bytes.Length;
@@ -114,7 +114,7 @@ internal partial class Module1
     }
 
     /// <summary>std::string operator&lt;: byte-wise, then the shorter first.</summary>
-    internal static unsafe bool IsStringLess(std.bj* left, std.bj* right)
+    internal static unsafe bool IsStringLess(std.basic_string_char* left, std.basic_string_char* right)
     {
         sbyte* l = GetStdStringData(left);
         sbyte* r = GetStdStringData(right);
@@ -130,11 +130,11 @@ internal partial class Module1
     }
 
     /// <summary>The map node whose key equals <paramref name="key"/>, or null.</summary>
-    internal static unsafe std.ij* FindMapNode(std.hz* t, std.bj* key)
+    internal static unsafe std.tree_node_string_double* FindMapNode(std.tree_string_double* t, std.basic_string_char* key)
     {
-        for (std.ij* node = t->_Myhead; node != null; node = node->_Right)
+        for (std.tree_node_string_double* node = t->_Myhead; node != null; node = node->_Right)
         {
-            std.bj* nodeKey = GetKey(&node->_Myval);
+            std.basic_string_char* nodeKey = GetKey(&node->_Myval);
             if (!IsStringLess(nodeKey, key) && !IsStringLess(key, nodeKey))
             {
                 return node;
@@ -146,17 +146,17 @@ internal partial class Module1
     /// <summary>Sets <paramref name="name"/> to <paramref name="value"/> in the adjust map.</summary>
     internal static unsafe void SetAdjustValue(XMLHashMap* adjValues, string name, double value)
     {
-        std.bj key = default(std.bj);
+        std.basic_string_char key = default(std.basic_string_char);
         AssignStdString(&key, name);
-        std.ij* node = FindMapNode((std.hz*)adjValues, &key);
+        std.tree_node_string_double* node = FindMapNode((std.tree_string_double*)adjValues, &key);
         if (node != null)
         {
             FreeString(&key, true, 0UL);
         }
         else
         {
-            node = (std.ij*)@new(72UL);
-            *node = default(std.ij);
+            node = (std.tree_node_string_double*)@new(72UL);
+            *node = default(std.tree_node_string_double);
             node->_Myval.first = key;
             node->_Right = adjValues->_Myhead;
             adjValues->_Myhead = node;
@@ -168,10 +168,10 @@ internal partial class Module1
     /// <summary>Frees every node of the adjust map and its key.</summary>
     internal static unsafe void FreeAdjustMap(XMLHashMap* adjValues)
     {
-        std.ij* node = adjValues->_Myhead;
+        std.tree_node_string_double* node = adjValues->_Myhead;
         while (node != null)
         {
-            std.ij* next = node->_Right;
+            std.tree_node_string_double* next = node->_Right;
             Destroy(null, &node->_Myval);
             delete(node);
             node = next;

@@ -8,7 +8,7 @@ using ColorSchemeIndexValues = DocumentFormat.OpenXml.Wordprocessing.ColorScheme
 
 internal partial class Module1
 {
-	internal unsafe static int AddCubicBezierTo(CubicBezierCurveTo curveTo, dd* drawPoints, DocumentFormat.OpenXml.Drawing.Offset offset, DocumentFormat.OpenXml.Drawing.Point lastPoint, openxmlapi.DrawMode mode)
+	internal unsafe static int AddCubicBezierTo(CubicBezierCurveTo curveTo, vector_XMLPoint* drawPoints, DocumentFormat.OpenXml.Drawing.Offset offset, DocumentFormat.OpenXml.Drawing.Point lastPoint, openxmlapi.DrawMode mode)
 	{
 		int num;
 		if (curveTo == null)
@@ -111,7 +111,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void LoadAdjustValues(AdjustValueList adjList, hx* adjValues)
+	internal unsafe static void LoadAdjustValues(AdjustValueList adjList, map_string_double* adjValues)
 	{
 		if (adjList != null)
 		{

@@ -42,7 +42,7 @@ internal partial class Module1
     /// sub-path appended to <paramref name="paths"/> as one XMLPath. False for an unknown preset.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AppendPresetPaths(PresetInterpreter* t, std.ia* paths, sbyte* preset, XMLPoint offset, double width, double height, XMLHashMap* adjValues)
+    internal static unsafe bool AppendPresetPaths(PresetInterpreter* t, std.vector_XMLPath* paths, sbyte* preset, XMLPoint offset, double width, double height, XMLHashMap* adjValues)
     {
         XElement definitions = (XElement)GCHandle.FromIntPtr((IntPtr)t->definitions).Target;
         string name = new string(preset);
@@ -54,9 +54,9 @@ internal partial class Module1
         Dictionary<string, double> guides = CreateBuiltInGuides(width, height);
         foreach (XElement guide in GetPresetChildren(shape, "avLst"))
         {
-            std.bj key = default(std.bj);
+            std.basic_string_char key = default(std.basic_string_char);
             AssignStdString(&key, (string)guide.Attribute("name"));
-            std.ij* adjusted = FindMapNode((std.hz*)adjValues, &key);
+            std.tree_node_string_double* adjusted = FindMapNode((std.tree_string_double*)adjValues, &key);
             FreeString(&key, true, 0UL);
             guides[(string)guide.Attribute("name")] = adjusted != null ? adjusted->_Myval.second : EvaluateGuideFormula((string)guide.Attribute("fmla"), guides);
         }
@@ -98,7 +98,7 @@ internal partial class Module1
         return list == null ? Enumerable.Empty<XElement>() : list.Elements();
     }
 
-    private static unsafe void AppendPresetPath(std.ia* paths, A.Path path, A.Offset offset)
+    private static unsafe void AppendPresetPath(std.vector_XMLPath* paths, A.Path path, A.Offset offset)
     {
         if (path == null)
         {

@@ -237,7 +237,7 @@ internal partial class Module1 {
         return false;
     }
     
-    internal static unsafe std.bj* Forward(std.bj* _Arg) {
+    internal static unsafe std.basic_string_char* Forward(std.basic_string_char* _Arg) {
         return _Arg;
     }
     
@@ -306,18 +306,18 @@ internal partial class Module1 {
     internal static unsafe void DestroyRange(byte* _First, byte* _Last, std.ef* _Al) {
     }
     
-    internal static unsafe std.bj* GetKey(std.it* _Val) {
-        return ((std.bj*)(_Val));
+    internal static unsafe std.basic_string_char* GetKey(std.pair_string_double* _Val) {
+        return ((std.basic_string_char*)(_Val));
     }
     
-    internal static unsafe std.ij* * AddressOf(std.ij* * _Val) {
+    internal static unsafe std.tree_node_string_double* * AddressOf(std.tree_node_string_double* * _Val) {
         return _Val;
     }
     
-    internal static unsafe void Destroy(std.jb* _Al, std.ij* * _Ptr) {
+    internal static unsafe void Destroy(std.jb* _Al, std.tree_node_string_double* * _Ptr) {
     }
     
-    internal static unsafe std.it* AddressOf(std.it* _Val) {
+    internal static unsafe std.pair_string_double* AddressOf(std.pair_string_double* _Val) {
         return _Val;
     }
     
@@ -346,8 +346,8 @@ internal partial class Module1 {
         *(_Right) = temp;
     }
     
-    internal static unsafe void Destroy(std.jb* _Al, std.it* _Ptr) {
-        FreeString(((std.bj*)(_Ptr)), true, 0);
+    internal static unsafe void Destroy(std.jb* _Al, std.pair_string_double* _Ptr) {
+        FreeString(((std.basic_string_char*)(_Ptr)), true, 0);
     }
     
     internal static unsafe void DestroyRange(openxmlapi.XMLGradientStop* _First, openxmlapi.XMLGradientStop* _Last, std.ip* _Al) {
@@ -407,8 +407,8 @@ internal partial class Module1 {
         return ((char*)(block));
     }
     
-    internal static unsafe void ConstructGuarded(std.jb* _Al, std.ij* * _Ptr, std.ij* * _Val) {
-        std.ij* * place;
+    internal static unsafe void ConstructGuarded(std.jb* _Al, std.tree_node_string_double* * _Ptr, std.tree_node_string_double* * _Val) {
+        std.tree_node_string_double* * place;
         place = _Ptr;
         var constructed = false;
         try {
@@ -425,7 +425,7 @@ internal partial class Module1 {
         }
     }
     
-    internal static unsafe std.ij* Allocate(ulong _Count, std.ij* hint) {
+    internal static unsafe std.tree_node_string_double* Allocate(ulong _Count, std.tree_node_string_double* hint) {
         void* block = null;
         if ((_Count != 0)) {
             if ((256204778801521550 < _Count)) {
@@ -440,14 +440,14 @@ internal partial class Module1 {
             }
         }
         
-        return ((std.ij*)(block));
+        return ((std.tree_node_string_double*)(block));
     }
     
-    internal static unsafe void DestroyVector(std.hy* t) {
+    internal static unsafe void DestroyVector(std.vector_XMLGradientStop* t) {
         FreeVector(t);
     }
     
-    internal static unsafe openxmlapi.XMLGradientStop* ElementAt(std.hy* t, ulong _Pos) {
+    internal static unsafe openxmlapi.XMLGradientStop* ElementAt(std.vector_XMLGradientStop* t, ulong _Pos) {
         return *((openxmlapi.XMLGradientStop**)(t)) + _Pos;
     }
     
@@ -467,7 +467,7 @@ internal partial class Module1 {
         return x;
     }
     
-    internal static unsafe std.random_access_iterator_tag* cum(std.random_access_iterator_tag* t, std.hr* A_0) {
+    internal static unsafe std.random_access_iterator_tag* cum(std.random_access_iterator_tag* t, std.vector_iterator_XMLPoint* A_0) {
         return t;
     }
     

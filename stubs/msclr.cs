@@ -3,9 +3,9 @@
 // read and write it. The real ones come from Visual C++'s msclr headers, which C# cannot include.
 namespace msclr
 {
-    internal unsafe struct de { public void* _ptr; }
-    internal unsafe struct df { public void* _ptr; }
+    internal unsafe struct auto_gcroot_XMLPptRef { public void* _ptr; }
+    internal unsafe struct auto_gcroot_XMLWordRef { public void* _ptr; }
 }
 
-internal unsafe struct ed { public void* _handle; }
-internal unsafe struct ee { public void* _handle; }
+internal unsafe struct gcroot_XMLPptRef { public void* _handle; }
+internal unsafe struct gcroot_XMLWordRef { public void* _handle; }

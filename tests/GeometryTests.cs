@@ -99,7 +99,7 @@ public unsafe class GeometryTests
     {
         A.Point lastPoint = new A.Point { X = "0", Y = "0" };
         A.Offset offset = new A.Offset { X = 0, Y = 0 };
-        std.dd points = default(std.dd);
+        std.vector_XMLPoint points = default(std.vector_XMLPoint);
         Assert.Equal(14, Module1.DrawSlideCustomGeometry(null, null, new A.Transform2D()));
         Assert.Equal(15, Module1.DrawSlideCustomGeometry(null, new A.CustomGeometry(), new A.Transform2D()));
         DrawMode mode = DrawMode.Start;

@@ -19,7 +19,7 @@ namespace openxmlapi
     internal struct OpenXMLAPI
     {
         public IOpenXMLAPI @base;
-        public msclr.de ppt;
-        public msclr.df word;
+        public msclr.auto_gcroot_XMLPptRef ppt;
+        public msclr.auto_gcroot_XMLWordRef word;
     }
 }

@@ -62,7 +62,7 @@ namespace openxmlapi
 
     internal struct XMLImage
     {
-        public std.cw data;
+        public std.vector_uchar data;
         public double width, height;
     }
 
