@@ -562,11 +562,11 @@ internal partial class Module1
     {
         FreeString((std.basic_string_char*)t, true, 0ul);
     }
-    internal static unsafe void cjx(std.ic* t)
+    internal static unsafe void DeleteOwnedPointer(std.ic* t)
     {
         delete(*(void**)t);
     }
-    internal static unsafe void cjy(std.ie* t)
+    internal static unsafe void DeleteOwnedPointer(std.ie* t)
     {
         delete(*(void**)t);
     }
@@ -625,7 +625,7 @@ internal partial class Module1
     {
         return *(openxmlapi.XMLPoint**)t;
     }
-    internal static unsafe std.map_iterator_string_double* clc(std.tree_string_double* t, std.map_iterator_string_double* x)
+    internal static unsafe std.map_iterator_string_double* End(std.tree_string_double* t, std.map_iterator_string_double* x)
     {
         *(ulong*)x = *(ulong*)t;
         return x;
@@ -647,7 +647,7 @@ internal partial class Module1
     {
         return t;
     }
-    internal static unsafe void clj(std.ik* t)
+    internal static unsafe void DeleteOwnedPointer(std.ik* t)
     {
         delete(*(void**)t);
     }

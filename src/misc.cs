@@ -245,7 +245,7 @@ internal partial class Module1 {
         return _Val;
     }
     
-    internal static unsafe byte* csp(byte* _Arg) {
+    internal static unsafe byte* Move(byte* _Arg) {
         return _Arg;
     }
     
