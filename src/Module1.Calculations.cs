@@ -221,7 +221,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool calculateTheme(ref FormatScheme formatScheme)
+    internal static bool GetFormatScheme(ref FormatScheme formatScheme)
     {
         var theme = XMLWordRef.GetTheme();
         if (theme is null)
@@ -242,7 +242,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool calculateColorScheme(int index, OpenXmlCompositeElement element, ref OpenXmlElement childElement)
+    internal static bool GetChildElement(int index, OpenXmlCompositeElement element, ref OpenXmlElement childElement)
     {
         if (element is null)
         {
@@ -272,22 +272,22 @@ internal partial class Module1
         return element1 != null;
     }
 
-    internal static double pointFrom20thofAPoint(double point20Val)
+    internal static double TwipsToPoint(double point20Val)
     {
         return point20Val / 20d;
     }
 
-    internal static double pointFromRelative(double point)
+    internal static double PointToInch(double point)
     {
         return point / 72d;
     }
 
-    internal static double pointToRelative(double point)
+    internal static double InchToPoint(double point)
     {
         return point * 72d;
     }
 
-    internal static double pointCalculateFrom20thofAPoint(double point20Val)
+    internal static double TwipsToInch(double point20Val)
     {
         return point20Val / 20d / 72d;
     }

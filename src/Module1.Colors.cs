@@ -51,7 +51,7 @@ internal partial class Module1
         }
         ConvertHslToColor(hslColor.HueValue.Value / 60000.0, hslColor.SatValue.Value / 100000.0, hslColor.LumValue.Value / 100000.0, rgbColors);
         rgbColors->A = unchecked((sbyte)255);
-        GetXML_Colors(hslColor, ref *rgbColors);
+        ApplyColorTransforms(hslColor, ref *rgbColors);
         ApplyAlphaTransforms(hslColor, rgbColors);
         return true;
     }
@@ -67,7 +67,7 @@ internal partial class Module1
         rgbColors->G = ConvertLinearToSrgbChannel(rgbPercentage.GreenPortion.Value / 100000.0);
         rgbColors->B = ConvertLinearToSrgbChannel(rgbPercentage.BluePortion.Value / 100000.0);
         rgbColors->A = unchecked((sbyte)255);
-        GetXML_Colors(rgbPercentage, ref *rgbColors);
+        ApplyColorTransforms(rgbPercentage, ref *rgbColors);
         ApplyAlphaTransforms(rgbPercentage, rgbColors);
         return true;
     }
@@ -213,13 +213,13 @@ internal partial class Module1
         return p;
     }
 
-    internal static unsafe void ApplyColorTransforms(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
-    internal static unsafe void ApplyColorTransforms(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
-    internal static unsafe void ApplyColorTransforms(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { GetXML_Colors(colorStructure, ref *rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.RgbColorModelHex colorStructure, XMLRGBAColor* rgbColors) { ApplyColorTransforms(colorStructure, ref *rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.SystemColor colorStructure, XMLRGBAColor* rgbColors) { ApplyColorTransforms(colorStructure, ref *rgbColors); }
+    internal static unsafe void ApplyColorTransforms(A.SchemeColor colorStructure, XMLRGBAColor* rgbColors) { ApplyColorTransforms(colorStructure, ref *rgbColors); }
 
     internal static unsafe void ApplyColorAndAlphaTransforms(A.PresetColor colorStructure, XMLRGBAColor* rgbColors)
     {
-        GetXML_Colors(colorStructure, ref *rgbColors);
+        ApplyColorTransforms(colorStructure, ref *rgbColors);
         ApplyAlphaTransforms(colorStructure, rgbColors);
     }
 

@@ -393,7 +393,7 @@ internal partial class Module1
         GetColorByColorStructure(&frameProps->color, lineRef);
         A.FormatScheme formatScheme = null;
         OpenXmlElement lineStyle = null;
-        if (lineRef.Index != null && calculateTheme(ref formatScheme) && calculateColorScheme((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
+        if (lineRef.Index != null && GetFormatScheme(ref formatScheme) && GetChildElement((int)lineRef.Index.Value, formatScheme.LineStyleList, ref lineStyle))
         {
             ApplyOutlineToFrame(frameProps, lineStyle as A.Outline, isPicture);
         }

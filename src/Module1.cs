@@ -7,7 +7,7 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 internal partial class Module1
 {
-    internal static void GetXML_Colors(A.RgbColorModelHex colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.RgbColorModelHex colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -18,7 +18,7 @@ internal partial class Module1
         }
     }
 
-    internal static void GetXML_Colors(A.RgbColorModelPercentage colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.RgbColorModelPercentage colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -29,7 +29,7 @@ internal partial class Module1
         }
     }
 
-    internal static void GetXML_Colors(A.SchemeColor colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.SchemeColor colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -40,7 +40,7 @@ internal partial class Module1
         }
     }
 
-    internal static void GetXML_Colors(A.SystemColor colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.SystemColor colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -51,7 +51,7 @@ internal partial class Module1
         }
     }
 
-    internal static void GetXML_Colors(A.PresetColor colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.PresetColor colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -62,7 +62,7 @@ internal partial class Module1
         }
     }
 
-    internal static void GetXML_Colors(A.HslColor colorStructure, ref XMLRGBAColor rgbColors)
+    internal static void ApplyColorTransforms(A.HslColor colorStructure, ref XMLRGBAColor rgbColors)
     {
         if (colorStructure != null)
         {
@@ -293,7 +293,7 @@ internal partial class Module1
         }
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent1Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent1Color sColor)
     {
         if (sColor == null)
         {
@@ -303,7 +303,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent2Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent2Color sColor)
     {
         if (sColor == null)
         {
@@ -313,7 +313,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent3Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent3Color sColor)
     {
         if (sColor == null)
         {
@@ -323,7 +323,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent4Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent4Color sColor)
     {
         if (sColor == null)
         {
@@ -333,7 +333,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent5Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent5Color sColor)
     {
         if (sColor == null)
         {
@@ -343,7 +343,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Accent6Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Accent6Color sColor)
     {
         if (sColor == null)
         {
@@ -353,7 +353,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Light1Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Light1Color sColor)
     {
         if (sColor == null)
         {
@@ -363,7 +363,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Light2Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Light2Color sColor)
     {
         if (sColor == null)
         {
@@ -373,7 +373,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Dark1Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Dark1Color sColor)
     {
         if (sColor == null)
         {
@@ -383,7 +383,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Dark2Color sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Dark2Color sColor)
     {
         if (sColor == null)
         {
@@ -393,7 +393,7 @@ internal partial class Module1
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
 
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.Hyperlink sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.Hyperlink sColor)
     {
         if (sColor == null)
         {
@@ -402,7 +402,7 @@ internal partial class Module1
 
         return (GetXML_ThemeClr(ref rgbColors, sColor));
     }
-    internal static Boolean GetXML_PrstClrCrMap(ref XMLRGBAColor rgbColors, A.FollowedHyperlinkColor sColor)
+    internal static Boolean GetXML_ThemeSlotClr(ref XMLRGBAColor rgbColors, A.FollowedHyperlinkColor sColor)
     {
         if (sColor == null)
         {

@@ -120,7 +120,7 @@ public unsafe class ColourTests
             Assert.True(Module1.GetThemeColor(&text, DocumentFormat.OpenXml.Wordprocessing.ThemeColorValues.Accent6));
             Assert.Equal("70AD47FF", Hex(text));
             XMLRGBAColor byRef = default(XMLRGBAColor);
-            Assert.True(Module1.GetXML_PrstClrCrMap(ref byRef, XMLWordRef.GetTheme().ThemeElements.ColorScheme.Accent5Color));
+            Assert.True(Module1.GetXML_ThemeSlotClr(ref byRef, XMLWordRef.GetTheme().ThemeElements.ColorScheme.Accent5Color));
             Assert.Equal("5B9BD5FF", Hex(byRef));
             Assert.Null(Presentation("<a:schemeClr val=\"accent1\"/>"));
         });
