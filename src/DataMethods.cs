@@ -244,7 +244,7 @@ internal partial class Module1
         if (fontSizeProperty != null && fontSizeProperty.Val != null)
         {
             //  Font size is specified in half-points; divide by 2 to get size in pts.
-            *((double*)fontSize) = System.Convert.ToDouble(fontSizeProperty.Val.Value) * 0.5;
+            *fontSize = System.Convert.ToDouble(fontSizeProperty.Val.Value) * 0.5;
             return true;
         }
         return false;
@@ -270,7 +270,7 @@ internal partial class Module1
         if (runBaseStyle.FontSize == null)
             return false;
 
-        *((double*)fontSize) = System.Convert.ToDouble(runBaseStyle.FontSize.Val.Value) * 0.5;
+        *fontSize = System.Convert.ToDouble(runBaseStyle.FontSize.Val.Value) * 0.5;
 
         return true;
     }
@@ -287,7 +287,7 @@ internal partial class Module1
         if (fontSizeProperty != null && fontSizeProperty.Val != null)
         {
             //  Font size is specified in half-points; divide by 2 to get size in pts.
-            *((double*)fontSize) = System.Convert.ToDouble(fontSizeProperty.Val.Value) * 0.5;
+            *fontSize = System.Convert.ToDouble(fontSizeProperty.Val.Value) * 0.5;
             return true;
         }
         return false;
@@ -314,13 +314,13 @@ internal partial class Module1
 
         basedOnStyle = paraStyle.BasedOn;
         if (basedOnStyle != null)
-            ApplyBasedOnParagraphProperties(basedOnStyle, xmlpara, *((double*)fontSize));
+            ApplyBasedOnParagraphProperties(basedOnStyle, xmlpara, *fontSize);
 
         paraStyleProps = paraStyle.StyleParagraphProperties;
         if (paraStyleProps == null)
             return false;
 
-        ApplyParagraphProperties(paraStyleProps, xmlpara, *((double*)fontSize));
+        ApplyParagraphProperties(paraStyleProps, xmlpara, *fontSize);
 
         return true;
     }

@@ -201,14 +201,14 @@ internal partial class Module1
    [System.Runtime.CompilerServices.SpecialName]
    internal static unsafe std.exception_ptr* CopyExceptionPtr(std.exception_ptr* t, std.exception_ptr* _Rhs)
    {
-      Module1.__ExceptionPtrCopy((void*)t, (void*)_Rhs);
+      Module1.__ExceptionPtrCopy(t, _Rhs);
       
       return t;
    }
    
    internal static unsafe void* @new(ulong __unnamed000, void* _Where)
    {
-      return (void*)_Where;
+      return _Where;
    }
    
    internal static unsafe void delete(void* A_0, void* A_1)
@@ -221,18 +221,18 @@ internal partial class Module1
       
       if (_Count == 0UL)
       {
-         t = (sbyte*)_First1;
+         t = _First1;
       }
       else
       {
-         return (sbyte*)Module1.memmove((void*)_First1, (void*)_First2, _Count);
+         return (sbyte*)Module1.memmove(_First1, _First2, _Count);
       }
       return t;
    }
    
    internal static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
    {
-      *(sbyte*)_Left = *(sbyte*)_Right;
+      *_Left = *_Right;
    }
    
    internal static unsafe void DestroyIterator(std._Iterator_base12* t)
@@ -242,7 +242,7 @@ internal partial class Module1
    [System.Runtime.CompilerServices.SpecialName]
    internal static unsafe std.bi* Assign(std.bi* t, std.bi* A_0)
    {
-      return (std.bi*)t;
+      return t;
    }
    
    internal static unsafe void DestroyRuntimeError(std.runtime_error* t)
@@ -294,7 +294,7 @@ internal partial class Module1
    
    internal static unsafe void DestroyString(std.basic_string_char* t)
    {
-      Module1.FreeString((std.basic_string_char*)t, true, 0UL);
+      Module1.FreeString(t, true, 0UL);
    }
    
    internal static unsafe msclr.auto_gcroot_XMLPptRef* ConstructHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _ptr)
@@ -308,7 +308,7 @@ internal partial class Module1
    
    internal static unsafe msclr.auto_gcroot_XMLPptRef* AttachHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.ResetHolder((msclr.auto_gcroot_XMLPptRef*)t, _right);
+      Module1.ResetHolder(t, _right);
       
       return t;
    }
@@ -329,7 +329,7 @@ internal partial class Module1
    
    internal static unsafe msclr.auto_gcroot_XMLWordRef* AttachHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.ResetHolder((msclr.auto_gcroot_XMLWordRef*)t, _right);
+      Module1.ResetHolder(t, _right);
       
       return t;
    }
@@ -341,17 +341,17 @@ internal partial class Module1
    
    internal static unsafe std.dg* bwj(std.dg* t)
    {
-      return (std.dg*)t;
+      return t;
    }
    
    internal static unsafe std.di* bwl(std.dh* t, std.di* x)
    {
-      return (std.di*)x;
+      return x;
    }
    
    internal static unsafe msclr.auto_gcroot_XMLPptRef* AssignHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _right)
    {
-      Module1.ResetHolder((msclr.auto_gcroot_XMLPptRef*)t, _right);
+      Module1.ResetHolder(t, _right);
       
       return t;
    }
@@ -392,7 +392,7 @@ internal partial class Module1
    
    internal static unsafe msclr.auto_gcroot_XMLWordRef* AssignHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _right)
    {
-      Module1.ResetHolder((msclr.auto_gcroot_XMLWordRef*)t, _right);
+      Module1.ResetHolder(t, _right);
       
       return t;
    }
@@ -433,17 +433,17 @@ internal partial class Module1
    
    internal static unsafe std.di* bwz(std.di* t)
    {
-      return (std.di*)t;
+      return t;
    }
    
    internal static unsafe void Deallocate(std.di* t, sbyte* _Ptr, ulong _Count)
    {
-      Module1.delete((void*)_Ptr);
+      Module1.delete(_Ptr);
    }
    
    internal static unsafe void ResetHolder(msclr.auto_gcroot_XMLPptRef* t, openxmlapi.XMLPptRef _new_ptr)
    {
-      if ((object)Module1.GetRootTarget((gcroot_XMLPptRef*)t) != (object)_new_ptr)
+      if (Module1.GetRootTarget((gcroot_XMLPptRef*)t) != _new_ptr)
       {
          if (Module1.GetRootTarget((gcroot_XMLPptRef*)t) != null)
          {
@@ -460,7 +460,7 @@ internal partial class Module1
    
    internal static unsafe void ResetHolder(msclr.auto_gcroot_XMLWordRef* t, openxmlapi.XMLWordRef _new_ptr)
    {
-      if ((object)Module1.GetRootTarget((gcroot_XMLWordRef*)t) != (object)_new_ptr)
+      if (Module1.GetRootTarget((gcroot_XMLWordRef*)t) != _new_ptr)
       {
          if (Module1.GetRootTarget((gcroot_XMLWordRef*)t) != null)
          {
@@ -478,18 +478,18 @@ internal partial class Module1
    [System.Runtime.CompilerServices.SpecialName]
    internal static unsafe std.dg* bwj(std.dg* t, std.dg* A_0)
    {
-      return (std.dg*)t;
+      return t;
    }
    
    internal static unsafe void Deallocate(std.dg* t, sbyte* _Ptr, ulong __unnamed001)
    {
-      Module1.delete((void*)_Ptr);
+      Module1.delete(_Ptr);
    }
    
    [System.Runtime.CompilerServices.SpecialName]
    internal static unsafe std.dp* bxi(std.dp* t, std.dp* A_0)
    {
-      return (std.dp*)t;
+      return t;
    }
    
    [System.Diagnostics.DebuggerStepThrough]
@@ -581,7 +581,7 @@ internal partial class Module1
          }
          else
          {
-            *(sbyte**)_Ptr = *(sbyte**)_V0;
+            *_Ptr = *_V0;
             flag = true;
          }
       }
@@ -589,7 +589,7 @@ internal partial class Module1
       {
          if (!flag)
          {
-            Module1.delete((void*)_Ptr2, (void*)_Ptr);
+            Module1.delete(_Ptr2, _Ptr);
          }
       }
    }
@@ -600,7 +600,7 @@ internal partial class Module1
    
    internal static unsafe sbyte* AddressOf(sbyte* _Val)
    {
-      return (sbyte*)_Val;
+      return _Val;
    }
    
    internal static unsafe sbyte* Allocate(ulong _Count, sbyte* __unnamed001)
@@ -622,7 +622,7 @@ internal partial class Module1
    
    internal static unsafe sbyte** Forward(sbyte** _Arg)
    {
-      return (sbyte**)_Arg;
+      return _Arg;
    }
    
    internal static unsafe void ConstructGuarded(std.dg* _Al, sbyte** _Ptr, sbyte** _V0)
@@ -638,7 +638,7 @@ internal partial class Module1
          }
          else
          {
-            *(sbyte**)_Ptr = *(sbyte**)_V0;
+            *_Ptr = *_V0;
             flag = true;
          }
       }
@@ -646,7 +646,7 @@ internal partial class Module1
       {
          if (!flag)
          {
-            Module1.delete((void*)_Ptr2, (void*)_Ptr);
+            Module1.delete(_Ptr2, _Ptr);
          }
       }
    }
@@ -668,7 +668,7 @@ internal partial class Module1
          }
          else
          {
-            *(sbyte**)_Ptr = *(sbyte**)_V0;
+            *_Ptr = *_V0;
             flag = true;
          }
       }
@@ -676,7 +676,7 @@ internal partial class Module1
       {
          if (!flag)
          {
-            Module1.delete((void*)_Ptr2, (void*)_Ptr);
+            Module1.delete(_Ptr2, _Ptr);
          }
       }
    }
@@ -703,7 +703,7 @@ internal partial class Module1
       {
          if (!flag)
          {
-            Module1.delete((void*)result);
+            Module1.delete(result);
          }
       }
       return (openxmlapi.IOpenXMLAPI*)created;
@@ -824,7 +824,7 @@ internal partial class Module1
    
    internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N)
    {
-      return (char*)Module1.memmove((void*)_S1, (void*)_S2, _N * 2UL);
+      return (char*)Module1.memmove(_S1, _S2, _N * 2UL);
    }
    
    internal static unsafe char* MoveChars(char* _First1, char* _First2, ulong _Count)
@@ -833,18 +833,18 @@ internal partial class Module1
       
       if (_Count == 0UL)
       {
-         t = (char*)_First1;
+         t = _First1;
       }
       else
       {
-         return (char*)Module1.memmove((void*)_First1, (void*)_First2, _Count * 2UL);
+         return (char*)Module1.memmove(_First1, _First2, _Count * 2UL);
       }
       return t;
    }
    
    internal static unsafe void AssignChar(char* _Left, char* _Right)
    {
-      *(char*)_Left = *(char*)_Right;
+      *_Left = *_Right;
    }
    
    internal static unsafe void AdoptIterator(std._Iterator_base0* t, void* A_0)

@@ -16,7 +16,7 @@ internal partial class Module1
         }
         else
         {
-            SetNoFill(painter, (openxmlapi.FillRef)0);
+            SetNoFill(painter, 0);
         }
         SetShapeLine(painter, sProps, isPicture);
         if (DrawGeometry(painter, sProps) != 0)
@@ -345,7 +345,7 @@ internal partial class Module1
         switch (textalign)
         {
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Left:
-                align[0] = (openxmlapi.ParaAlign)0;
+                align[0] = 0;
                 return;
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Center:
                 align[0] = (openxmlapi.ParaAlign)3;
@@ -357,7 +357,7 @@ internal partial class Module1
                 align[0] = (openxmlapi.ParaAlign)2;
                 return;
             default:
-                align[0] = global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.JustifiedLow == textalign ? (openxmlapi.ParaAlign)2 : (openxmlapi.ParaAlign)0;
+                align[0] = global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.JustifiedLow == textalign ? (openxmlapi.ParaAlign)2 : 0;
                 return;
         }
     }

@@ -141,7 +141,7 @@ internal partial class Module1
 	internal unsafe static void ApplyRedModulation(openxmlapi.XMLRGBAColor* rgbColors, RedModulation redMod)
 	{
 		float num2 = (float)redMod.Val / 100000f;
-		int num = (int)((double)(uint)(*(byte*)rgbColors) * (double)num2);
+		int num = (int)(*(byte*)rgbColors * (double)num2);
 		if (num < 0)
 		{
 			num = 0;
@@ -156,7 +156,7 @@ internal partial class Module1
 	internal unsafe static void ApplyRedOffset(openxmlapi.XMLRGBAColor* rgbColors, RedOffset redOffset)
 	{
 		float num2 = (float)redOffset.Val / 100000f;
-		int num = (int)(num2 * 255.0 + (double)((ulong)(*(byte*)rgbColors)));
+		int num = (int)(num2 * 255.0 + (ulong)(*(byte*)rgbColors));
 		if (num < 0)
 		{
 			num = 0;

@@ -301,7 +301,7 @@ internal partial class Module1
     internal static void GetSupplementalFont(MinorFont fontContainer, string src, ref string des)
     {
         string text = GetScriptFromLanguage(src);
-        for (SupplementalFont supplementalFont = ((OpenXmlElement)fontContainer).GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)((OpenXmlElement)supplementalFont).NextSibling())
+        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)supplementalFont.NextSibling())
         {
             if (text == supplementalFont.Script.Value)
             {
@@ -320,7 +320,7 @@ internal partial class Module1
         }
         else
         {
-            latinFont = ((FontCollectionType)fontContainer).LatinFont;
+            latinFont = fontContainer.LatinFont;
             result = latinFont != null;
         }
         return result;
@@ -335,7 +335,7 @@ internal partial class Module1
         }
         else
         {
-            complexFont = ((FontCollectionType)fontContainer).ComplexScriptFont;
+            complexFont = fontContainer.ComplexScriptFont;
             result = complexFont != null;
         }
         return result;
@@ -350,7 +350,7 @@ internal partial class Module1
         }
         else
         {
-            eastAsianFont = ((FontCollectionType)fontContainer).EastAsianFont;
+            eastAsianFont = fontContainer.EastAsianFont;
             result = eastAsianFont != null;
         }
         return result;
@@ -359,7 +359,7 @@ internal partial class Module1
     internal static void GetSupplementalFont(MajorFont fontContainer, string src, ref string des)
     {
         string text = GetScriptFromLanguage(src);
-        for (SupplementalFont supplementalFont = ((OpenXmlElement)fontContainer).GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)((OpenXmlElement)supplementalFont).NextSibling())
+        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)supplementalFont.NextSibling())
         {
             if (text == supplementalFont.Script.Value)
             {
@@ -378,7 +378,7 @@ internal partial class Module1
         }
         else
         {
-            latinFont = ((FontCollectionType)fontContainer).LatinFont;
+            latinFont = fontContainer.LatinFont;
             result = latinFont != null;
         }
         return result;
@@ -393,7 +393,7 @@ internal partial class Module1
         }
         else
         {
-            complexFont = ((FontCollectionType)fontContainer).ComplexScriptFont;
+            complexFont = fontContainer.ComplexScriptFont;
             result = complexFont != null;
         }
         return result;
@@ -408,7 +408,7 @@ internal partial class Module1
         }
         else
         {
-            eastAsianFont = ((FontCollectionType)fontContainer).EastAsianFont;
+            eastAsianFont = fontContainer.EastAsianFont;
             result = eastAsianFont != null;
         }
         return result;
@@ -496,7 +496,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -518,12 +518,12 @@ internal partial class Module1
         }
         else
         {
-            RgbColorModelHex firstChild = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelHex>();
-            RgbColorModelPercentage firstChild2 = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelPercentage>();
-            SchemeColor firstChild3 = ((OpenXmlElement)colorStructure).GetFirstChild<SchemeColor>();
-            SystemColor firstChild4 = ((OpenXmlElement)colorStructure).GetFirstChild<SystemColor>();
-            PresetColor firstChild5 = ((OpenXmlElement)colorStructure).GetFirstChild<PresetColor>();
-            HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
+            RgbColorModelHex firstChild = colorStructure.GetFirstChild<RgbColorModelHex>();
+            RgbColorModelPercentage firstChild2 = colorStructure.GetFirstChild<RgbColorModelPercentage>();
+            SchemeColor firstChild3 = colorStructure.GetFirstChild<SchemeColor>();
+            SystemColor firstChild4 = colorStructure.GetFirstChild<SystemColor>();
+            PresetColor firstChild5 = colorStructure.GetFirstChild<PresetColor>();
+            HslColor firstChild6 = colorStructure.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
                 result = GetRgbHexColor(rgbcolors, firstChild);
@@ -565,12 +565,12 @@ internal partial class Module1
         }
         else
         {
-            RgbColorModelHex firstChild = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelHex>();
-            RgbColorModelPercentage firstChild2 = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelPercentage>();
-            SchemeColor firstChild3 = ((OpenXmlElement)colorStructure).GetFirstChild<SchemeColor>();
-            SystemColor firstChild4 = ((OpenXmlElement)colorStructure).GetFirstChild<SystemColor>();
-            PresetColor firstChild5 = ((OpenXmlElement)colorStructure).GetFirstChild<PresetColor>();
-            HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
+            RgbColorModelHex firstChild = colorStructure.GetFirstChild<RgbColorModelHex>();
+            RgbColorModelPercentage firstChild2 = colorStructure.GetFirstChild<RgbColorModelPercentage>();
+            SchemeColor firstChild3 = colorStructure.GetFirstChild<SchemeColor>();
+            SystemColor firstChild4 = colorStructure.GetFirstChild<SystemColor>();
+            PresetColor firstChild5 = colorStructure.GetFirstChild<PresetColor>();
+            HslColor firstChild6 = colorStructure.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
                 result = GetRgbHexColor(rgbcolors, firstChild);
@@ -612,12 +612,12 @@ internal partial class Module1
         }
         else
         {
-            RgbColorModelHex firstChild = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelHex>();
-            RgbColorModelPercentage firstChild2 = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelPercentage>();
-            SchemeColor firstChild3 = ((OpenXmlElement)colorStructure).GetFirstChild<SchemeColor>();
-            SystemColor firstChild4 = ((OpenXmlElement)colorStructure).GetFirstChild<SystemColor>();
-            PresetColor firstChild5 = ((OpenXmlElement)colorStructure).GetFirstChild<PresetColor>();
-            HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
+            RgbColorModelHex firstChild = colorStructure.GetFirstChild<RgbColorModelHex>();
+            RgbColorModelPercentage firstChild2 = colorStructure.GetFirstChild<RgbColorModelPercentage>();
+            SchemeColor firstChild3 = colorStructure.GetFirstChild<SchemeColor>();
+            SystemColor firstChild4 = colorStructure.GetFirstChild<SystemColor>();
+            PresetColor firstChild5 = colorStructure.GetFirstChild<PresetColor>();
+            HslColor firstChild6 = colorStructure.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
                 result = GetRgbHexColor(rgbcolors, firstChild);
@@ -659,12 +659,12 @@ internal partial class Module1
         }
         else
         {
-            RgbColorModelHex firstChild = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelHex>();
-            RgbColorModelPercentage firstChild2 = ((OpenXmlElement)colorStructure).GetFirstChild<RgbColorModelPercentage>();
-            SchemeColor firstChild3 = ((OpenXmlElement)colorStructure).GetFirstChild<SchemeColor>();
-            SystemColor firstChild4 = ((OpenXmlElement)colorStructure).GetFirstChild<SystemColor>();
-            PresetColor firstChild5 = ((OpenXmlElement)colorStructure).GetFirstChild<PresetColor>();
-            HslColor firstChild6 = ((OpenXmlElement)colorStructure).GetFirstChild<HslColor>();
+            RgbColorModelHex firstChild = colorStructure.GetFirstChild<RgbColorModelHex>();
+            RgbColorModelPercentage firstChild2 = colorStructure.GetFirstChild<RgbColorModelPercentage>();
+            SchemeColor firstChild3 = colorStructure.GetFirstChild<SchemeColor>();
+            SystemColor firstChild4 = colorStructure.GetFirstChild<SystemColor>();
+            PresetColor firstChild5 = colorStructure.GetFirstChild<PresetColor>();
+            HslColor firstChild6 = colorStructure.GetFirstChild<HslColor>();
             if (firstChild != null)
             {
                 result = GetRgbHexColor(rgbcolors, firstChild);

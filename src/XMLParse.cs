@@ -206,8 +206,8 @@ internal partial class Module1
         }
         else
         {
-            *xmlheight = EmuToPoint((double)(extents.Cy.Value));
-            *xmlwidth = EmuToPoint((double)(extents.Cx.Value));
+            *xmlheight = EmuToPoint(extents.Cy.Value);
+            *xmlwidth = EmuToPoint(extents.Cx.Value);
         }
 
         return true;
@@ -471,8 +471,8 @@ internal partial class Module1
 
         if (extents != null)
         {
-            *xmlheight = (double)(extents.Cy.Value);
-            *xmlwidth = (double)(extents.Cx.Value);
+            *xmlheight = extents.Cy.Value;
+            *xmlwidth = extents.Cx.Value;
 
             *xmlheight = EmuToPoint(*xmlheight);
             *xmlwidth = EmuToPoint(*xmlwidth);
