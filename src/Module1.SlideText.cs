@@ -277,7 +277,7 @@ internal partial class Module1
         }
         if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties)
         {
-            return SetRunPropertiesFill(painter, runProperties, (openxmlapi.FillRef)3);
+            return SetRunPropertiesFill(painter, runProperties, openxmlapi.FillRef.eText);
         }
         return false;
     }
@@ -287,7 +287,7 @@ internal partial class Module1
         {
             return false;
         }
-        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && SetRunPropertiesFill(painter, runProperties, (openxmlapi.FillRef)3))
+        if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && SetRunPropertiesFill(painter, runProperties, openxmlapi.FillRef.eText))
         {
             return true;
         }
@@ -301,7 +301,7 @@ internal partial class Module1
         }
         if (run.RunProperties is global::DocumentFormat.OpenXml.Drawing.RunProperties runProperties && runProperties.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
         {
-            return SetSlideLine(painter, outline, (openxmlapi.FillRef)4);
+            return SetSlideLine(painter, outline, openxmlapi.FillRef.eTextOutline);
         }
         return false;
     }
@@ -326,7 +326,7 @@ internal partial class Module1
         {
             return false;
         }
-        return SetRunPropertiesFill(painter, placeHolderRunProps, (openxmlapi.FillRef)3);
+        return SetRunPropertiesFill(painter, placeHolderRunProps, openxmlapi.FillRef.eText);
     }
     internal static unsafe global::System.Boolean SetDefaultRunOutline(openxmlapi.XMLDrawingInterface* painter, global::DocumentFormat.OpenXml.Drawing.DefaultRunProperties placeHolderRunProps)
     {
@@ -336,7 +336,7 @@ internal partial class Module1
         }
         if (placeHolderRunProps.Outline is global::DocumentFormat.OpenXml.Drawing.Outline outline)
         {
-            return SetSlideLine(painter, outline, (openxmlapi.FillRef)4);
+            return SetSlideLine(painter, outline, openxmlapi.FillRef.eTextOutline);
         }
         return false;
     }
@@ -345,19 +345,19 @@ internal partial class Module1
         switch (textalign)
         {
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Left:
-                align[0] = 0;
+                align[0] = openxmlapi.ParaAlign.eLeft;
                 return;
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Center:
-                align[0] = (openxmlapi.ParaAlign)3;
+                align[0] = openxmlapi.ParaAlign.eCenter;
                 return;
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Right:
-                align[0] = (openxmlapi.ParaAlign)1;
+                align[0] = openxmlapi.ParaAlign.eRight;
                 return;
             case global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.Justified:
-                align[0] = (openxmlapi.ParaAlign)2;
+                align[0] = openxmlapi.ParaAlign.eJustify;
                 return;
             default:
-                align[0] = global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.JustifiedLow == textalign ? (openxmlapi.ParaAlign)2 : 0;
+                align[0] = global::DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues.JustifiedLow == textalign ? openxmlapi.ParaAlign.eJustify : openxmlapi.ParaAlign.eLeft;
                 return;
         }
     }
@@ -483,7 +483,7 @@ internal partial class Module1
         {
             return false;
         }
-        SetGroupFill(painter, grpProps, (openxmlapi.FillRef)5);
+        SetGroupFill(painter, grpProps, openxmlapi.FillRef.grpShape);
         if (grpProps.TransformGroup == null)
         {
             return false;
@@ -518,7 +518,7 @@ internal partial class Module1
         {
             return false;
         }
-        return SetBackgroundFill(painter, bGroundProps, (openxmlapi.FillRef)2);
+        return SetBackgroundFill(painter, bGroundProps, openxmlapi.FillRef.eBackground);
     }
     internal static unsafe void* DeletePresetInterpreter(PresetInterpreter* t, System.UInt32 A_0)
     {
