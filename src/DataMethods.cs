@@ -367,7 +367,7 @@ internal partial class Module1
             {
                 retVal = DrawParagraph(painter, paraElement, doesUseMargins, doesBodyContainText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Ignore Drawing Problems and continue
             }
@@ -380,7 +380,7 @@ internal partial class Module1
             {
                 retVal = DrawSdtBlock(painter, blockElement, doesUseMargins, doesBodyContainText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Ignore Drawing Problems and continue
             }
@@ -420,7 +420,7 @@ internal partial class Module1
             {
                 retVal = DrawParagraph(painter, paraElement, true, doesBodyContainText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Ignore Drawing Problems and continue
             }
@@ -433,7 +433,7 @@ internal partial class Module1
             {
                 retVal = DrawSdtBlock(painter, blockElement, true, doesBodyContainText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Ignore Drawing Problems and continue
             }

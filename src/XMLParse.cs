@@ -757,7 +757,6 @@ internal partial class Module1
         DocumentFormat.OpenXml.Drawing.FontScheme fontScheme;
         DocumentFormat.OpenXml.Drawing.ThemeElements themeElements;
         DocumentFormat.OpenXml.Drawing.Theme theme = openxmlapi.XMLWordRef.GetTheme();
-        DocumentFormat.OpenXml.Packaging.MainDocumentPart wordDocumnetPart = openxmlapi.XMLWordRef.GetMainDocumentPart();
 
         if (theme == null)
         {
