@@ -235,10 +235,9 @@ internal partial class Module1
             return false;
         }
 
-        var formatScheme1 = themeElements.FormatScheme;
-        formatScheme = formatScheme1;
+        formatScheme = themeElements.FormatScheme;
 
-        return formatScheme1 != null;
+        return formatScheme != null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -265,11 +264,10 @@ internal partial class Module1
         }
 
         // Grab child elements
-        var element1 = element.ChildElements.GetItem(index - 1);
+        childElement = element.ChildElements.GetItem(index - 1);
 
-        childElement = element1;
 
-        return element1 != null;
+        return childElement != null;
     }
 
     internal static double TwipsToPoint(double point20Val)

@@ -52,9 +52,8 @@ internal unsafe partial class Module1
             return false;
         }
 
-        DocumentFormat.OpenXml.OpenXmlElement c = element.ChildElements.GetItem(index - 1);
-        childElement = c;
-        return c != null;
+        childElement = element.ChildElements.GetItem(index - 1);
+        return childElement != null;
     }
 
     /// <summary>

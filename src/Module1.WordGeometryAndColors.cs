@@ -819,8 +819,7 @@ internal partial class Module1
 
 	internal static bool GetWordImagePart(string blipEmbed, ref ImagePart imagePart)
 	{
-		ImagePart imagePart2 = openxmlapi.XMLWordRef.GetMainDocumentPart().GetPartById(blipEmbed) as ImagePart;
-		imagePart = imagePart2;
-		return imagePart2 != null;
+		imagePart = openxmlapi.XMLWordRef.GetMainDocumentPart().GetPartById(blipEmbed) as ImagePart;
+		return imagePart != null;
 	}
 }

@@ -51,11 +51,10 @@ partial class Module1
             return false;
         }
 
-        Styles temp = styleDefPart.Styles;
+        styles = styleDefPart.Styles;
 
-        styles = temp;
 
-        return temp != null;
+        return styles != null;
     }
 
     unsafe static internal bool GetDocDefaults(ref DocDefaults docDefaults)
@@ -67,11 +66,10 @@ partial class Module1
             return false;
         }
 
-        DocDefaults tempDocDefaults = styles.DocDefaults;
+        docDefaults = styles.DocDefaults;
 
-        docDefaults = tempDocDefaults;
 
-        return tempDocDefaults != null;
+        return docDefaults != null;
     }
 
     unsafe static internal bool IsStyleOf(ParagraphStyleId paraStyleID, Style style)
@@ -559,11 +557,10 @@ partial class Module1
             return false;
         }
 
-        SectionProperties sectionTemp = body.GetFirstChild<SectionProperties>();
+        sectionProps = body.GetFirstChild<SectionProperties>();
 
-        sectionProps = sectionTemp;
 
-        return sectionTemp != null;
+        return sectionProps != null;
     }
 
     unsafe static internal bool GetPageSizeInInches(double* inchpageWidth, double* inchpageHeight)

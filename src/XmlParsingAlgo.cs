@@ -10,8 +10,6 @@ internal partial class Module1
 {
 	internal static bool GetSlideImagePart(string blipEmbed, ref DocumentFormat.OpenXml.Packaging.ImagePart imagePart)
 	{
-		ImagePart imagePart2, imagePart1;
-
 		// Get the presentation part of the document.
 		PresentationPart presentationPart = openxmlapi.XMLPptRef.GetPresentationPart();
         SlideId currentSlideId = openxmlapi.XMLPptRef.GetCurrentSlideId();
@@ -22,17 +20,15 @@ internal partial class Module1
             {
                 return false;
             }
-            imagePart1 = slideMasterPart.GetPartById(blipEmbed) as ImagePart;
-            imagePart = imagePart1;
-            return !(imagePart1 == null);
+            imagePart = slideMasterPart.GetPartById(blipEmbed) as ImagePart;
+            return !(imagePart == null);
         }
         else
         {
             SlidePart slidePart = (presentationPart.GetPartById((string)(currentSlideId.RelationshipId))) as SlidePart;
-            imagePart2 = 
+            imagePart = 
             (isDrawingLayoutTree ? (OpenXmlPart)slidePart.SlideLayoutPart : slidePart).GetPartById(blipEmbed) as ImagePart;
-            imagePart = imagePart2;
-            return !(imagePart2 == null);
+            return !(imagePart == null);
         }
     }
 
@@ -152,9 +148,8 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		var fRef = sStyle.FillReference;
-		fillRef = fRef;
-		return (fRef == null) ? false : true;
+		fillRef = sStyle.FillReference;
+		return fillRef != null;
 	}
 
 	internal static bool TryGetFontReference(ShapeStyle sStyle, ref A.FontReference fontRef)
@@ -163,9 +158,8 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		var fRef = sStyle.FontReference;
-		fontRef = fRef;
-		return (fRef == null) ? false : true;
+		fontRef = sStyle.FontReference;
+		return fontRef != null;
 	}
 
 	internal static bool TryGetLineReference(ShapeStyle sStyle, ref A.LineReference lineRef)
@@ -174,9 +168,8 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		var lRef = sStyle.LineReference;
-		lineRef = lRef;
-		return (lRef == null) ? false : true;
+		lineRef = sStyle.LineReference;
+		return lineRef != null;
 	}
 
 	internal static bool TryGetEffectReference(ShapeStyle sStyle, ref A.EffectReference effectRef)
@@ -185,9 +178,8 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		var eRef = sStyle.EffectReference;
-		effectRef = eRef;
-		return (eRef == null) ? false : true;
+		effectRef = sStyle.EffectReference;
+		return effectRef != null;
 	}
 
 	internal unsafe static bool GetSlideBlipFillSize(A.BlipFill bFill, double* xmlheight, double* xmlwidth)
@@ -237,7 +229,7 @@ internal partial class Module1
 		{
 			return false;
 		}
-		return (((SetSlideFill(painter, sProps, openxmlapi.FillRef.e3DRef)) == false) ? false : true);
+		return SetSlideFill(painter, sProps, openxmlapi.FillRef.e3DRef);
 	}
 
 	internal unsafe static void GetOutlineCapType(openxmlapi.CapType* cap, A.Outline outline)
@@ -419,9 +411,8 @@ internal partial class Module1
 			{
 				return (false);
 			}
-			var ph = aNVDP.PlaceholderShape;
-			placeHolderShape = ph;
-			return (ph == null) ? false : true;
+			placeHolderShape = aNVDP.PlaceholderShape;
+			return placeHolderShape != null;
 		}
 		return (false);
 	}
@@ -446,9 +437,8 @@ internal partial class Module1
 			{
 				return (false);
 			}
-			var ph = aNVDP.PlaceholderShape;
-			placeHolderShape = ph;
-			return (ph == null) ? false : true;
+			placeHolderShape = aNVDP.PlaceholderShape;
+			return placeHolderShape != null;
 		}
 		return (false);
 	}
@@ -528,7 +518,7 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		return ((int)cNVDP.Id.Value == elementID) ? true : false;
+		return (int)cNVDP.Id.Value == elementID;
 	}
 
 	internal static Shape FindShapeById(ShapeTree shapeTree, int elementID)
@@ -621,9 +611,8 @@ internal partial class Module1
 		{
 			return (false);
 		}
-		var sLout = slayPart.SlideLayout;
-		slideLayout = sLout;
-		return (sLout == null) ? false : true;
+		slideLayout = slayPart.SlideLayout;
+		return slideLayout != null;
 	}
 
 	internal static bool GetMasterPlaceholderShapeProperties(PlaceholderShape placeHolderShape, int elementID, ref ShapeProperties placeHolderShapeProps)
@@ -681,9 +670,8 @@ internal partial class Module1
 			}
 		}
 
-		var mStapDProps = shape.ShapeProperties;
-		placeHolderShapeProps = mStapDProps;
-		return (mStapDProps != null) ? true : false;
+		placeHolderShapeProps = shape.ShapeProperties;
+		return placeHolderShapeProps != null;
 	}
 
 	internal static bool GetLayoutPlaceholderTransform(PlaceholderShape placeHolderShape, int elementID, ref A.Transform2D placeHolderTransform)
@@ -738,9 +726,8 @@ internal partial class Module1
 			return (false);
 		}
 
-		var xfrm = slayProps.Transform2D;
-		placeHolderTransform = xfrm;
-		return (xfrm == null) ? false : true;
+		placeHolderTransform = slayProps.Transform2D;
+		return placeHolderTransform != null;
 	}
 
 	internal static bool Has3D(ShapeProperties sProps)
@@ -750,7 +737,7 @@ internal partial class Module1
 			return (false);
 		}
 
-		return ((HasScene3D(sProps) || HasShape3D(sProps)) ? true : false);
+		return HasScene3D(sProps) || HasShape3D(sProps);
 	}
 
 	internal static unsafe int DrawGeometry(openxmlapi.XMLDrawingInterface* painter, ShapeProperties sProps)
@@ -796,6 +783,6 @@ internal partial class Module1
 			return (false);
 		}
 
-		return ((sProps.GetFirstChild<A.Outline>() != null) ? true : false);
+		return sProps.GetFirstChild<A.Outline>() != null;
 	}
 }
