@@ -807,14 +807,14 @@ internal partial class Module1
       return inch * 914400.0;
    }
    
-   internal static double AngleToDegrees(double EMU)
+   internal static double AngleToDegrees(double angle)
    {
-      return EMU / 60000.0;
+      return angle / 60000.0;
    }
    
-   internal static double AngleToRadians(double EMU)
+   internal static double AngleToRadians(double angle)
    {
-      return EMU / 60000.0 * 0.017453292519959186;
+      return angle / 60000.0 * 0.017453292519959186;
    }
    
    internal static double abs(double _X)
