@@ -706,7 +706,7 @@ partial class Module1
 
         DW.VerticalPosition vertpos = anchor.VerticalPosition;
 
-        return anchor.SimplePos.Value && simplepos != null ? GetAnchorOffset(simplepos, offset) :
+        return anchor.SimplePos?.Value == true && simplepos != null ? GetAnchorOffset(simplepos, offset) :
                                                              GetAnchorOffset(horzpos, vertpos, offset);
     }
 

@@ -39,7 +39,7 @@ public class WordPageTests
             "<w:p>" + Anchor(WordShape(Rect + "<a:solidFill><a:schemeClr val=\"accent1\"/></a:solidFill>"), true) +
             "<w:r><w:rPr><w:i/><w:highlight w:val=\"yellow\"/></w:rPr><w:t>Body text</w:t></w:r></w:p>" +
             "<w:p>" + Picture + "</w:p>" +
-            "<w:p>" + Anchor(WordShape(Rect, "<wps:txbx><w:txbxContent><w:sdt><w:sdtPr/></w:sdt><w:p><w:r><w:t>Inside</w:t></w:r></w:p></w:txbxContent></wps:txbx>"), false, 3657600) + "</w:p>";
+            "<w:p>" + Anchor(WordShape(Rect, "<wps:txbx><w:txbxContent><w:sdt><w:sdtPr/></w:sdt><w:p><w:r><w:t>Inside</w:t></w:r></w:p></w:txbxContent></wps:txbx>"), false, 3657600).Replace(" simplePos=\"0\"", "") + "</w:p>";
         Assert.Equal(new[]
         {
             "BeginGroup x=72 y=144 w=144 h=72 rot=0 flip=00 child=0,0,144,72",
