@@ -301,7 +301,7 @@ internal partial class Module1
     internal static void GetSupplementalFont(MinorFont fontContainer, string src, ref string des)
     {
         string text = GetScriptFromLanguage(src);
-        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)supplementalFont.NextSibling())
+        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = supplementalFont.NextSibling<SupplementalFont>())
         {
             if (text == supplementalFont.Script.Value)
             {
@@ -359,7 +359,7 @@ internal partial class Module1
     internal static void GetSupplementalFont(MajorFont fontContainer, string src, ref string des)
     {
         string text = GetScriptFromLanguage(src);
-        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = (SupplementalFont)supplementalFont.NextSibling())
+        for (SupplementalFont supplementalFont = fontContainer.GetFirstChild<SupplementalFont>(); supplementalFont != null; supplementalFont = supplementalFont.NextSibling<SupplementalFont>())
         {
             if (text == supplementalFont.Script.Value)
             {

@@ -144,7 +144,7 @@ internal partial class Module1 {
                 return;
             }
             
-            font = ((DocumentFormat.OpenXml.Drawing.SupplementalFont)(font.NextSibling()));
+            font = font.NextSibling<DocumentFormat.OpenXml.Drawing.SupplementalFont>();
         }
     }
     

@@ -24,7 +24,7 @@ internal static unsafe class TestDocuments
         "xmlns:mc=\"http://schemas.openxmlformats.org/markup-compatibility/2006\" " +
         "xmlns:wp14=\"http://schemas.microsoft.com/office/word/2010/wordprocessingDrawing\" mc:Ignorable=\"wp14\"";
 
-    /// <summary>A theme: accent1 4472C4, dk1 from sysClr 000000, lt1 FFFFFF, Calibri Light / Calibri, three line styles.</summary>
+    /// <summary>A theme: accent1 4472C4, dk1 from sysClr 000000, lt1 FFFFFF, Calibri Light / Calibri (an extLst after the minor font's fonts), three line styles.</summary>
     public static string Theme(string accent1 = "<a:srgbClr val=\"4472C4\"/>") =>
         $"<a:theme {Namespaces} name=\"T\"><a:themeElements><a:clrScheme name=\"C\">" +
         "<a:dk1><a:sysClr val=\"windowText\" lastClr=\"000000\"/></a:dk1><a:lt1><a:srgbClr val=\"FFFFFF\"/></a:lt1>" +
@@ -35,7 +35,7 @@ internal static unsafe class TestDocuments
         "<a:hlink><a:srgbClr val=\"0563C1\"/></a:hlink><a:folHlink><a:srgbClr val=\"954F72\"/></a:folHlink></a:clrScheme>" +
         "<a:fontScheme name=\"F\"><a:majorFont><a:latin typeface=\"Calibri Light\"/><a:ea typeface=\"\"/><a:cs typeface=\"\"/>" +
         "<a:font script=\"Jpan\" typeface=\"Yu Gothic Light\"/></a:majorFont><a:minorFont><a:latin typeface=\"Calibri\"/>" +
-        "<a:ea typeface=\"\"/><a:cs typeface=\"\"/><a:font script=\"Jpan\" typeface=\"Yu Mincho\"/></a:minorFont></a:fontScheme>" +
+        "<a:ea typeface=\"\"/><a:cs typeface=\"\"/><a:font script=\"Jpan\" typeface=\"Yu Mincho\"/><a:extLst><a:ext uri=\"{X}\"/></a:extLst></a:minorFont></a:fontScheme>" +
         "<a:fmtScheme name=\"S\"><a:fillStyleLst><a:solidFill><a:schemeClr val=\"phClr\"/></a:solidFill></a:fillStyleLst>" +
         "<a:lnStyleLst><a:ln w=\"6350\"><a:solidFill><a:schemeClr val=\"phClr\"/></a:solidFill></a:ln>" +
         "<a:ln w=\"12700\"><a:solidFill><a:schemeClr val=\"phClr\"/></a:solidFill></a:ln>" +

@@ -105,6 +105,8 @@ public class WordPageTests
         }
         System.IO.File.Delete(path);
         Assert.Contains("DrawText \"theme only\" font=Calibri Light size=10", DrawWord("<w:p><w:r><w:rPr><w:rFonts w:asciiTheme=\"majorHAnsi\"/></w:rPr><w:t>theme only</w:t></w:r></w:p>", null));
+        Assert.Contains("DrawText \"no Hang font\" font= size=11", DrawWord("<w:p><w:r><w:rPr><w:rFonts w:asciiTheme=\"minorEastAsia\"/></w:rPr><w:t>no Hang font</w:t></w:r></w:p>",
+            Styles.Replace("<w:lang w:val=\"en-US\"/>", "<w:lang w:val=\"en-US\" w:eastAsia=\"ko-KR\"/>")));
     }
 
     [Fact]
