@@ -149,7 +149,7 @@ internal partial class Module1 {
     }
     
     internal static string ResolveThemeFontName(DocumentFormat.OpenXml.Drawing.MajorFont Font, string fontName, string lang) {
-        string eastAsianFont = null;
+        string eastAsianFont = "";
         if ((Font == null)) {
             return "Calibri";
         }
@@ -171,7 +171,7 @@ internal partial class Module1 {
     }
     
     internal static string ResolveThemeFontName(DocumentFormat.OpenXml.Drawing.MinorFont Font, string fontName, string lang) {
-        string eastAsianFont = null;
+        string eastAsianFont = "";
         if ((Font == null)) {
             return "Calibri";
         }

@@ -130,7 +130,7 @@ public class SlideTests
             "EndShape",
             "status 0"
         }, Draw(RulesPresentation()).GetRange(10, 20));
-        Assert.Contains("DrawText \"no Hang font\" font= size=18",
+        Assert.Contains("DrawText \"no Hang font\" font=Calibri size=18",
             Draw(Presentation(new[] { Shape(2, "", "", "<a:p><a:r><a:rPr lang=\"ko-KR\"><a:latin typeface=\"+mn-ea\"/></a:rPr><a:t>no Hang font</a:t></a:r></a:p>") })));
     }
 
